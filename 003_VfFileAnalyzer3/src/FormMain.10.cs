@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Printing;
 using System.Windows.Forms;
-using ExcelReport;
 using Microsoft.Win32;
 
 namespace VfFileAnalyzer3

@@ -1,9 +1,7 @@
 using System;
 using System.Drawing.Text;
 using System.Windows.Forms;
-using VfFileAnalyzer3.Net;
 using KHADATACONV3Lib;
-using VfFileAnalyzer3.MyResources;
 
 namespace VfFileAnalyzer3
 {

@@ -378,7 +378,7 @@ namespace VfFileAnalyzer3
 				}
 				else
 				{
-					setting.fMainVertScale = FormMain.tblVertScale[5];
+					setting.fMainVertScale = this.tblVertScale[5];
 				}
 				strScale = (string)regKey.GetValue(REGNAME_MAINGRAPH_HORZSCALE);
 				if(strScale != null)
@@ -387,7 +387,7 @@ namespace VfFileAnalyzer3
 				}
 				else
 				{
-					setting.fMainHorzScale = FormMain.tblHorzScale[6];
+					setting.fMainHorzScale = this.tblHorzScale[6];
 				}
 				setting.typeMainScroll = (GraphFileType)regKey.GetValue(
 					REGNAME_MAINGRAPH_SCROLLTYPE,
@@ -422,7 +422,7 @@ namespace VfFileAnalyzer3
 				}
 				else
 				{
-					setting.fSubVertScale = FormMain.tblVertScale[5];
+					setting.fSubVertScale = this.tblVertScale[5];
 				}
 				strScale = (string)regKey.GetValue(REGNAME_SUBGRAPH_HORZSCALE);
 				if(strScale != null)
@@ -431,7 +431,7 @@ namespace VfFileAnalyzer3
 				}
 				else
 				{
-					setting.fSubHorzScale = FormMain.tblHorzScale[6];
+					setting.fSubHorzScale = this.tblHorzScale[6];
 				}
 
 				// The stored bytes become a bitmask: a non-zero byte at position i sets bit i. For
@@ -805,14 +805,14 @@ namespace VfFileAnalyzer3
 			//ファイル情報のクリア
 			if(type == FormMain.GraphFileType.FileA)
 			{
-				this.strAFilePathName = "";
+				FormMain.strAFilePathName = "";
 				this.txtBoxFileA.Text = "";
 				this.strAFileTextPathName = "";
 				toolTipFile.SetToolTip(this.txtBoxFileA, "");
 			}
 			else
 			{
-				this.strBFilePathName = "";
+				FormMain.strBFilePathName = "";
 				this.txtBoxFileB.Text = "";
 				this.strBFileTextPathName = "";
 				toolTipFile.SetToolTip(this.txtBoxFileB, "");

@@ -46,7 +46,7 @@ namespace VfFileAnalyzer3
 
 				// Any type other than TYPE_FILE_A exports the B data set. The locals only
 				// reference the form's arrays, so nothing here changes the loaded data.
-				if (type == GraphFileType.TYPE_FILE_A)
+				if (type == GraphFileType.FileA)
 				{
 					hd = hdComA;
 					vr = vrA;
@@ -453,7 +453,7 @@ namespace VfFileAnalyzer3
 						str = string.Format("Test Impedance Z test" + strSep + "{0}", str2);
 						stream.WriteLine(str);
 
-						if (cond.eTestImpType >= KhaDataConv_TestImpActiveEnum.KhaDataConv_TestImpActive_Enable_1P)
+						if ((int)cond.eTestImpType >= (int)KhaDataConv_TestImpActiveEnum.KhaDataConv_TestImpActive_Enable_1P)
 						{
 							// テスト インピーダンス Ra test
 							str2 = string.Format("{0:0.00}ohm", cond.dTestImpRA);

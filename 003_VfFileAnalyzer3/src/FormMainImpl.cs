@@ -14,17 +14,9 @@ namespace VfFileAnalyzer3
 	{
 
     // レジストリには、このプログラム固有のサブキーが作られます。
-    public const string REGNAME_APPSUBKEY = @"Software\Dorvatix\Vf File Analyzer 3";  // フルパス
 	
     //  PDFレポート用カラー
-    public const string sPdfColorBlack = "0.0 0.0 0.0 rg\r";
-    public const string sPdfColorGreen = "0.0 0.5 0.0 rg\r";
-    public const string sPdfColorGold = "0.85 0.65 0.13 rg\r";
-    public const string sPdfColorRed = "1.0 0.0 0.0 rg\r";
     //  PDFレポートTm、Td、Tj 用文字列作成
-    private KHADATACONV3Lib.KHADATACONV_COMMON_HEAD hdPdf;
-    private KHADATACONV3Lib.KHADATACONV_VR_TESTCOND vsPdf;
-    private KHADATACONV3Lib.KHADATACONV_VR_TESTRESULT vrPdf;
     /// <summary>
     /// Emits a PDF text-matrix operator placing the text at (dx, dy), then a Tj show operator with
     /// the formatted value inside parentheses. Each line ends with "\r" so several calls can be

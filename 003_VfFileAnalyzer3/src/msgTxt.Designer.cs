@@ -108,6 +108,12 @@ namespace VfFileAnalyzer3 {
             }
         }
         
+        internal static string INFO_STR_ALREADY {
+            get {
+                return ResourceManager.GetString("INFO_STR_ALREADY", resourceCulture);
+            }
+        }
+        
         internal static string InfoLess20Per {
             get {
                 return ResourceManager.GetString("InfoLess20Per", resourceCulture);
