@@ -1,5 +1,4 @@
 using System.IO;
-using System.Reflection;
 using System.Windows.Forms;
 using VfFileAnalyzer3;
 using Xunit;
@@ -8,11 +7,6 @@ namespace Tests
 {
     public class VfFileAnalyzerTests
     {
-        static T Field<T>(object o, string name)
-        {
-            return (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
-        }
-
         // The form as Program builds it; the test host's own arguments reach FormMain_Load as
         // file names, and the message boxes they raise are answered.
         static FormMain Start()
@@ -31,7 +25,7 @@ namespace Tests
             using (FormMain f = Start())
             {
                 Assert.True(f.OpenVrFile(path, FormMain.GraphFileType.FileA, true));
-                DataGridView grid = Field<DataGridView>(f, "gridAutoSeg");
+                DataGridView grid = Dialogs.Field<DataGridView>(f, "gridAutoSeg");
                 Assert.Equal("0.250", grid.Rows[1].Cells[1].Value);
                 Assert.Equal("3.500", grid.Rows[1].Cells[3].Value);
             }
