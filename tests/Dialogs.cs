@@ -4,6 +4,8 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
 namespace Tests
 {
     // Answers the modal dialogs a job opens (message boxes first of all) and keeps their texts;
@@ -25,7 +27,7 @@ namespace Tests
         public static readonly List<string> Seen = new List<string>();
         // How a test answers a dialog other than a message box (set it before the job runs).
         public static Action<Form> Answer;
-        static Timer timer;
+        [ThreadStatic] static Timer timer;
 
         public static void AnswerAll()
         {
