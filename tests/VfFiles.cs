@@ -6,10 +6,10 @@ namespace Tests
     // Flicker result files made with the data-conversion stand-in's writer.
     static class VfFiles
     {
-        public static void Write(string path, double nominal, double dipPercent, int segments, int points)
+        public static void Write(string path, double nominal, double dipPercent, int segments, int points, int stdType = 0, double levelPercent = 100)
         {
             KhaFileWriter w = new KhaFileWriter();
-            w.SetHead(new KHADATACONV_COMMON_HEAD { sFileType = "VR3", uiFileVersion = 0x0103, uiKhaVersion = 0x030A, dtTestDate = new DateTime(2026, 12, 1, 10, 0, 0), iLmtStdType = 0, eWiringMethod = KhaDataConv_WiringMethodEnum.KhaDataConv_Wiring_1P2W });
+            w.SetHead(new KHADATACONV_COMMON_HEAD { sFileType = "VR3", uiFileVersion = 0x0103, uiKhaVersion = 0x030A, dtTestDate = new DateTime(2026, 12, 1, 10, 0, 0), iLmtStdType = stdType, eWiringMethod = KhaDataConv_WiringMethodEnum.KhaDataConv_Wiring_1P2W });
             KHADATACONV_MEASCOND mc = new KHADATACONV_MEASCOND { ch = new KHADATACONV_MEASCOND_CH[3] };
             mc.head.sTotalVoltUnit = "V"; mc.head.sTotalCurrUnit = "A"; mc.head.sTotalRealPowUnit = "W"; mc.head.sTotalAprntPowUnit = "VA"; mc.head.sTotalReactPowUnit = "var";
             for (int c = 0; c < 3; c++)
@@ -43,7 +43,7 @@ namespace Tests
             for (int s = 0; s < 24; s++)
             {
                 cpf.alProb[s].p = new int[1024];
-                for (int i = 0; i < 1024; i++) cpf.alProb[s].p[i] = 1024 - i;
+                for (int i = 0; i < 1024; i++) cpf.alProb[s].p[i] = Math.Max(0, 1024 - i - 100 * s);
             }
             for (int s = 0; s < segments; s++)
             {
@@ -51,7 +51,7 @@ namespace Tests
                 double[,] v = new double[points, 3];
                 for (int i = 0; i < points; i++)
                     for (int c = 0; c < 3; c++)
-                        v[i, c] = (i >= points / 2 && i < points / 2 + 10) ? nominal * (1 - dipPercent / 100) : nominal;
+                        v[i, c] = (i >= points / 2 && i < points / 2 + 10) ? nominal * levelPercent / 100 * (1 - dipPercent / 100) : nominal * levelPercent / 100;
                 w.SetSegmentStream(s, v);
             }
             w.SetTestResult(vr);

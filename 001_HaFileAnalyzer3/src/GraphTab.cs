@@ -123,8 +123,7 @@ namespace HaFileAnalyzer3
 		public const int CH2 = 1;
 		public const int CH3 = 2;
 
-		[DllImport("USER32.dll")]
-		static extern IntPtr SendMessage(IntPtr hWnd, int msg, IntPtr wp, IntPtr lp);
+		static IntPtr SendMessage(IntPtr hWnd, int msg, IntPtr wp, IntPtr lp) => Utils.SendMessage(hWnd, msg, wp, lp);
 
 		private System.ComponentModel.IContainer components;
 
@@ -1755,6 +1754,17 @@ namespace HaFileAnalyzer3
 		}
 		#endregion
 
+		/// <summary>
+		/// Mono's Refresh repaints the direct children only; the graph of the selected tab sits two
+		/// levels down (tabGraph, page), so it is refreshed as well, as Windows does.
+		/// </summary>
+		public override void Refresh()
+		{
+			base.Refresh();
+			if (tabGraph.SelectedTab != null && tabGraph.SelectedTab.Controls.Count > 0)
+				tabGraph.SelectedTab.Controls[0].Refresh();
+		}
+
 		/// <summary>行動取得、設定</summary>
 		public int TabSelectedIndex
 		{
@@ -2232,6 +2242,45 @@ namespace HaFileAnalyzer3
 		}
 
 
+		/// <summary>
+		/// TextTab.STGRAPHDATA as Mono's StructureToPtr lays it out: the two arrays without a size
+		/// are pointers to their elements, which Mono's PtrToStructure cannot read back.
+		/// </summary>
+		struct STGRAPHDATA_PTR
+		{
+			public int iDataFrame, iHarmOrder;
+			public double dCurrScaleL, dCurrScaleR;
+			public int iVoltScaleL, iVoltScaleR;
+			public double dHaResultTestTime, dHaResultFrequency;
+			[MarshalAs(UnmanagedType.ByValArray, SizeConst = 256)] public double[] dHaResultCurrent, dHaResultVoltage;
+			[MarshalAs(UnmanagedType.ByValArray, SizeConst = 41)] public double[] dHaResultHarmonics, dHaResultHarmonicsLimit;
+			public IntPtr dHaResultHarmonicsTable;
+			[MarshalAs(UnmanagedType.ByValArray, SizeConst = 1000)] public double[] dHaResultCurrentTrend, dHaResultHarmonicsTrend;
+			public IntPtr dTHC;
+		}
+
+		/// <summary>Reads the STGRAPHDATA of message 1026 (under Mono through STGRAPHDATA_PTR).</summary>
+		private static TextTab.STGRAPHDATA GraphTab_stGetGraphData( IntPtr lp )
+		{
+			try {
+				return (TextTab.STGRAPHDATA) Marshal.PtrToStructure( lp, typeof( TextTab.STGRAPHDATA ) );
+			}catch( MarshalDirectiveException ){
+			}
+			STGRAPHDATA_PTR r = (STGRAPHDATA_PTR) Marshal.PtrToStructure( lp, typeof( STGRAPHDATA_PTR ) );
+			TextTab.STGRAPHDATA s = new TextTab.STGRAPHDATA {
+				iDataFrame = r.iDataFrame, iHarmOrder = r.iHarmOrder, dCurrScaleL = r.dCurrScaleL, dCurrScaleR = r.dCurrScaleR,
+				iVoltScaleL = r.iVoltScaleL, iVoltScaleR = r.iVoltScaleR, dHaResultTestTime = r.dHaResultTestTime,
+				dHaResultFrequency = r.dHaResultFrequency, dHaResultCurrent = r.dHaResultCurrent, dHaResultVoltage = r.dHaResultVoltage,
+				dHaResultHarmonics = r.dHaResultHarmonics, dHaResultHarmonicsLimit = r.dHaResultHarmonicsLimit,
+				dHaResultCurrentTrend = r.dHaResultCurrentTrend, dHaResultHarmonicsTrend = r.dHaResultHarmonicsTrend,
+				dHaResultHarmonicsTable = new double[TextTab.FR_POW_FACT, 41], dTHC = new double[1000] };
+			double[] t = new double[s.dHaResultHarmonicsTable.Length];
+			Marshal.Copy( r.dHaResultHarmonicsTable, t, 0, t.Length );
+			Buffer.BlockCopy( t, 0, s.dHaResultHarmonicsTable, 0, t.Length * sizeof( double ) );
+			Marshal.Copy( r.dTHC, s.dTHC, 0, s.dTHC.Length );
+			return s;
+		}
+
 		/// <summary>グローバルな入力をメインでインターセプトして処理</summary>
 		protected override void WndProc(ref Message m)
 		{
@@ -2244,7 +2293,7 @@ namespace HaFileAnalyzer3
 				// Messageのコードを参照して処理を分ける
 				if ( m.Msg == 1026 ) {			// 左レベルを受け取る
 					// 送られたデータをとる
-					fSTImage = (TextTab.STGRAPHDATA) m.GetLParam( typeof( TextTab.STGRAPHDATA ) );
+					fSTImage = GraphTab_stGetGraphData( m.LParam );
 
 					// 左右ごとのレベル取得
 					if ( TextTab.m_bDrawLeft ) {

@@ -52,6 +52,9 @@ namespace HaFileAnalyzer3
             IEC32Ed30A2 = 4,     // 4=IEC3-2 (ed3.0amd2)
         }
 
+        // GraphPublicFunc の種類 (VectorForm 0 ... Vector 6)
+        public enum enGraphType { VI, HARM2D, HARM3D, CURRENT, HARM, THC, VECTOR }
+
         //*** 8th col 定数 ***//
         /* 各フレーム FR が格納している配列 dHarmonicsRms[]の8th 列目　*/
         /* 高調波の出力項目を示します。		*/

@@ -37,8 +37,7 @@ namespace HaFileAnalyzer3
         public const Int32 CH3 = 2;
 
 
-        [DllImport("USER32.dll", EntryPoint = "SendMessage")]
-        static extern IntPtr SendMessage(IntPtr hWnd, int msg, IntPtr wp, IntPtr lp);
+        static IntPtr SendMessage(IntPtr hWnd, int msg, IntPtr wp, IntPtr lp) => Utils.SendMessage(hWnd, msg, wp, lp);
 
         public static IntPtr inpHandleFormMain = new System.IntPtr();
         KhaClassFactory cf                          = new KhaClassFactory();

@@ -11,18 +11,17 @@ namespace HaFileAnalyzer3
     /// </summary>
     public class TextTab : UserControl
     {
-        [DllImport("USER32.dll", EntryPoint = "SendMessage")]
-        static extern nint SendMessage(
+        static nint SendMessage(
             nint hWnd, // メッセージ送信先のウィンドウハンドル
             int msg,   // メッセージ
             nint wp,   // メッセージのWパラメータ
             nint lp    // メッセージのLパラメータ
-        );
+        ) => Utils.SendMessage(hWnd, msg, wp, lp);
 
         private AppPreference m_appPref = new AppPreference();
 
         private IContainer components;
-        private OpenFileDialog openFileDlgHr3;
+        public OpenFileDialog openFileDlgHr3;
         private SaveFileDialog fdsDialog;
         private ImageList imageListTab;
         public TabControl tabMain;
@@ -679,6 +678,46 @@ namespace HaFileAnalyzer3
             catch
             {
                 MessageBox.Show(msgTxt.MSG_ERROR_661, FormMain.MsgBoxTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            }
+        }
+
+        /// <summary>
+        /// 結果ファイルの TabPage を作り選択する (ページとグリッドの名前・ToolTip はファイルのパス、
+        /// アイコンは規格)。最初のファイルで既定ページを除く。
+        /// </summary>
+        public void TextTab_vCreateTabPage(string strFileFullPath, int iLmtStdType)
+        {
+            try
+            {
+                TabPage tabPage = new TabPage();
+                TextGrid grdTextView = new TextGrid(inpHandleFormMain, harRes);
+
+                int iDefault = TextTab_iFind(TAB_DEFAULT_NAME);
+                if (iDefault != -1)
+                {
+                    this.tabMain.TabPages.RemoveAt(iDefault);
+                }
+                tabPage.SuspendLayout();
+                this.tabMain.Controls.Add(tabPage);
+                tabPage.Controls.Add(grdTextView);
+                tabPage.Margin = new Padding(0);
+                tabPage.Name = strFileFullPath;
+                tabPage.Padding = new Padding(0);
+                tabPage.Text = System.IO.Path.GetFileName(strFileFullPath);
+                tabPage.ToolTipText = strFileFullPath;
+                tabPage.ImageIndex = iLmtStdType;
+
+                grdTextView.Dock = DockStyle.Fill;
+                grdTextView.Font = new Font("Tahoma", 9.0f,
+                    FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
+                grdTextView.Name = strFileFullPath;
+                grdTextView.TextGrid_vSetGridDefault();
+                tabPage.ResumeLayout();
+                this.tabMain.SelectTab(tabPage);
+            }
+            catch
+            {
+                MessageBox.Show(msgTxt.MSG_ERROR_658, FormMain.MsgBoxTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             }
         }
 

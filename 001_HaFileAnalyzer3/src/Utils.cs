@@ -34,6 +34,19 @@ namespace HaFileAnalyzer3 {
 		public string MsgBoxTitle = " HA File Analyzer 3";
 
 		/// <summary>
+		/// Hands the message to the WndProc of this process's control with handle hWnd and returns
+		/// its result, as user32 SendMessage does for a window of the calling thread (under Mono
+		/// user32 SendMessage delivers nothing).
+		/// </summary>
+		public static IntPtr SendMessage(IntPtr hWnd, int msg, IntPtr wp, IntPtr lp) {
+			Control c = Control.FromHandle(hWnd);
+			if (c == null) return IntPtr.Zero;
+			object[] args = { Message.Create(hWnd, msg, wp, lp) };
+			typeof(Control).GetMethod("WndProc", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(c, args);
+			return ((Message)args[0]).Result;
+		}
+
+		/// <summary>
 		/// A value of exactly zero is shown as "----" instead of a number.
 		/// </summary>
 		public string bbbFormat(double dVal) {

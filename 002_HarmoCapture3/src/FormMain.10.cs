@@ -4,14 +4,7 @@ using System.Runtime.InteropServices;
 using System.Security.Cryptography;
 using System.Threading;
 using System.Windows.Forms;
-using Ini;
 using Kikusui.KikusuiKha3.Interop;
-using Instrument;
-using Harmo;
-using Manu3_Iec61000_3_3;
-using Ed40;
-using PcrControl;
-using msglbl;
 using Ivi.Visa.Interop;
 
 namespace HarmoCapture3
@@ -1004,6 +997,18 @@ namespace HarmoCapture3
         }
 
         /// <summary>
+        /// The standard radios do not check themselves (AutoCheck is off), so the chosen one is
+        /// checked here and every other one in tbHaStandard is cleared.
+        /// </summary>
+        private void selectHaStd(RadioButton rbStd)
+        {
+            foreach (RadioButton rb in tbHaStandard)
+            {
+                rb.Checked = (rb == rbStd);
+            }
+        }
+
+        /// <summary>
         /// Applies the checked harmonics standard. Indices of the five 3-2 family standards send
         /// the limit standard to Harm32 and select tab 0. Any other index goes to Harm312 and tab
         /// 1. Nothing is done while a test runs.
@@ -1034,11 +1039,11 @@ namespace HarmoCapture3
                     }
                 }
 
-                if (nOpt == cHaStd_Iec61000_3_2_Ed30
-                    || nOpt == cHaStd_Iec61000_3_2_Ed22
-                    || nOpt == cHaStd_Iec61000_3_2_Ed30A2
-                    || nOpt == cHaStd_Jis61000_3_2_2011
-                    || nOpt == cHaStd_Jis61000_3_2_2005)
+                if (nOpt == (int)haStd.Iec32Ed30
+                    || nOpt == (int)haStd.Iec32Ed22
+                    || nOpt == (int)haStd.Iec32Ed30A2
+                    || nOpt == (int)haStd.Jis32_2011
+                    || nOpt == (int)haStd.Jis32_2005)
                 {
                     kha.Harm32.LimitationStandard = sHaLmtStd[nOpt];
                     tabSettingMain.SelectedIndex = 0;
@@ -1049,7 +1054,7 @@ namespace HarmoCapture3
                     radioHa3_2_Class_CheckedChanged(null, null);
 
                     // 規格Aの規定
-                    radioHa3_2_LimitWJudge.Enabled = (nOpt == cHaStd_Iec61000_3_2_Ed30 || nOpt == cHaStd_Jis61000_3_2_2005);
+                    radioHa3_2_LimitWJudge.Enabled = (nOpt == (int)haStd.Iec32Ed30 || nOpt == (int)haStd.Jis32_2005);
                     if (!radioHa3_2_LimitWJudge.Enabled && radioHa3_2_LimitWJudge.Checked)
                     {
                         radioHa3_2_LimitNormal.Checked = true;
@@ -1071,12 +1076,12 @@ namespace HarmoCapture3
                     int posY = lblHa3_12_I1.Location.Y;
                     switch (nOpt)
                     {
-                        case cHaStd_Iec61000_3_12_2004:
+                        case (int)haStd.Iec312_2004:
                             radioHa3_12_LimTable5.Visible = false;
                             lblHa3_12_I1.Text = MsgText.SETLIST_I1;
                             setLabelAlign(lblHa3_12_I1, grpHa3_12_I1, ref posY);
                             break;
-                        case cHaStd_Iec61000_3_12_2011:
+                        case (int)haStd.Iec312_2011:
                             radioHa3_12_LimTable5.Visible = true;
                             lblHa3_12_I1.Text = MsgText.SETLIST_Iref;
                             setLabelAlign(lblHa3_12_I1, grpHa3_12_I1, ref posY);
@@ -1086,7 +1091,7 @@ namespace HarmoCapture3
 
                 // The AC power tool is offered only for JIS standards, and only on firmware 3.21
                 // or later.
-                bool bf = (nOpt == cHaStd_Jis61000_3_2_2011 || nOpt == cHaStd_Jis61000_3_2_2005);
+                bool bf = (nOpt == (int)haStd.Jis32_2011 || nOpt == (int)haStd.Jis32_2005);
                 if (gKhaVer < 3.21)
                 {
                     bf = false;
@@ -1118,8 +1123,8 @@ namespace HarmoCapture3
 
         private void radioHaMeasTech_CheckedChanged(object sender, EventArgs e)
         {
-            if (tbHaStandard[cHaStd_Iec61000_3_12_2004].Checked
-                || tbHaStandard[cHaStd_Iec61000_3_12_2011].Checked)
+            if (tbHaStandard[(int)haStd.Iec312_2004].Checked
+                || tbHaStandard[(int)haStd.Iec312_2011].Checked)
             {
                 // Ed2.0 A1 maps to entry 2, Ed2.0 to entry 0, and anything else to entry 1. The
                 // entry is written to whichever standard family is active.
@@ -1195,7 +1200,7 @@ namespace HarmoCapture3
                 return;
             }
             // Single-phase wiring has no L2 or L3, so per-line changes are ignored.
-            if (tbMenuTest_Wiring[(int)HarmConst.eKhaWiring.Single].Checked)
+            if (tbMenuTest_Wiring[(int)enWiringMethod.Single].Checked)
             {
                 return;
             }
@@ -1243,7 +1248,7 @@ namespace HarmoCapture3
             {
                 return;
             }
-            if (tbMenuTest_Wiring[(int)HarmConst.eKhaWiring.Single].Checked)
+            if (tbMenuTest_Wiring[(int)enWiringMethod.Single].Checked)
             {
                 return;
             }

@@ -304,13 +304,13 @@ namespace HarmoCapture3
             // Only 100 to 600 V is sent. Out-of-range or unparsable text leaves the instrument
             // value unchanged, and the combo is then rewritten with what the instrument holds,
             // which undoes the bad entry.
-            int nChkVal = this.getStrToInt(cmbVf3_3_NomVolt.Text);
+            int nChkVal = getStrToInt(cmbVf3_3_NomVolt.Text);
             if ((nChkVal >= 100) && (nChkVal <= 600))
             {
                 HarmoCapture3.FormMain.kha.Vfl33.NominalVoltage = nChkVal;
             }
             this.cmbVf3_3_NomVolt.Text = string.Format("{0}", HarmoCapture3.FormMain.kha.Vfl33.NominalVoltage);
-            this.addTextToCombo(this.cmbVf3_3_NomVolt);
+            addTextToCombo(this.cmbVf3_3_NomVolt);
             HarmoCapture3.FormMain.g_nDoneTestCnt = 0;
         } //cmbVf3_3_NomVolt_Leave()
 
@@ -513,7 +513,7 @@ namespace HarmoCapture3
         /// </summary>
         private void cmbVf3_3_PstMeasCnt_Leave(Object sender, EventArgs e)
         {
-            int nChkVal = this.getStrToInt(this.cmbVf3_3_PstMeasCnt.Text);
+            int nChkVal = getStrToInt(this.cmbVf3_3_PstMeasCnt.Text);
             // Pst count is accepted only from 1 to 12. Otherwise the instrument's count is kept
             // and shown again.
             if ((nChkVal >= 1) && (nChkVal <= 12))
@@ -521,7 +521,7 @@ namespace HarmoCapture3
                 HarmoCapture3.FormMain.kha.Vfl33.PstCount = nChkVal;
             }
             this.cmbVf3_3_PstMeasCnt.Text = string.Format("{0}", HarmoCapture3.FormMain.kha.Vfl33.PstCount);
-            this.addTextToCombo(this.cmbVf3_3_PstMeasCnt);
+            addTextToCombo(this.cmbVf3_3_PstMeasCnt);
             HarmoCapture3.FormMain.g_nDoneTestCnt = 0;
         } //cmbVf3_3_PstMeasCnt_Leave()
 
@@ -557,7 +557,7 @@ namespace HarmoCapture3
         /// </summary>
         private void cmbVf3_3_dMeasCnt_Leave(Object sender, EventArgs e)
         {
-            int nChkVal = this.getStrToInt(this.cmbVf3_3_dMeasCnt.Text);
+            int nChkVal = getStrToInt(this.cmbVf3_3_dMeasCnt.Text);
             // d count is accepted only from 3 to 24. Otherwise the instrument keeps its previous
             // value and the combo shows it again.
             if ((nChkVal >= 3) && (nChkVal <= 24))
@@ -565,7 +565,7 @@ namespace HarmoCapture3
                 HarmoCapture3.FormMain.kha.Vfl33.DCount = nChkVal;
             }
             this.cmbVf3_3_dMeasCnt.Text = string.Format("{0}", HarmoCapture3.FormMain.kha.Vfl33.DCount);
-            this.addTextToCombo(this.cmbVf3_3_dMeasCnt);
+            addTextToCombo(this.cmbVf3_3_dMeasCnt);
             HarmoCapture3.FormMain.g_nDoneTestCnt = 0;
         } //cmbVf3_3_dMeasCnt_Leave()
 
@@ -626,7 +626,7 @@ namespace HarmoCapture3
         /// </summary>
         private void cmbVf3_3_FlMargin_Leave(Object sender, EventArgs e)
         {
-            int nChkVal = this.getStrToInt(this.cmbVf3_3_FlMargin.Text);
+            int nChkVal = getStrToInt(this.cmbVf3_3_FlMargin.Text);
             // The margin is accepted only from 10 to 100, in percent per the adjacent label. Other
             // input reverts to the instrument's value.
             if ((nChkVal >= 10) && (nChkVal <= 100))
@@ -634,7 +634,7 @@ namespace HarmoCapture3
                 HarmoCapture3.FormMain.kha.Vfl33.FlickerMargin = nChkVal;
             }
             this.cmbVf3_3_FlMargin.Text = string.Format("{0}", HarmoCapture3.FormMain.kha.Vfl33.FlickerMargin);
-            this.addTextToCombo(this.cmbVf3_3_FlMargin);
+            addTextToCombo(this.cmbVf3_3_FlMargin);
             HarmoCapture3.FormMain.g_nDoneTestCnt = 0;
         } //cmbVf3_3_FlMargin_Leave()
 
@@ -670,14 +670,14 @@ namespace HarmoCapture3
         /// </summary>
         private void cmbVf3_3_dMargin_Leave(Object sender, EventArgs e)
         {
-            int nChkVal = this.getStrToInt(this.cmbVf3_3_dMargin.Text);
+            int nChkVal = getStrToInt(this.cmbVf3_3_dMargin.Text);
             // Same 10 to 100 rule as the flicker margin.
             if ((nChkVal >= 10) && (nChkVal <= 100))
             {
                 HarmoCapture3.FormMain.kha.Vfl33.DMargin = nChkVal;
             }
             this.cmbVf3_3_dMargin.Text = string.Format("{0}", HarmoCapture3.FormMain.kha.Vfl33.DMargin);
-            this.addTextToCombo(this.cmbVf3_3_dMargin);
+            addTextToCombo(this.cmbVf3_3_dMargin);
             HarmoCapture3.FormMain.g_nDoneTestCnt = 0;
         } //cmbVf3_3_dMargin_Leave()
 
@@ -794,7 +794,7 @@ namespace HarmoCapture3
                 {
                     // This path writes the combo's text straight to the instrument without the 100
                     // to 600 range check that the Leave handler applies.
-                    HarmoCapture3.FormMain.kha.Vfl311.NominalVoltage = this.getStrToInt(this.cmbVf3_11_NomVolt.Text);
+                    HarmoCapture3.FormMain.kha.Vfl311.NominalVoltage = getStrToInt(this.cmbVf3_11_NomVolt.Text);
                 }
             }
             HarmoCapture3.FormMain.g_nDoneTestCnt = 0;
@@ -808,13 +808,13 @@ namespace HarmoCapture3
         {
 
             // Same 100 to 600 V rule as IEC61000-3-3, applied to Vfl311.
-            int nChkVal = this.getStrToInt(cmbVf3_11_NomVolt.Text);
+            int nChkVal = getStrToInt(cmbVf3_11_NomVolt.Text);
             if ((nChkVal >= 100) && (nChkVal <= 600))
             {
                 HarmoCapture3.FormMain.kha.Vfl311.NominalVoltage = nChkVal;
             }
             this.cmbVf3_11_NomVolt.Text = string.Format("{0}", HarmoCapture3.FormMain.kha.Vfl311.NominalVoltage);
-            this.addTextToCombo(this.cmbVf3_11_NomVolt);
+            addTextToCombo(this.cmbVf3_11_NomVolt);
             HarmoCapture3.FormMain.g_nDoneTestCnt = 0;
         } //cmbVf3_11_NomVolt_Leave()
 
@@ -941,14 +941,14 @@ namespace HarmoCapture3
         /// </summary>
         private void cmbVf3_11_MeasCnt_Leave(Object sender, EventArgs e)
         {
-            int nChkVal = this.getStrToInt(this.cmbVf3_11_MeasCnt.Text);
+            int nChkVal = getStrToInt(this.cmbVf3_11_MeasCnt.Text);
             // The IEC61000-3-11 count is stored as Vfl311.PstCount and accepts 1 to 12.
             if ((nChkVal >= 1) && (nChkVal <= 12))
             {
                 HarmoCapture3.FormMain.kha.Vfl311.PstCount = nChkVal;
             }
             this.cmbVf3_11_MeasCnt.Text = string.Format("{0}", HarmoCapture3.FormMain.kha.Vfl311.PstCount);
-            this.addTextToCombo(this.cmbVf3_11_MeasCnt);
+            addTextToCombo(this.cmbVf3_11_MeasCnt);
             HarmoCapture3.FormMain.g_nDoneTestCnt = 0;
         } //cmbVf3_11_MeasCnt_Leave()
 
@@ -1007,13 +1007,13 @@ namespace HarmoCapture3
         /// </summary>
         private void cmbVf3_11_FlickerMargin_Leave(Object sender, EventArgs e)
         {
-            int nChkVal = this.getStrToInt(this.cmbVf3_11_FlickerMargin.Text);
+            int nChkVal = getStrToInt(this.cmbVf3_11_FlickerMargin.Text);
             if ((nChkVal >= 10) && (nChkVal <= 100))
             {
                 HarmoCapture3.FormMain.kha.Vfl311.FlickerMargin = nChkVal;
             }
             this.cmbVf3_11_FlickerMargin.Text = string.Format("{0}", HarmoCapture3.FormMain.kha.Vfl311.FlickerMargin);
-            this.addTextToCombo(this.cmbVf3_11_FlickerMargin);
+            addTextToCombo(this.cmbVf3_11_FlickerMargin);
             HarmoCapture3.FormMain.g_nDoneTestCnt = 0;
         } //cmbVf3_11_FlickerMargin_Leave()
 
@@ -1049,13 +1049,13 @@ namespace HarmoCapture3
         /// </summary>
         private void cmbVf3_11_dMargin_Leave(Object sender, EventArgs e)
         {
-            int nChkVal = this.getStrToInt(this.cmbVf3_11_dMargin.Text);
+            int nChkVal = getStrToInt(this.cmbVf3_11_dMargin.Text);
             if ((nChkVal >= 10) && (nChkVal <= 100))
             {
                 HarmoCapture3.FormMain.kha.Vfl311.DMargin = nChkVal;
             }
             this.cmbVf3_11_dMargin.Text = string.Format("{0}", HarmoCapture3.FormMain.kha.Vfl311.DMargin);
-            this.addTextToCombo(this.cmbVf3_11_dMargin);
+            addTextToCombo(this.cmbVf3_11_dMargin);
             HarmoCapture3.FormMain.g_nDoneTestCnt = 0;
         } //cmbVf3_11_dMargin_Leave()
 
@@ -1148,6 +1148,21 @@ namespace HarmoCapture3
             // Shared processing for every test-impedance radio.
             this.radioVf3_11_Impedance_CheckedChangedProc();   // 'IEC61000-3-11のラジオチェンジ処理
         } //radioVf311_Ztest_Click()
+
+        /// <summary>
+        /// Shared processing of the four test impedance radios. The typed impedance boxes are
+        /// usable only with a user-specified impedance. Unless settings are being read from the
+        /// analyser, the reference values or the typed ones are sent for those two choices.
+        /// </summary>
+        private void radioVf3_11_Impedance_CheckedChangedProc()
+        {
+            this.pnlBaseVf311_ImpeSpec.Enabled = this.radioVf311_ImpeSpec1P.Checked || this.radioVf311_ImpeSpec3P.Checked;
+            if (this.g_bGetKhaSetting || this.g_bLoading) { return; }
+
+            if (this.radioVf311_Zref.Checked) { this.setTestImpedanceVf311_Zref(); }
+            else if (this.pnlBaseVf311_ImpeSpec.Enabled) { this.fixTestImpedance(); }
+            g_nDoneTestCnt = 0;
+        }
 
         /// <summary>
         /// Ra

@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using System.Media;
 using Kikusui.KikusuiKha3.Interop;
-using Ivi.Driver.Interop;
 
 using Ivi.Visa.Interop;
 
@@ -222,7 +221,7 @@ namespace HarmoCapture3
 			if (querystate18MeasuredGETVAL == true)
 			{
 				msg = MsgText.INFO_REALPOW_NEGATIVE;
-				dRes = this.showFormDialog("Question", msg, true, true, false, false, 0);
+				dRes = showFormDialog("Question", msg, true, true, false, false, 0);
 				if (dRes == System.Windows.Forms.DialogResult.Cancel)
 				{
 					return;
@@ -235,7 +234,7 @@ namespace HarmoCapture3
 			if (querystate17MeasuredGETVAL == true)
 			{
                 msg = String.Format(MsgText.INFO_CLAMP_DISCONNECT, "       \n");
-				dRes = this.showFormDialog("Question", msg, true, true, false, false, 0);
+				dRes = showFormDialog("Question", msg, true, true, false, false, 0);
 				if (dRes == System.Windows.Forms.DialogResult.Cancel)
 				{
 					return;
@@ -405,7 +404,7 @@ namespace HarmoCapture3
 					else
 					{
 						msg = MsgText.QuesUseLastAcPowerData+"     ";
-                        ret1 = this.showFormDialog("Question", msg, false, false, true, true, 0);
+                        ret1 = showFormDialog("Question", msg, false, false, true, true, 0);
 						if (ret1 == System.Windows.Forms.DialogResult.No)
 						{
 							return;

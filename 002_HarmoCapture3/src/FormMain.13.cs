@@ -596,7 +596,7 @@ namespace HarmoCapture3
         {
             if (!g_bResultLoading)
             {
-                if (tabSettingMain.SelectedIndex == (int)eTab.Ha3_2)
+                if (tabSettingMain.SelectedIndex == (int)tabMain.HA3_2)
                 {
                     if (g_bChgMeasTime == true)
                     {
@@ -611,7 +611,7 @@ namespace HarmoCapture3
                         fixMeasurementTime(cmbHa3_2_MeasTimeMin, cmbHa3_2_MeasTimeSec, 1, 9600);
                     }
                 }
-                else if (tabSettingMain.SelectedIndex == (int)eTab.Ha3_12)
+                else if (tabSettingMain.SelectedIndex == (int)tabMain.HA3_12)
                 {
                     if (g_bChgMeasTime == true)
                     {
@@ -624,7 +624,7 @@ namespace HarmoCapture3
                         fixMeasurementTime(cmbHa3_12_MeasTimeMin, cmbHa3_12_MeasTimeSec, 1, 9600);
                     }
                 }
-                else if (tabSettingMain.SelectedIndex == (int)eTab.Vf3_3)
+                else if (tabSettingMain.SelectedIndex == (int)tabMain.VF3_3)
                 {
                     if (g_bChgMeasTime == true)
                     {
@@ -640,7 +640,7 @@ namespace HarmoCapture3
                         }
                     }
                 }
-                else if (tabSettingMain.SelectedIndex == (int)eTab.Vf3_11)
+                else if (tabSettingMain.SelectedIndex == (int)tabMain.VF3_11)
                 {
                     if (g_bChgMeasTime == true)
                     {

@@ -357,6 +357,135 @@ namespace HarmoCapture3
 		}
 
 		/// <summary>
+		/// Writes the PDF report of a saved .hr3 or .vr3 result beside it, with the same name and a
+		/// .pdf extension. An existing PDF is replaced only after FormPdfOverWrite answers OK, unless
+		/// that question was turned off; Retry picks another name. The comments come from the file
+		/// unless FormSelectComment chose the replacement comments. The finished PDF is opened.
+		/// </summary>
+		public void MakeReport(string sFile)
+		{
+			string sPdf = Path.ChangeExtension(sFile, ".pdf");
+			while (File.Exists(sPdf) && !getPdfOverWrite())
+			{
+				FormPdfOverWrite dlg = new FormPdfOverWrite();
+				dlg.lblMsg.Text = MsgText.WARN_PDF_EXIST + "\n" + sPdf;
+				DialogResult dr = dlg.ShowDialog();
+				if (dlg.chkNotDispNext.Checked) { setPdfOverWrite(true); }
+				dlg.Dispose();
+				if (dr == DialogResult.OK) { break; }
+				if (dr != DialogResult.Retry) { return; }
+				saveFileDialogPdf.InitialDirectory = Path.GetDirectoryName(sPdf);
+				saveFileDialogPdf.FileName = Path.GetFileName(sPdf);
+				if (saveFileDialogPdf.ShowDialog() != DialogResult.OK) { return; }
+				sPdf = saveFileDialogPdf.FileName;
+			}
+			bool bHa = Path.GetExtension(sFile).ToLower() == ".hr3";
+			try
+			{
+				getRegComment();
+				Microsoft.Win32.RegistryKey rk = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(sRegReportSettings);
+				bReadFromFile = (rk == null) || Convert.ToBoolean((string)rk.GetValue("ReadFromFile", "True"));
+				if (rk != null) { rk.Close(); }
+				KHADATACONV3Lib.IKha ikha = cf.OpenByFile(sFile);
+				if (bReadFromFile)
+				{
+					ikha.GetComment(ref cmt);
+					string[] s = { cmt.sCommentMemo, cmt.sCommentModelName, cmt.sCommentType, cmt.sCommentSerial, cmt.sCommentCompany,
+								   cmt.sCommentTestEngineer, cmt.sCommentOperatingMode, cmt.sCommentClimaticCondition,
+								   cmt.sCommentSupplySource, cmt.sCommentReferenceImpedance };
+					for (int i = 0; i < s.Length; i++) { s[i] = kakkoReplace(s[i] ?? ""); }
+					if (bHa)
+					{
+						sHaMemo = s[0]; sHaModelName = s[1]; sHaType = s[2]; sHaSerialNo = s[3]; sHaCompany = s[4];
+						sHaTestEngineer = s[5]; sHaOperatingMode = s[6]; sHaClimaticCond = s[7]; sHaSupplySource = s[8]; sHaRefImpedance = s[9];
+					}
+					else
+					{
+						sVfMemo = s[0]; sVfModelName = s[1]; sVfType = s[2]; sVfSerialNo = s[3]; sVfCompany = s[4];
+						sVfTestEngineer = s[5]; sVfOperatingMode = s[6]; sVfClimaticCond = s[7]; sVfSupplySource = s[8]; sVfRefImpedance = s[9];
+					}
+				}
+				if (!bHa)
+				{
+					createPdfVf(sFile, sPdf, getVfReportPageNum());
+				}
+				else
+				{
+					ikha.GetHead(ref hdPdf);
+					ikha.GetMeasCond(ref msPdf);
+					msChPdf = msPdf.ch;
+					fileVer = hdPdf.uiFileVersion;
+					haFileName = sFile;
+					if (hdPdf.iLmtStdType == 3 || hdPdf.iLmtStdType == 6)
+					{
+						((KHADATACONV3Lib.IKhaHarm312)ikha).GetTestCond(ref hs312Pdf);
+						((KHADATACONV3Lib.IKhaHarm312)ikha).GetTestResult(ref hr312Pdf);
+						hr312chPdf = hr312Pdf.ch;
+					}
+					else
+					{
+						((KHADATACONV3Lib.IKhaHarm32)ikha).GetTestCond(ref hs32Pdf);
+						((KHADATACONV3Lib.IKhaHarm32)ikha).GetTestResult(ref hr32Pdf);
+						hr32chPdf = hr32Pdf.ch;
+					}
+					// As in getQuickResultView, file versions above 259 carry their own units.
+					bool bUnit = fileVer > 259;
+					ptTotalV = msPdf.head.aVoltInfo.iTotalPoint;
+					ptTotalI = msPdf.head.aCurrInfo.iTotalPoint;
+					ptTotalW = msPdf.head.aPowInfo.iTotalPoint;
+					unitTotalV = bUnit ? " " + msPdf.head.sTotalVoltUnit : " V";
+					unitTotalA = bUnit ? " " + msPdf.head.sTotalCurrUnit : " A";
+					unitTotalW = bUnit ? " " + msPdf.head.sTotalRealPowUnit : " W";
+					unitTotalVA = bUnit ? " " + msPdf.head.sTotalAprntPowUnit : " VA";
+					unitTotalVar = bUnit ? " " + msPdf.head.sTotalReactPowUnit : " var";
+					for (int ch = 0; ch < CH_MAX; ch++)
+					{
+						ptVrms[ch] = msChPdf[ch].aVoltInfo.iRmsPoint;
+						ptVpk[ch] = msChPdf[ch].aVoltInfo.iPeakPoint;
+						ptIrms[ch] = msChPdf[ch].aCurrInfo.iRmsPoint;
+						ptIpk[ch] = msChPdf[ch].aCurrInfo.iPeakPoint;
+						ptW[ch] = msChPdf[ch].aPowInfo.iPoint;
+						unitV[ch] = bUnit ? " " + msChPdf[ch].sVoltUnit : " V";
+						unitA[ch] = bUnit ? " " + msChPdf[ch].sCurrUnit : " A";
+						unitW[ch] = bUnit ? " " + msChPdf[ch].sRealPowUnit : " W";
+						unitVA[ch] = bUnit ? " " + msChPdf[ch].sAprntPowUnit : " VA";
+						unitVar[ch] = bUnit ? " " + msChPdf[ch].sReactPowUnit : " var";
+					}
+					g_nTotalPage = getHaReportPageNum();
+					createPdfHa(sPdf);
+				}
+			}
+			catch (Exception)
+			{
+				showMessage("Error", string.Format(MsgText.ERR_FILEREAD, sFile + "     \n"), "OK");
+				return;
+			}
+			try { System.Diagnostics.Process.Start(sPdf); }
+			catch (System.ComponentModel.Win32Exception) { }
+		}
+
+		/// <summary>
+		/// Print Report: the report of the last result saved in the current mode (HA or VF), with
+		/// the same comment choice as a result file picked by hand.
+		/// </summary>
+		public void PushPrintReportAction()
+		{
+			string sFile = largeBtnHa.Checked ? g_sPathFinalHaResultFile : g_sPathFinalVfResultFile;
+			if (string.IsNullOrEmpty(sFile))
+			{
+				showMessage("Warning", MsgText.WARN_NO_RESULT_NAME, "OK");
+				return;
+			}
+			FormSelectComment formSelectComment = new FormSelectComment(sFile);
+			DialogResult dr = formSelectComment.ShowDialog();
+			formSelectComment.Dispose();
+			if (dr == DialogResult.OK)
+			{
+				MakeReport(sFile);
+			}
+		}
+
+		/// <summary>
 		/// menuHelp_Contents_j_Click : ヘルプ（日本語）を表示する
 		/// </summary>
 		private void menuHelp_Contents_j_Click(object sender, EventArgs e)

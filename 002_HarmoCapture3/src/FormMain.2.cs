@@ -199,14 +199,12 @@ namespace HarmoCapture3
 			// The remaining label takes whatever width the visible status items leave. const_mg is
 			// a fixed margin. For example, with Width 900, a file path of 300, a progress bar of
 			// 100 and const_mg 33, the label is 467 wide.
-			if(statusLblFilePath.Visible == true && statusProgress.Visible == true)
-				statusLblRemain.Width = this.Width - statusLblFilePath.Width - statusProgress.Width - const_mg;
-			else if(statusLblFilePath.Visible == true)
-				statusLblRemain.Width = this.Width - statusLblFilePath.Width - const_mg;
-			else if(statusProgress.Visible == true)
-				statusLblRemain.Width = this.Width - statusProgress.Width - const_mg;
-			else
-				statusLblRemain.Width = this.Width - const_mg;
+			// This runs from the status items' Paint handlers, and Mono repaints the strip on every
+			// Width assignment, so the width is written only when it changes.
+			int w = this.Width - const_mg;
+			if(statusLblFilePath.Visible == true) w -= statusLblFilePath.Width;
+			if(statusProgress.Visible == true) w -= statusProgress.Width;
+			if(statusLblRemain.Width != w) statusLblRemain.Width = w;
 
 		}
 

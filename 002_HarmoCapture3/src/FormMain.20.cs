@@ -66,9 +66,9 @@ public partial class FormMain : System.Windows.Forms.Form
 		}
 		else {
 			if( fileVer > 259 ) {
-				sItem1[3] = this.convFormat( hr312chPdf[ch].aHarm[1].dAve, this.ptIrms[ch], 4, fileVer ) + this.unitA[ch];
+				sItem1[3] = convFormat( hr312chPdf[ch].aHarm[1].dAve, this.ptIrms[ch], 4, fileVer ) + this.unitA[ch];
 			} else {
-				sItem1[3] = this.convFormat( hr312chPdf[ch].dFundCurrMax, this.ptIrms[ch], 4, fileVer ) + this.unitA[ch];
+				sItem1[3] = convFormat( hr312chPdf[ch].dFundCurrMax, this.ptIrms[ch], 4, fileVer ) + this.unitA[ch];
 			}
 		}
         // iRsceOver == 1 prints the minimum Rsce as a lower bound, for example ">33", instead of
@@ -337,13 +337,13 @@ public partial class FormMain : System.Windows.Forms.Form
 			// ratio_max
 			startX = startX + dlt3 + 8;
 
-			stmp = this.convFormat(this.hr312chPdf[ch].aHarm[hrm].dAve, this.ptIrms[ch], 4, this.fileVer);
+			stmp = convFormat(this.hr312chPdf[ch].aHarm[hrm].dAve, this.ptIrms[ch], 4, this.fileVer);
 			x2plus = ofsst[stmp.Length];
 			this.writeToWork(this.makeTmTjStr(startX + x2plus, startY, stmp), ref row, ref cnt);
 
 			// Ave
 			startX = startX + dlt3;
-			stmp = this.convFormat(this.hr312chPdf[ch].aHarm[hrm].dMax, this.ptIrms[ch], 4, this.fileVer);
+			stmp = convFormat(this.hr312chPdf[ch].aHarm[hrm].dMax, this.ptIrms[ch], 4, this.fileVer);
 			x2plus = ofsst[stmp.Length];
 			this.writeToWork(this.makeTmTjStr(startX + x2plus, startY, stmp), ref row, ref cnt);
 

@@ -6,7 +6,6 @@ using System.IO.Compression;
 using System.Text;
 using System.Windows.Forms;
 using Microsoft.Win32;
-using Khadc3nas.Khadc3;
 using KHADATACONV3Lib;
 using HarmoCapture3;
 namespace HarmoCapture3

@@ -1,5 +1,7 @@
 using System;
 using System.IO;
+using System.Collections.Generic;
+using System.Linq;
 using System.Windows.Forms;
 using KHADATACONV3Lib;
 
@@ -84,18 +86,18 @@ namespace HarmoCapture3
             IKha IKha = (IKha)cf.OpenByFile(vfName);
 
             //'ビデオフリッカデータ取得
-            IKha.GetHead(out hdPdf);
+            IKha.GetHead(ref hdPdf);
 
-            IKha.GetMeasCond(out msPdf);
+            IKha.GetMeasCond(ref msPdf);
             msChPdf = msPdf.ch;
 
             // The same COM object is cast to its flicker interface. The header and measurement
             // conditions must be read through IKha first.
             IKhaVfl IKhaVfl = (IKhaVfl)IKha;
 
-            IKhaVfl.GetTestCond(out vsPdf);
+            IKhaVfl.GetTestCond(ref vsPdf);
 
-            IKhaVfl.GetTestResult(out vrPdf);
+            IKhaVfl.GetTestResult(ref vrPdf);
             vrChPdf = vrPdf.ch;
 
             // 測定結果格納用
@@ -109,11 +111,11 @@ namespace HarmoCapture3
             // 測定結果 f(t)格納用
             int nCh = 0;
             // nCh is passed by ref as the channel index, so it is stepped 0, 1, 2 between calls.
-            IKhaVfl.GetFlickerStrage(ref nCh, out vrCpfPdf[0]);
+            IKhaVfl.GetFlickerStrage(ref nCh, ref vrCpfPdf[0]);
             nCh++;
-            IKhaVfl.GetFlickerStrage(ref nCh, out vrCpfPdf[1]);
+            IKhaVfl.GetFlickerStrage(ref nCh, ref vrCpfPdf[1]);
             nCh++;
-            IKhaVfl.GetFlickerStrage(ref nCh, out vrCpfPdf[2]);
+            IKhaVfl.GetFlickerStrage(ref nCh, ref vrCpfPdf[2]);
             nCh++;
 
 			vfFileName = vfName;
@@ -136,7 +138,7 @@ namespace HarmoCapture3
 				for( int j = 0; j < streamMax[i]; j++){//'増設 vrPdf.head.alNumDataPt(i)
 					// Fetches each stored sample of segment i as one record that holds all
 					// channels.
-					IKhaVfl.GetFileStream(ref i, ref j, out vrSegStreamCh[i,j]);
+					IKhaVfl.GetFileStream(ref i, ref j, ref vrSegStreamCh[i,j]);
 				}
 			}
 
@@ -796,6 +798,101 @@ namespace HarmoCapture3
 					fs.Close();
 				}
 			}
+		}
+
+		/// <summary>
+		/// Writes the harmonics report whose data MakeReport has read, with the object layout of
+		/// createPdfVf: page 1 and its content are objects 1 and 2, the fixed resource, font and
+		/// info objects 3 to 9, Pages 10 and Catalog 11, then page n and its content 2n+8 and 2n+9.
+		/// g_nTotalPage (at most 6 here) gives the page count.
+		/// </summary>
+		private void createPdfHa(string pdfName)
+		{
+			string[][] pageObj = { pdfPage2Object, pdfPage3Object, pdfPage4Object, pdfPage5Object, pdfPage6Object };
+			List<int> fpos = new List<int>();
+			int nPos = 0;
+			StreamWriter sw;
+			try {
+				sw = new StreamWriter(new FileStream(pdfName, FileMode.Create));
+			}
+			catch {
+				MessageBox.Show(String.Format(MsgText.WARN_WRITEPROTECT, pdfName, "   \n") + "   ", MsgText.APP_NAME, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+				return;
+			}
+			try {
+				Action<string> w = s => { sw.Write(s); nPos += s.Length; };
+				Action<string[]> wAll = a => { for (int i = 0; a[i] != null; i++) w(a[i]); };
+				Action<int, int> wPage = (nObj, nPage) => {
+					int nLen = drawHaReportPage(nPage);
+					w(nObj + " 0 obj\r<< /Length " + nLen + " >>\rstream\r");
+					for (int i = 0; i < nsRow && sWork[i] != null; i++) w(sWork[i]);
+					w("endstream\rendobj\r");
+				};
+				wAll(pdfHead);
+				fpos.Add(nPos); wAll(pdfPage);
+				fpos.Add(nPos); wPage(2, 1);
+				foreach (string[] a in new[] { pdfResource, pdfBaseFont, pdfDescendentFont, pdffontMetric, pdfInfoObject, pdfFontHelvetica, pdfFontCourier }) {
+					fpos.Add(nPos); wAll(a);
+				}
+				fpos.Add(nPos);
+				w("10 0 obj\r<< \r/Type /Pages \r/Kids [\r 1 0 R \r");
+				for (int p = 2; p <= g_nTotalPage; p++) w((2 * p + 8) + " 0 R \r");
+				w("] \r/Count " + g_nTotalPage + " \r/MediaBox [0 0 595 842 ] \r>> \rendobj\r");
+				fpos.Add(nPos); wAll(pdfCatalogObject);
+				for (int p = 2; p <= g_nTotalPage; p++) {
+					fpos.Add(nPos); wAll(pageObj[p - 2]);
+					fpos.Add(nPos); wPage(2 * p + 9, p);
+				}
+				sw.Write("xref\r0 " + (fpos.Count + 1) + " \r0000000000 65535 f\r\n");
+				foreach (int n in fpos) sw.Write(String.Format("{0:d10} 00000 n\r\n", n));
+				sw.Write("trailer\r<<\r/Size " + (fpos.Count + 1) + " \r/Info 7 0 R \r/Root 11 0 R \r>>\rstartxref\r" + nPos + "\r%%EOF\r");
+			}
+			catch {
+				MessageBox.Show(String.Format(MsgText.ERR_CREATEPDF, pdfName + "   \n") + "   ", MsgText.APP_NAME, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+			}
+			finally {
+				sw.Close();
+			}
+		}
+
+		/// <summary>
+		/// Builds the content of harmonics report page nPage into sWork and returns its length.
+		/// Page 1 is the summary, then one list page per chosen channel, then the chosen 2D graphs,
+		/// two per page, in the order getHaReportPageNum put into nReportPageDetail.
+		/// </summary>
+		private int drawHaReportPage(int nPage)
+		{
+			int row = 0, cnt = 0;
+			int[] nList = nReportPageDetail.Where(n => n < 3).ToArray();
+			int[] nGraph = nReportPageDetail.Where(n => n >= 3 && n < 9).ToArray();
+			int nSheet = nPage - 2 - nList.Length;
+			sWork = new String[pdfWorkMax];
+			writeToWork(sPdfgsave, ref row, ref cnt);
+			writeToWork(" 1 0 0 1 88 60 cm\r", ref row, ref cnt);
+			if (nPage == 1) {
+				makeHaPdf1stPage(ref row, ref cnt);
+			} else if (nSheet < 0) {
+				int ch = nList[nPage - 2];
+				switch (hdPdf.iLmtStdType) {
+					case 1: MakeHaPdfIec32Ed22List(ch, ref row, ref cnt); break;
+					case 2: case 5: MakeHaPdfJIS2005List(ch, ref row, ref cnt); break;
+					case 3: MakeHaPdfIec312List(ch, ref row, ref cnt); break;
+					case 6: MakeHaPdfIec312_2011List(ch, ref row, ref cnt); break;
+					default: MakeHaPdfIec32Ed30List(ch, ref row, ref cnt); break;
+				}
+			}
+			writeToWork(sPdfBT, ref row, ref cnt);
+			drawHaFooter(nPage, ref row, ref cnt);
+			writeToWork(sPdfET, ref row, ref cnt);
+			writeToWork(sPdfgrestore, ref row, ref cnt);
+			for (int i = nSheet * 2; nSheet >= 0 && i < nGraph.Length && i < nSheet * 2 + 2; i++) {
+				writeToWork(sPdfgsave, ref row, ref cnt);
+				writeToWork(i % 2 == 0 ? "1 0 0 1 117 465 cm\r" : "1 0 0 1 117  80 cm\r", ref row, ref cnt);
+				draw2dHarmonics(nGraph[i] - 3, ref row, ref cnt);
+				writeToWork(sPdfgrestore, ref row, ref cnt);
+			}
+			nsRow = row;
+			return cnt;
 		}
     }
 }

@@ -9,17 +9,6 @@ namespace HarmoCapture3
 {
     public partial class FormMain : Form
     {
-        struct vfDraw
-        {
-            public int nSeg;
-            public decimal mVal;
-            public decimal mInterval;
-            public decimal mElapse;
-            public bool bDc;
-            public bool bDmax;
-            public bool bDt;
-        }
-
         /// <summary>
         /// Builds one chart point per stored sample from segment nStartSeg to nEndSeg of channel
         /// Ch. Each point gets its value, its step, its elapsed time and three flags telling
@@ -324,7 +313,7 @@ namespace HarmoCapture3
                     m_session.WriteString("HARM:IEC32:RIMP:STAT OFF");
                     m_session.WriteString("HARM:IEC32:RIMP:VAL 0");
                     setHaRefImpeValtoArray(0);
-                    hs32Pdf.iRefImpedanceValue = (int)REF_IMPEDANCE_EN.BYPASS;
+                    hs32Pdf.iRefImpedanceValue = (int)ImpVal.Bypass;
                     btn0 = true;
                 }
                 else if (btnImpeVal.Name == "radioHaJis32RefImpeZ1")
@@ -336,7 +325,7 @@ namespace HarmoCapture3
                     m_session.WriteString("HARM:IEC32:RIMP:STAT ON");
                     m_session.WriteString("HARM:IEC32:RIMP:VAL 1");
                     setHaRefImpeValtoArray(1);
-                    hs32Pdf.iRefImpedanceValue = (int)REF_IMPEDANCE_EN.REF_IMP_1;
+                    hs32Pdf.iRefImpedanceValue = (int)ImpVal.Z1;
                     btn1 = true;
                 }
                 else if (btnImpeVal.Name == "radioHaJis32RefImpeZ2")
@@ -348,7 +337,7 @@ namespace HarmoCapture3
                     m_session.WriteString("HARM:IEC32:RIMP:STAT ON");
                     m_session.WriteString("HARM:IEC32:RIMP:VAL 2");
                     setHaRefImpeValtoArray(2);
-                    hs32Pdf.iRefImpedanceValue = (int)REF_IMPEDANCE_EN.REF_IMP_2;
+                    hs32Pdf.iRefImpedanceValue = (int)ImpVal.Z2;
                     btn2 = true;
                 }
                 else if (btnImpeVal.Name == "radioHaJis32RefImpeZ3")
@@ -360,7 +349,7 @@ namespace HarmoCapture3
                     m_session.WriteString("HARM:IEC32:RIMP:STAT ON");
                     m_session.WriteString("HARM:IEC32:RIMP:VAL 3");
                     setHaRefImpeValtoArray(3);
-                    hs32Pdf.iRefImpedanceValue = (int)REF_IMPEDANCE_EN.REF_IMP_3;
+                    hs32Pdf.iRefImpedanceValue = (int)ImpVal.Z3;
                     btn3 = true;
                 }
                 else if (btnImpeVal.Name == "radioHaJis32RefImpeZ4")
@@ -372,7 +361,7 @@ namespace HarmoCapture3
                     m_session.WriteString("HARM:IEC32:RIMP:STAT ON");
                     m_session.WriteString("HARM:IEC32:RIMP:VAL 4");
                     setHaRefImpeValtoArray(4);
-                    hs32Pdf.iRefImpedanceValue = (int)REF_IMPEDANCE_EN.REF_IMP_4;
+                    hs32Pdf.iRefImpedanceValue = (int)ImpVal.Z4;
                     btn4 = true;
 
                 }
@@ -385,7 +374,7 @@ namespace HarmoCapture3
                     m_session.WriteString("HARM:IEC32:RIMP:STAT ON");
                     m_session.WriteString("HARM:IEC32:RIMP:VAL 5");
                     setHaRefImpeValtoArray(5);
-                    hs32Pdf.iRefImpedanceValue = (int)REF_IMPEDANCE_EN.REF_IMP_5;
+                    hs32Pdf.iRefImpedanceValue = (int)ImpVal.Z5;
                     btn5 = true;
                 }
 
@@ -516,7 +505,7 @@ namespace HarmoCapture3
                     setVfRefImpeValtoArray(0);
                     m_session.WriteString("VFL:RIMP:STAT OFF");
                     m_session.WriteString("VFL:RIMP:VAL 0");                    
-                    vsPdf.iRefImpedanceValue = (int)REF_IMPEDANCE_EN.BYPASS;
+                    vsPdf.iRefImpedanceValue = (int)ImpVal.Bypass;
                     btn0 = true;
                 }
                 else if (btnImpeVal.Name == "radioVf33RefImpeZ1")
@@ -528,7 +517,7 @@ namespace HarmoCapture3
                     setVfRefImpeValtoArray(1);
                     m_session.WriteString("VFL:RIMP:STAT ON");
                     m_session.WriteString("VFL:RIMP:VAL 1");
-                    vsPdf.iRefImpedanceValue = (int)REF_IMPEDANCE_EN.REF_IMP_1;
+                    vsPdf.iRefImpedanceValue = (int)ImpVal.Z1;
                     btn1 = true;
                 }
                 else if (btnImpeVal.Name == "radioVf33RefImpeZ2")
@@ -540,7 +529,7 @@ namespace HarmoCapture3
                     setVfRefImpeValtoArray(2);
                     m_session.WriteString("VFL:RIMP:STAT ON");
                     m_session.WriteString("VFL:RIMP:VAL 2");
-                    vsPdf.iRefImpedanceValue = (int)REF_IMPEDANCE_EN.REF_IMP_2;
+                    vsPdf.iRefImpedanceValue = (int)ImpVal.Z2;
                     btn2 = true;
                 }
                 else if (btnImpeVal.Name == "radioVf33RefImpeZ3")
@@ -552,7 +541,7 @@ namespace HarmoCapture3
                     setVfRefImpeValtoArray(3);
                     m_session.WriteString("VFL:RIMP:STAT ON");
                     m_session.WriteString("VFL:RIMP:VAL 3");
-                    vsPdf.iRefImpedanceValue = (int)REF_IMPEDANCE_EN.REF_IMP_3;
+                    vsPdf.iRefImpedanceValue = (int)ImpVal.Z3;
                     btn3 = true;
                 }
                 else if (btnImpeVal.Name == "radioVf33RefImpeZ4")
@@ -564,7 +553,7 @@ namespace HarmoCapture3
                     setVfRefImpeValtoArray(4);
                     m_session.WriteString("VFL:RIMP:STAT ON");
                     m_session.WriteString("VFL:RIMP:VAL 4");
-                    vsPdf.iRefImpedanceValue = (int)REF_IMPEDANCE_EN.REF_IMP_4;
+                    vsPdf.iRefImpedanceValue = (int)ImpVal.Z4;
                     btn4 = true;
                 }
                 else if (btnImpeVal.Name == "radioVf33RefImpeZ5")
@@ -576,7 +565,7 @@ namespace HarmoCapture3
                     setVfRefImpeValtoArray(5);
                     m_session.WriteString("VFL:RIMP:STAT ON");
                     m_session.WriteString("VFL:RIMP:VAL 5");
-                    vsPdf.iRefImpedanceValue = (int)REF_IMPEDANCE_EN.REF_IMP_5;
+                    vsPdf.iRefImpedanceValue = (int)ImpVal.Z5;
                     btn5 = true;
                 }
                 else if (btnImpeVal.Name == "radioVf311RefImpeBypass")
@@ -588,7 +577,7 @@ namespace HarmoCapture3
                     setVfRefImpeValtoArray(0);
                     m_session.WriteString("VFL:RIMP:STAT OFF");
                     m_session.WriteString("VFL:RIMP:VAL 0");
-                    vsPdf.iRefImpedanceValue = (int)REF_IMPEDANCE_EN.BYPASS;
+                    vsPdf.iRefImpedanceValue = (int)ImpVal.Bypass;
                     btn0 = true;
                 }
                 else if (btnImpeVal.Name == "radioVf311RefImpeZ1")
@@ -600,7 +589,7 @@ namespace HarmoCapture3
                     setVfRefImpeValtoArray(1);
                     m_session.WriteString("VFL:RIMP:STAT ON");
                     m_session.WriteString("VFL:RIMP:VAL 1");
-                    vsPdf.iRefImpedanceValue = (int)REF_IMPEDANCE_EN.REF_IMP_1;
+                    vsPdf.iRefImpedanceValue = (int)ImpVal.Z1;
                     btn1 = true;
                 }
                 else if (btnImpeVal.Name == "radioVf311RefImpeZ2")
@@ -612,7 +601,7 @@ namespace HarmoCapture3
                     setVfRefImpeValtoArray(2);
                     m_session.WriteString("VFL:RIMP:STAT ON");
                     m_session.WriteString("VFL:RIMP:VAL 2");
-                    vsPdf.iRefImpedanceValue = (int)REF_IMPEDANCE_EN.REF_IMP_2;
+                    vsPdf.iRefImpedanceValue = (int)ImpVal.Z2;
                     btn2 = true;
                 }
                 else if (btnImpeVal.Name == "radioVf311RefImpeZ3")
@@ -624,7 +613,7 @@ namespace HarmoCapture3
                     setVfRefImpeValtoArray(3);
                     m_session.WriteString("VFL:RIMP:STAT ON");
                     m_session.WriteString("VFL:RIMP:VAL 3");
-                    vsPdf.iRefImpedanceValue = (int)REF_IMPEDANCE_EN.REF_IMP_3;
+                    vsPdf.iRefImpedanceValue = (int)ImpVal.Z3;
                     btn3 = true;
                 }
                 else if (btnImpeVal.Name == "radioVf311RefImpeZ4")
@@ -636,7 +625,7 @@ namespace HarmoCapture3
                     setVfRefImpeValtoArray(4);
                     m_session.WriteString("VFL:RIMP:STAT ON");
                     m_session.WriteString("VFL:RIMP:VAL 4");
-                    vsPdf.iRefImpedanceValue = (int)REF_IMPEDANCE_EN.REF_IMP_4;
+                    vsPdf.iRefImpedanceValue = (int)ImpVal.Z4;
                     btn4 = true;
                 }
                 else if (btnImpeVal.Name == "radioVf311RefImpeZ5")
@@ -648,7 +637,7 @@ namespace HarmoCapture3
                     setVfRefImpeValtoArray(5);
                     m_session.WriteString("VFL:RIMP:STAT ON");
                     m_session.WriteString("VFL:RIMP:VAL 5");
-                    vsPdf.iRefImpedanceValue = (int)REF_IMPEDANCE_EN.REF_IMP_5;
+                    vsPdf.iRefImpedanceValue = (int)ImpVal.Z5;
                     btn5 = true;
                 }
 

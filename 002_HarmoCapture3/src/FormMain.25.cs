@@ -2,7 +2,7 @@ using System;
 using System.IO;
 using System.Windows.Forms;
 using Microsoft.Win32;
-using RsCap = HarmoCapture3.FormMain.MsgText;
+using RsCap = HarmoCapture3.MsgText;
 using KHADATACONV3Lib;
 using Kikusui.KikusuiKha3.Interop;
 using Ivi.Visa.Interop;
@@ -25,6 +25,10 @@ namespace HarmoCapture3
         public enum enInitiate { HA3_2, HA3_12, VF3_3, VF3_11, }
         public enum ImpVal { Bypass, Z1, Z2, Z3, Z4, Z5, }
         public enum MeasHaStd { Iec47Ed20, Iec47Ed10, Iec47Ed20A1, }
+        public enum enWiringMethod { Single, NeutralThree, Three, ThreeGround }
+        static class HarmoConst { public const double CUT_28A = 28.0; public const string AUTO = "Auto"; public const double VER_3_31 = 3.31; }
+        static class DEFINE { public const string AUTO_STRING = HarmoConst.AUTO; }
+        public const int MAX_CHANNEL = CH_MAX, JDGNUM = 5, pdfTitleMax = 12;
         public static string g_sDlgTitle = " HarmoCapture3";
         #endregion
 
@@ -245,6 +249,21 @@ namespace HarmoCapture3
                 sImpVal = "-----";
             }
             return sImpVal;
+        }
+
+        public static DialogResult showFormDialog(string sImage, string sMsg, bool bOk, bool bCancel, bool bYes, bool bNo, int nSec)
+        {
+            using (FormDialog dlg = new FormDialog(sImage, sMsg, bOk, bCancel, bYes, bNo, nSec))
+                return dlg.ShowDialog();
+        }
+
+        /// <summary>
+        /// Buttons are chosen by substring of the upper-cased sBtn, so "YesNo" gives Yes and No.
+        /// </summary>
+        public DialogResult showMessage(string sImage, string msg, string sBtn)
+        {
+            sBtn = sBtn.ToUpper();
+            return showFormDialog(sImage, msg, sBtn.Contains("OK"), sBtn.Contains("CANCEL"), sBtn.Contains("YES"), sBtn.Contains("NO"), 0);
         }
 
         /// <summary>

@@ -1,5 +1,3 @@
-using ClipLib;
-using ComplianceMeasurement.AllShare;
 using Kikusui.KikusuiKha3.Interop;
 using KHADATACONV3Lib;
 using System;
@@ -21,10 +19,10 @@ namespace HarmoCapture3
 			{
 				return;
 			}
-			double ra = this.getStrToDbl(this.cmbVf3_11_ImpSpecRa.Text);
-			double xa = this.getStrToDbl(this.cmbVf3_11_ImpSpecXa.Text);
-			double rn = this.getStrToDbl(this.cmbVf3_11_ImpSpecRn.Text);
-			double xn = this.getStrToDbl(this.cmbVf3_11_ImpSpecXn.Text);
+			double ra = getStrToDbl(this.cmbVf3_11_ImpSpecRa.Text);
+			double xa = getStrToDbl(this.cmbVf3_11_ImpSpecXa.Text);
+			double rn = getStrToDbl(this.cmbVf3_11_ImpSpecRn.Text);
+			double xn = getStrToDbl(this.cmbVf3_11_ImpSpecXn.Text);
 			FormMain.kha.Vfl311.SetTestImpedance(ra, xa, rn, xn);
 		}
 
@@ -55,10 +53,10 @@ namespace HarmoCapture3
 			double curXa = 0.0;
 			double curRn = 0.0;
 			double curXn = 0.0;
-			double ra = this.getStrToDbl(this.cmbVf3_11_ImpSpecRa.Text);
-			double xa = this.getStrToDbl(this.cmbVf3_11_ImpSpecXa.Text);
-			double rn = this.getStrToDbl(this.cmbVf3_11_ImpSpecRn.Text);
-			double xn = this.getStrToDbl(this.cmbVf3_11_ImpSpecXn.Text);
+			double ra = getStrToDbl(this.cmbVf3_11_ImpSpecRa.Text);
+			double xa = getStrToDbl(this.cmbVf3_11_ImpSpecXa.Text);
+			double rn = getStrToDbl(this.cmbVf3_11_ImpSpecRn.Text);
+			double xn = getStrToDbl(this.cmbVf3_11_ImpSpecXn.Text);
 			// Each part must lie in 0.0 to 1.0 inclusive. An out-of-range part is replaced by the
 			// instrument's current value for that part alone, and the other three read-backs go
 			// into scratch variables so valid typed values are kept.
@@ -110,10 +108,10 @@ namespace HarmoCapture3
 				this.cmbVf3_11_ImpSpecXa.Text = string.Format("{0:0.00}", xa);
 				this.cmbVf3_11_ImpSpecRn.Text = string.Format("{0:0.00}", rn);
 				this.cmbVf3_11_ImpSpecXn.Text = string.Format("{0:0.00}", xn);
-				this.addTextToCombo(this.cmbVf3_11_ImpSpecRa);
-				this.addTextToCombo(this.cmbVf3_11_ImpSpecXa);
-				this.addTextToCombo(this.cmbVf3_11_ImpSpecRn);
-				this.addTextToCombo(this.cmbVf3_11_ImpSpecXn);
+				addTextToCombo(this.cmbVf3_11_ImpSpecRa);
+				addTextToCombo(this.cmbVf3_11_ImpSpecXa);
+				addTextToCombo(this.cmbVf3_11_ImpSpecRn);
+				addTextToCombo(this.cmbVf3_11_ImpSpecXn);
 			}
 			this.g_bChgImpedance = false;
 			// Resetting the done-test count runs on every call, even when nothing changed.
@@ -142,7 +140,7 @@ namespace HarmoCapture3
 					// A combo is not overwritten while it has focus, so a value being typed is
 					// kept. It is also left alone when disabled or when its number already equals
 					// the set voltage.
-					if (!this.cmbPcrVoltPhase.Focused && this.cmbPcrVoltPhase.Enabled && (string.IsNullOrEmpty(this.cmbPcrVoltPhase.Text) || this.getStrToDbl(this.cmbPcrVoltPhase.Text) != voltage))
+					if (!this.cmbPcrVoltPhase.Focused && this.cmbPcrVoltPhase.Enabled && (string.IsNullOrEmpty(this.cmbPcrVoltPhase.Text) || getStrToDbl(this.cmbPcrVoltPhase.Text) != voltage))
 					{
 						this.cmbPcrVoltPhase.Text = voltage.ToString("f1");
 					}
@@ -154,7 +152,7 @@ namespace HarmoCapture3
 						{
 							voltage = this.qPcrLineVolt();
 						}
-						if (string.IsNullOrEmpty(this.cmbPcrVoltLine.Text) || this.getStrToDbl(this.cmbPcrVoltLine.Text) != voltage)
+						if (string.IsNullOrEmpty(this.cmbPcrVoltLine.Text) || getStrToDbl(this.cmbPcrVoltLine.Text) != voltage)
 						{
 							this.cmbPcrVoltLine.Text = voltage.ToString("f1");
 						}
@@ -188,8 +186,8 @@ namespace HarmoCapture3
 						this.haCond[lineIndex].sData = line.Substring(tabPos + 1);
 						// The value is parsed both as int and as double, and each setting below
 						// picks the form it needs.
-						this.haCond[lineIndex].nData = this.getStrToInt(this.haCond[lineIndex].sData);
-						this.haCond[lineIndex].dData = this.getStrToDbl(this.haCond[lineIndex].sData);
+						this.haCond[lineIndex].nData = getStrToInt(this.haCond[lineIndex].sData);
+						this.haCond[lineIndex].dData = getStrToDbl(this.haCond[lineIndex].sData);
 						lineIndex++;
 					}
 				}

@@ -9,61 +9,6 @@ namespace HarmoCapture3
 {
     public partial class FormMain : Form
     {
-        public FormScaling Scaling;
-
-        public System.Windows.Forms.ToolStripMenuItem[] tbMenuTest_Wiring;
-        public System.Windows.Forms.ToolStripMenuItem[] tbMenuTest_PllSource;
-        public System.Windows.Forms.ToolStripMenuItem[] tbMenuTest_ChLink;
-
-        public System.Windows.Forms.RadioButton[] tbHaStandard;
-        public System.Windows.Forms.RadioButton[] tbHaMeasTechnic;
-        public System.Windows.Forms.RadioButton[] tbHaClass;
-        public System.Windows.Forms.RadioButton[] tbHaNomVolt;
-        public System.Windows.Forms.RadioButton[] tbHaNomFreq32;
-        public System.Windows.Forms.RadioButton[] tbHaNomFreq312;
-        public System.Windows.Forms.RadioButton[] tbHaDefPower;
-        public System.Windows.Forms.RadioButton[] tbHaFundCurr;
-        public System.Windows.Forms.RadioButton[] tbHaLimitVal32;
-        public System.Windows.Forms.RadioButton[] tbHa600WAirCon;
-        public System.Windows.Forms.RadioButton[] tbHaEquipment;
-        public System.Windows.Forms.RadioButton[] tbHaRatedCurrIequ;
-        public System.Windows.Forms.RadioButton[] tbHaRefFundCurrI1;
-        public System.Windows.Forms.RadioButton[] tbHaLimitVal312;
-        public System.Windows.Forms.RadioButton[] tbHaJis32RefImpeVal;
-        public System.Windows.Forms.RadioButton[] tbCurrInputTermL1;
-        public System.Windows.Forms.RadioButton[] tbCurrInputTermL2;
-        public System.Windows.Forms.RadioButton[] tbCurrInputTermL3;
-
-        bool g_bDioRemote;
-        string g_DioDevName;
-
-        private System.Windows.Forms.ComboBox cmbCurrRangeL1;
-        private System.Windows.Forms.ComboBox cmbVoltRangeL1;
-        private System.Windows.Forms.ComboBox cmbCurrRangeL2;
-        private System.Windows.Forms.ComboBox cmbVoltRangeL2;
-        private System.Windows.Forms.ComboBox cmbCurrRangeL3;
-        private System.Windows.Forms.ComboBox cmbVoltRangeL3;
-        private System.Windows.Forms.ComboBox cmbHa3_2_SpecDefiPow;
-        private System.Windows.Forms.ComboBox cmbHa3_2_Margin;
-        private System.Windows.Forms.ComboBox cmbHa3_2_MeasTimeSec;
-        private System.Windows.Forms.ComboBox cmbHa3_2_MeasTimeMin;
-        private System.Windows.Forms.ComboBox cmbHa3_12_I1;
-        private System.Windows.Forms.ComboBox cmbHa3_12_Unom;
-        private System.Windows.Forms.ComboBox cmbHa3_12_JudgeRsce;
-        private System.Windows.Forms.ComboBox cmbHa3_12_Ui;
-        private System.Windows.Forms.ComboBox cmbHa3_12_MeasTimeSec;
-        private System.Windows.Forms.ComboBox cmbHa3_12_MeasTimeMin;
-        private System.Windows.Forms.ComboBox cmbHa3_12_Iequ;
-        private System.Windows.Forms.ComboBox cmbHa3_2_SpecFund;
-        private System.Windows.Forms.ComboBox cmbHa3_2_SpecPf;
-        private System.Windows.Forms.ToolStripProgressBar statusProgress;
-        private System.Windows.Forms.ComboBox cmbHa3_12_Margin;
-
-        public System.Windows.Forms.ComboBox cmbHa3_2_NomVolt;
-
-
-        public static IKikusuiKha3 kha;
-
         /// <summary>
         /// Returns true when any write step throws and false on success, so callers must read true
         /// as failure. A failure can leave a partly written file behind, because FileMode.Create

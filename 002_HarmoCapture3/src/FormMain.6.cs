@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using Interop.KHADATACONV3Lib;
 using Kikusui.KikusuiKha3.Interop;
 using Ivi.Visa.Interop;
 using System.IO;
@@ -9,103 +8,6 @@ namespace HarmoCapture3
 {
     public partial class FormMain : Form
     {
-        #region BG3209-11 Ch Link用定義
-        
-        //---------------------------------------------------
-        // BG3209-11 Information Database for CH Link
-        //---------------------------------------------------
-
-        private CondReadData[] vfCond = new CondReadData[42];
-                
-        /// <summary>
-        /// 設定ファイル使用時にコントロールの制御をやめる（TRUEの間は値変更イベントの抑止）
-        /// 設定ファイルを使用していなくても、この変数のみFalseの場合はコントロールが何もしないよう設定ファイル読込みを利用する場合があります。
-        /// </summary>
-        public bool bReadCond = false;
-
-        //---------------------------------------------------
-        // BG3209-11 Information Database (EndDATA)
-        //---------------------------------------------------
-
-
-
-        #endregion
-        #region Voltage Flicker用定義データ
-        public RadioButton[] tbVfStandard = new RadioButton[3];
-        /// <summary>
-        /// Each pair holds the two choices for one setting. The first is the fixed choice, and the
-        /// second takes a value from the matching combo box.
-        /// </summary>
-        public RadioButton[] tbVfNomVolt33 = new RadioButton[2];
-        public RadioButton[] tbVfNomVolt311 = new RadioButton[2];
-        public RadioButton[] tbVfNomFreq33 = new RadioButton[2];
-        public RadioButton[] tbVfNomFreq311 = new RadioButton[2];
-        public RadioButton[] tbVfDmaxLim33 = new RadioButton[2];
-        public RadioButton[] tbVfDmaxLim311 = new RadioButton[2];
-        /// <summary>
-        /// Seven test impedance buttons. The saved "Z test" value indexes this array directly.
-        /// </summary>
-        public RadioButton[] tbVfZtest = new RadioButton[7];
-        /// <summary>
-        /// Six reference impedance buttons per screen. The saved "RefImpeValue" indexes these
-        /// directly.
-        /// </summary>
-        public RadioButton[] tbVf33RefImpeVal = new RadioButton[6];
-        public RadioButton[] tbVf311RefImpeVal = new RadioButton[6];
-        #endregion
-        /// <summary>
-        /// Current reference impedance control state. It is compared with the saved RefImpeControl
-        /// value during a load.
-        /// </summary>
-        bool g_bDioRemote = false;
-        string g_DioDevName;
-        #region コントロール宣言
-        private ComboBox cmbCurrRangeL1;
-        private ComboBox cmbVoltRangeL1;
-        private ComboBox cmbCurrRangeL2;
-        private ComboBox cmbVoltRangeL2;
-        private ComboBox cmbCurrRangeL3;
-        private ComboBox cmbVoltRangeL3;
-        private ComboBox cmbVf3_3_dMargin;
-        private ComboBox cmbVf3_3_FlMargin;
-        private ComboBox cmbVf3_3_PstMeasCnt;
-        private ComboBox cmbVf3_3_PstMeasTimeSec;
-        private ComboBox cmbVf3_3_PstMeasTimeMin;
-        private ComboBox cmbVf3_11_MeasCnt;
-        private ComboBox cmbVf3_11_MeasTimeSec;
-        private ComboBox cmbVf3_11_MeasTimeMin;
-        private CheckBox chkVf3_3_JudMatDt;
-        private CheckBox chkVf3_3_JudMatDmax;
-        private CheckBox chkVf3_3_JudMatDc;
-        private CheckBox chkVf3_3_JudMatPlt;
-        private CheckBox chkVf3_3_JudMatPst;
-        private ComboBox cmbVf3_3_NomVolt;
-        private CheckBox chkVf3_11_JudMatDt;
-        private CheckBox chkVf3_11_JudMatDmax;
-        private CheckBox chkVf3_11_JudMatDc;
-        private CheckBox chkVf3_11_JudMatPlt;
-        private CheckBox chkVf3_11_JudMatPst;
-        private ComboBox cmbVf3_11_NomVolt;
-        private ComboBox cmbVf3_11_ImpSpecXn;
-        private ComboBox cmbVf3_11_ImpSpecRn;
-        private ComboBox cmbVf3_11_ImpSpecXa;
-        private ComboBox cmbVf3_11_ImpSpecRa;
-        private ComboBox cmbCurrRangeAll;
-        private ComboBox cmbVoltRangeAll;
-        private RadioButton radioVfMeasTechEd11;
-        private ComboBox cmbVf3_3_dMeasTimeSec;
-        private ComboBox cmbVf3_3_dMeasTimeMin;
-        private ComboBox cmbVf3_3_dMeasCnt;
-        public RadioButton largeBtnVf;
-        private ComboBox cmbVf3_11_dMargin;
-        private ComboBox cmbVf3_11_FlickerMargin;
-        private RadioButton radioVfMeasTechEd20;
-        private RadioButton radioVf33RefImpeRemote;
-        private RadioButton radioVf33RefImpeManual;
-        private RadioButton radioVf311RefImpeRemote;
-        private RadioButton radioVf311RefImpeManual;
-
-        #endregion
 
         #region ConditionFile Process
         /**********************************************************************************
@@ -134,7 +36,7 @@ namespace HarmoCapture3
             {
                 // Each line is split at its first tab into item name and value. The value is also
                 // kept as int and double. A line with no tab makes IndexOf return -1, so Substring
-                // throws. More than 42 lines overrun vfCond. In both cases the catch reports
+                // throws. More than 120 lines overrun vfCond. In both cases the catch reports
                 // failure and no control has been touched yet.
                 for (deCnt = 0; (cLine = cStrmReader.ReadLine()) != null; deCnt++)
                 {
@@ -173,7 +75,7 @@ namespace HarmoCapture3
                 nFlickerMode = vfCond[1].nData;
 
                 // The loop runs until the first slot with no item name. This is normally the slot
-                // after the last line read. A file of exactly 42 lines has no such slot, so
+                // after the last line read. A file of exactly 120 lines has no such slot, so
                 // indexing past the array throws and the catch reports an error.
                 for (deCnt = 0; vfCond[deCnt].sItem != null; deCnt++)
                 {
@@ -709,34 +611,6 @@ namespace HarmoCapture3
             cStrmReader.Close();
             return (false);
         }
-        #endregion
-
-        #region 変数定義
-        // 画面文字　-----------------------
-        public string[] sVoltageRange = {
-                                    "15.0V",
-                                    "30.0V",
-                                    "60.0V",
-                                    "150.0V",
-                                    "300.0V",
-                                    "600.0V"
-                               };
-        /// <summary>
-        /// Only one current range exists, so saved current range indices other than 0 cannot be
-        /// shown.
-        /// </summary>
-        public string[] sCurrentRange = {
-                                    "5.0A"
-                               };
-
-        #endregion
-
-        #region 22V/8：測定動作項目設定関係のイベント
-        /// <summary>
-        /// A single instance is shared by all forms through this static field.
-        /// </summary>
-        public static IKikusuiKha3 kha;
-
         #endregion
     }
 }

@@ -1,11 +1,9 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using Mainframe;
 using Kikusui.KikusuiKha3.Interop;
 using System.Threading;
 using System.IO;
-using Kha3;
 
 
 namespace HarmoCapture3
@@ -43,7 +41,7 @@ namespace HarmoCapture3
 
                 switch (reStand)
                 {
-                    case (int)Def.VfReStand.IEC61000_3_3_ED2:
+                    case (int)vfStd.IEC33Auto:
                         sw.WriteLine("Nominal Voltage\t{0}", radioComboToInt(tbVfNomVolt33, 230, cmbVf3_3_NomVolt));
                         sw.WriteLine( "Nominal Frequency\t{0}", radioToInt( tbVfNomFreq33 ) );
 
@@ -58,7 +56,7 @@ namespace HarmoCapture3
                         sw.WriteLine("d Meas Time\t{0}", 60);
                         sw.WriteLine("d Meas Count\t{0}", 24);
                         break;
-                    case (int)Def.VfReStand.IEC61000_3_3_ED3X:
+                    case (int)vfStd.IEC33Manu:
                         sw.WriteLine("Nominal Voltage\t{0}", radioComboToInt(tbVfNomVolt33, 230, cmbVf3_3_NomVolt));
                         sw.WriteLine("Nominal Frequency\t{0}", radioToInt(tbVfNomFreq33));
 
@@ -71,7 +69,7 @@ namespace HarmoCapture3
                         sw.WriteLine("d Meas Time\t{0}", measNum_d);
                         sw.WriteLine("d Meas Count\t{0}", cmbVf3_3_dMeasCnt.Text);
                         break;
-                    case (int)Def.VfReStand.IEC61000_3_11:
+                    case (int)vfStd.IEC311Ed10:
                         sw.WriteLine("Nominal Voltage\t{0}", radioComboToInt(tbVfNomVolt311, 230, cmbVf3_11_NomVolt));
                         sw.WriteLine( "Nominal Frequency\t{0}", radioToInt( tbVfNomFreq311 ) );
                         measNum_d = int.Parse(cmbVf3_11_MeasTimeMin.Text) * 60 + int.Parse(cmbVf3_11_MeasTimeSec.Text);
@@ -94,15 +92,15 @@ namespace HarmoCapture3
 
                 switch (reStand)
                 {
-                    case (int)Def.VfReStand.IEC61000_3_3_ED3X:
+                    case (int)vfStd.IEC33Manu:
                         sw.WriteLine("Flicker Margin\t{0}", 100);
                         sw.WriteLine("d Margin\t{0}", cmbVf3_3_dMargin.Text);
                         break;
-                    case (int)Def.VfReStand.IEC61000_3_3_ED2:
+                    case (int)vfStd.IEC33Auto:
                         sw.WriteLine("Flicker Margin\t{0}", cmbVf3_3_FlMargin.Text);
                         sw.WriteLine("d Margin\t{0}", cmbVf3_3_dMargin.Text);
                         break;
-                    case (int)Def.VfReStand.IEC61000_3_11:
+                    case (int)vfStd.IEC311Ed10:
                         sw.WriteLine("Flicker Margin\t{0}", cmbVf3_11_FlickerMargin.Text);
                         sw.WriteLine("d Margin\t{0}", cmbVf3_11_dMargin.Text);
                         break;
@@ -799,6 +797,35 @@ namespace HarmoCapture3
 			catch {
 			}
 			return dRet;
+		}
+
+		public static int getStrToInt( string str )
+		{
+			int nRet = 0;
+			try {
+				nRet = int.Parse( str.Split( '.', ',', 'V', 'A' )[0] );
+			}
+			catch {
+			}
+			return nRet;
+		}
+
+		// The scale and the decimals follow the file version: above 0x0101 the value is scaled by
+		// amp[iPoint + 2] and formatted by format10[iPoint + 2], otherwise format101[iPoint101].
+		public static string convFormat( double val, int iPoint, int iPoint101, int wVer )
+		{
+			double[] amp = { 0.000001, 0.001, 0.001, 0.001, 1, 1, 1, 1000, 1000, 1000, 1000000 };
+			string[] format10 = { "{0:0.0000}", "{0:0.00}", "{0:0.000}", "{0:0.0000}", "{0:0.00}", "{0:0.000}",
+								  "{0:0.0000}", "{0:0.00}", "{0:0.000}", "{0:0.0000}", "{0:0.00}" };
+			string[] format101 = { "{0}", "{0:0.0}", "{0:0.00}", "{0:0.000}", "{0:0.0000}", "{0:0.00000}", "{0:0.000000}" };
+			try {
+				if ( wVer > 0x0101 )
+					return String.Format( format10[iPoint + 2], val * amp[iPoint + 2] );
+				return String.Format( format101[iPoint101], val );
+			}
+			catch {
+				return string.Format( "{0, 2:0.0000}", val );
+			}
 		}
 	}
 

@@ -210,6 +210,40 @@ namespace HarmoCapture3
         }
 
         /// <summary>
+        /// Builds the quick-start summary, the twin of getQuickResultView for the start of a
+        /// test: the selected standard, class and wiring, which values are specified (with the
+        /// analyser's settings as text) and the instantaneous power, power factor and current of
+        /// the last monitor reading. Index 3 of the instant arrays is the total.
+        /// </summary>
+        public void getQuickStartView()
+        {
+            int nStd = this.getStdHa();
+            bool b312 = (nStd == (int)haStd.Iec312_2004 || nStd == (int)haStd.Iec312_2011);
+            this.quickStartView.nStandard = nStd;
+            this.quickStartView.nClass = this.radioToInt(this.tbHaClass);
+            this.quickStartView.wireMethod = "(" + this.sWiringMet[this.wiringMethod] + ")";
+            this.quickStartView.bSpecPow = !b312 && this.radioHa3_2_DefiPowSpec.Checked;
+            this.quickStartView.bSpecPf = !b312 && this.radioHa3_2_ClassC.Checked && this.radioHa3_2_PfAndFundCurrSpec.Checked;
+            this.quickStartView.bSpecFundCurr = this.quickStartView.bSpecPf;
+            this.quickStartView.bSpecIequ = b312 && this.radioHa3_12_Iequ_Spec.Checked;
+            this.quickStartView.bSpecI1 = nStd == (int)haStd.Iec312_2004 && this.radioHa3_12_I1_Spec.Checked;
+            this.quickStartView.bSpecIref = nStd == (int)haStd.Iec312_2011 && this.radioHa3_12_I1_Spec.Checked;
+            this.quickStartView.sSpecPow = kha.Harm32.PowerLevel.ToString() + " W";
+            this.quickStartView.sSpecPf = string.Format("{0:0.00}", kha.Harm32.PowerFactor);
+            this.quickStartView.sSpecFundCurr = string.Format("{0:0.0} A", kha.Harm32.FundamentalCurrent);
+            this.quickStartView.sSpecIequ = string.Format("{0:0.0} A", kha.Harm312.RatedCurrent);
+            this.quickStartView.sSpecI1 = string.Format("{0:0.0} A", kha.Harm312.FundamentalCurrent);
+            this.quickStartView.sSpecIref = this.quickStartView.sSpecI1;
+            for (int ch = 0; ch <= 3; ch++)
+            {
+                bool bTotal = (ch == 3);
+                this.quickStartView.InstantPower[ch] = this.getStrMeas(bTotal ? this.stMeas.dTotalPowReal : this.stMeas.dPowReal[ch], 2, "W  ");
+                this.quickStartView.InstantPF[ch] = this.getStrMeas(bTotal ? this.stMeas.dTotalPowPF : this.stMeas.dPowPF[ch], 4, "   ");
+                this.quickStartView.InstantCurrent[ch] = this.getStrMeas(bTotal ? this.stMeas.dTotalCurrAC : this.stMeas.dCurrAC[ch], 4, "A  ");
+            }
+        }
+
+        /// <summary>
         /// Moves focus away from the focused combo on the current settings tab and then reselects
         /// that combo. Nothing happens when no listed combo is focused.
         /// </summary>

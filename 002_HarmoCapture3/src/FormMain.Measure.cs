@@ -32,28 +32,28 @@ namespace HarmoCapture3
 
             // With single-phase wiring only the global range in conf is used; the per-channel
             // independ settings apply only to the other wiring modes.
-            if (this.tbMenuTest_Wiring[(int)WirMode.Level1].Checked) {
+            if (this.tbMenuTest_Wiring[(int)enWiringMethod.Single].Checked) {
                 if (this.cmbCurrRangeL1.Text == HarmoConst.AUTO) {
-                    this.conf.CurrentRangeAuto = true;
+                    conf.CurrentRangeAuto = true;
                 } else {
-                    this.conf.CurrentRangeAuto = false;
-                    this.conf.CurrentRange = getStrToDbl(this.cmbCurrRangeL1.Text);
+                    conf.CurrentRangeAuto = false;
+                    conf.CurrentRange = getStrToDbl(this.cmbCurrRangeL1.Text);
                 }
             } else {
                 // Read all three channels first so that only channel 0 changes; the other two
                 // values are passed back unchanged. The locals start at CUT_28A and true and keep
                 // those values if the getters leave them alone.
-                this.independ.GetCurrentRangeAuto(ref b0, ref b1, ref b2);
-                this.independ.GetCurrentRange(ref x0, ref x1, ref x2);
+                independ.GetCurrentRangeAuto(ref b0, ref b1, ref b2);
+                independ.GetCurrentRange(ref x0, ref x1, ref x2);
 
                 string strBuff = this.cmbCurrRangeL1.Text;
                 if (strBuff == HarmoConst.AUTO) {
-                    this.independ.SetCurrentRangeAuto(true, b1, b2);
+                    independ.SetCurrentRangeAuto(true, b1, b2);
                 } else {
                     // The range value is set before auto is turned off so that the channel leaves
                     // auto mode with the chosen range already in place.
-                    this.independ.SetCurrentRange(getStrToDbl(strBuff), x1, x2);
-                    this.independ.SetCurrentRangeAuto(false, b1, b2);
+                    independ.SetCurrentRange(getStrToDbl(strBuff), x1, x2);
+                    independ.SetCurrentRangeAuto(false, b1, b2);
                 }
             }
             // Refresh the channel link state after any range change so that it matches the new
@@ -62,7 +62,7 @@ namespace HarmoCapture3
 
             // Any change in the measurement settings resets the completed-test count; nearly every
             // handler in this file ends this way.
-            this.g_nDoneTestCnt = 0;
+            g_nDoneTestCnt = 0;
         }
 
         // 電流レンジ LEVEL2
@@ -73,7 +73,7 @@ namespace HarmoCapture3
             if (independ.Linkage) { return; }
             // Level 2 and Level 3 exist only in the multi-channel wiring modes, so a change under
             // single-phase wiring is ignored.
-            if (this.tbMenuTest_Wiring[(int)WirMode.Level1].Checked) {
+            if (this.tbMenuTest_Wiring[(int)enWiringMethod.Single].Checked) {
                 return;
             }
 
@@ -85,19 +85,19 @@ namespace HarmoCapture3
             double x2 = HarmoConst.CUT_28A;
 
             // Same read-modify-write as in Level 1, here changing only channel 1.
-            this.independ.GetCurrentRangeAuto(ref b0, ref b1, ref b2);
-            this.independ.GetCurrentRange(ref x0, ref x1, ref x2);
+            independ.GetCurrentRangeAuto(ref b0, ref b1, ref b2);
+            independ.GetCurrentRange(ref x0, ref x1, ref x2);
 
             string strBuff = this.cmbCurrRangeL2.Text;
             if (strBuff == HarmoConst.AUTO) {
-                this.independ.SetCurrentRangeAuto(b0, true, b2);
+                independ.SetCurrentRangeAuto(b0, true, b2);
             } else {
-                this.independ.SetCurrentRange(x0, getStrToDbl(strBuff), x2);
-                this.independ.SetCurrentRangeAuto(b0, false, b2);
+                independ.SetCurrentRange(x0, getStrToDbl(strBuff), x2);
+                independ.SetCurrentRangeAuto(b0, false, b2);
             }
             this.getChLink();
 
-            this.g_nDoneTestCnt = 0;
+            g_nDoneTestCnt = 0;
         }
 
         // 電流レンジ LEVEL3
@@ -106,7 +106,7 @@ namespace HarmoCapture3
             if (this.g_bLoading) { return; }
             if (this.g_bGetKhaSetting) { return; }
             if (independ.Linkage) { return; }
-            if (this.tbMenuTest_Wiring[(int)WirMode.Level1].Checked) {
+            if (this.tbMenuTest_Wiring[(int)enWiringMethod.Single].Checked) {
                 return;
             }
 
@@ -118,19 +118,19 @@ namespace HarmoCapture3
             double x2 = HarmoConst.CUT_28A;
 
             // Same read-modify-write as in Level 1, here changing only channel 2.
-            this.independ.GetCurrentRangeAuto(ref b0, ref b1, ref b2);
-            this.independ.GetCurrentRange(ref x0, ref x1, ref x2);
+            independ.GetCurrentRangeAuto(ref b0, ref b1, ref b2);
+            independ.GetCurrentRange(ref x0, ref x1, ref x2);
 
             string strBuff = this.cmbCurrRangeL3.Text;
             if (strBuff == HarmoConst.AUTO) {
-                this.independ.SetCurrentRangeAuto(b0, b1, true);
+                independ.SetCurrentRangeAuto(b0, b1, true);
             } else {
-                this.independ.SetCurrentRange(x0, x1, getStrToDbl(strBuff));
-                this.independ.SetCurrentRangeAuto(b0, b1, false);
+                independ.SetCurrentRange(x0, x1, getStrToDbl(strBuff));
+                independ.SetCurrentRangeAuto(b0, b1, false);
             }
             this.getChLink();
 
-            this.g_nDoneTestCnt = 0;
+            g_nDoneTestCnt = 0;
         }
         #endregion " ■ 電力計 設定 ■ "
 
@@ -150,7 +150,7 @@ namespace HarmoCapture3
             this.g_bBusy = true;
             // Changes are applied only while the harmonic tab is shown; g_nDoneTestCnt is still
             // reset below in every case.
-            if (this.tabSettingMain.SelectedIndex == (int)DispMode.Harmonic) {
+            if (this.tabSettingMain.SelectedIndex == (int)tabMain.HA3_2) {
 
                 if (this.radioHa3_2_ClassA.Checked) {
                     // The class option panels sit 24 pixels below the power definition label, and
@@ -165,11 +165,11 @@ namespace HarmoCapture3
                         this.panelHaJis_OptionClassA.Visible = false;
                     }
                     this.panelHa3_2_OptionClassC.Visible = false;
-                    this.kha.Harm32.Class = KikusuiKha3_ClassEnum.KikusuiKha3_ClassEnum_A;
+                    kha.Harm32.Class = KikusuiKha3_ClassEnum.KikusuiKha3_ClassEnum_A;
                 } else if (this.radioHa3_2_ClassB.Checked) {
                     this.panelHaJis_OptionClassA.Visible = false;
                     this.panelHa3_2_OptionClassC.Visible = false;
-                    this.kha.Harm32.Class = KikusuiKha3_ClassEnum.KikusuiKha3_ClassEnum_B;
+                    kha.Harm32.Class = KikusuiKha3_ClassEnum.KikusuiKha3_ClassEnum_B;
                 } else if (this.radioHa3_2_ClassC.Checked) {
                     this.panelHa3_2_OptionClassC.Location = new System.Drawing.Point(0, this.lblHa3_2_DefiPower.Location.Y + 24);
                     // The PF and fundamental handler is called with null arguments so that the
@@ -178,12 +178,12 @@ namespace HarmoCapture3
                     this.radioHa3_2_PfAndFund_CheckedChanged(null, null);
                     this.panelHaJis_OptionClassA.Visible = false;
                     this.panelHa3_2_OptionClassC.Visible = true;
-                    this.kha.Harm32.Class = KikusuiKha3_ClassEnum.KikusuiKha3_ClassEnum_C;
+                    kha.Harm32.Class = KikusuiKha3_ClassEnum.KikusuiKha3_ClassEnum_C;
                 } else {
                     this.panelHaJis_OptionClassA.Visible = false;
                     this.panelHa3_2_OptionClassC.Visible = false;
                     // Any state other than A, B or C is treated as Class D.
-                    this.kha.Harm32.Class = KikusuiKha3_ClassEnum.KikusuiKha3_ClassEnum_D;
+                    kha.Harm32.Class = KikusuiKha3_ClassEnum.KikusuiKha3_ClassEnum_D;
                 }
 
                 //　パネル配置
@@ -211,7 +211,7 @@ namespace HarmoCapture3
             }
 
             this.g_bBusy = false;
-            this.g_nDoneTestCnt = 0;
+            g_nDoneTestCnt = 0;
         }
         #endregion
 
@@ -232,7 +232,7 @@ namespace HarmoCapture3
                 // When the custom-voltage combo is empty, fill it from the analyzer's current
                 // nominal voltage first, so that the parse below has a number to read.
                 if (this.cmbHa3_2_NomVolt.Text == "") {
-                    nNum = this.kha.Harm32.NominalVoltage;
+                    nNum = kha.Harm32.NominalVoltage;
                     this.cmbHa3_2_NomVolt.Text = string.Format("{0}", nNum);
                 }
                 nNum = getStrToInt(this.cmbHa3_2_NomVolt.Text);
@@ -241,12 +241,12 @@ namespace HarmoCapture3
             // The two inequalities are joined with OR, so this is true whenever the function is
             // Harm, because the standard cannot equal both strings at once. Keep that in mind
             // before changing the condition.
-            if (((this.conf.Function == KikusuiKha3_FunctionEnum.KikusuiKha3_FunctionEnum_Harm) && (this.kha.Harm32.LimitationStandard != this.sHaLmtStd[(int)HaLmtStd.Jis61000_3_2_2005])) ||
-                ((this.conf.Function == KikusuiKha3_FunctionEnum.KikusuiKha3_FunctionEnum_Harm) && (this.kha.Harm32.LimitationStandard != this.sHaLmtStd[(int)HaLmtStd.Jis61000_3_3_2013]))) {
-                this.kha.Harm32.NominalVoltage = nNum;
+            if (((conf.Function == KikusuiKha3_FunctionEnum.KikusuiKha3_FunctionEnum_Harm) && (kha.Harm32.LimitationStandard != this.sHaLmtStd[(int)haStd.Jis32_2005])) ||
+                ((conf.Function == KikusuiKha3_FunctionEnum.KikusuiKha3_FunctionEnum_Harm) && (kha.Harm32.LimitationStandard != this.sHaLmtStd[(int)haStd.Jis32_2011]))) {
+                kha.Harm32.NominalVoltage = nNum;
             }
 
-            this.g_nDoneTestCnt = 0;
+            g_nDoneTestCnt = 0;
         }
 
         // 定格電圧のテキストボックスから離れたときのvalidation
@@ -256,14 +256,14 @@ namespace HarmoCapture3
             // Accepted range is 100 to 600 V. A value out of range, or one that does not parse,
             // restores the analyzer's current value, and nothing is sent.
             if (nNum >= 100 && nNum <= 600) {
-                this.kha.Harm32.NominalVoltage = nNum;
+                kha.Harm32.NominalVoltage = nNum;
 
                 // Only accepted values are added to the combo's list.
                 addTextToCombo(this.cmbHa3_2_NomVolt);
             } else {
-                this.cmbHa3_2_NomVolt.Text = string.Format("{0}", this.kha.Harm32.NominalVoltage);
+                this.cmbHa3_2_NomVolt.Text = string.Format("{0}", kha.Harm32.NominalVoltage);
             }
-            this.g_nDoneTestCnt = 0;
+            g_nDoneTestCnt = 0;
         }
 
         private void cmbHa3_2_NomVolt_KeyDown(object sender, KeyEventArgs e)
@@ -278,20 +278,20 @@ namespace HarmoCapture3
         {
             // g_bCmbIndexChanged tells the shared code that this call comes from a list selection
             // and not from typing.
-            this.g_bCmbIndexChanged = true;
+            g_bCmbIndexChanged = true;
             this.cmbHa3_2_NomVolt_Leave(null, null);
-            this.g_bCmbIndexChanged = false;
+            g_bCmbIndexChanged = false;
         }
 
         // 定格周波数 Check event
         private void radioHa3_2_NomFreq_CheckedChanged(object sender, EventArgs e)
         {
             if (this.radioHa3_2_NomFreq50Hz.Checked) {
-                this.kha.Harm32.NominalFrequency = HA_3_2_NOM_FREQ_50;
+                kha.Harm32.NominalFrequency = 50;
             } else {
-                this.kha.Harm32.NominalFrequency = HA_3_2_NOM_FREQ_60;
+                kha.Harm32.NominalFrequency = 60;
             }
-            this.g_nDoneTestCnt = 0;
+            g_nDoneTestCnt = 0;
         }
         #endregion
 
@@ -324,11 +324,11 @@ namespace HarmoCapture3
 
         private void cmbHa3_2_MeasTimeMin_SelectedIndexChanged(object sender, EventArgs e)
         {
-            this.g_bCmbIndexChanged = true;
+            g_bCmbIndexChanged = true;
             // Choosing from the list only warns about runs longer than 10 minutes. The range is
             // enforced on Leave.
             this.warn_checkOver10Minutes(this.cmbHa3_2_MeasTimeMin, this.cmbHa3_2_MeasTimeSec);
-            this.g_bCmbIndexChanged = false;
+            g_bCmbIndexChanged = false;
         }
 
         private void cmbHa3_2_MeasTimeSec_Leave(object sender, EventArgs e)
@@ -350,9 +350,9 @@ namespace HarmoCapture3
 
         private void cmbHa3_2_MeasTimeSec_SelectedIndexChanged(object sender, EventArgs e)
         {
-            this.g_bCmbIndexChanged = true;
+            g_bCmbIndexChanged = true;
             this.warn_checkOver10Minutes(this.cmbHa3_2_MeasTimeMin, this.cmbHa3_2_MeasTimeSec);
-            this.g_bCmbIndexChanged = false;
+            g_bCmbIndexChanged = false;
         }
 
         // マージンの逸脱Leaveイベント
@@ -362,12 +362,12 @@ namespace HarmoCapture3
             // Margin must be 10 to 100; anything else restores the analyzer's value. The 3-12
             // margin handler, unlike this one, also rewrites the text when the value is accepted.
             if (nNum >= 10 && nNum <= 100) {
-                this.kha.Harm32.Margin = nNum;
+                kha.Harm32.Margin = nNum;
                 addTextToCombo(this.cmbHa3_2_Margin);
             } else {
-                this.cmbHa3_2_Margin.Text = string.Format("{0}", this.kha.Harm32.Margin);
+                this.cmbHa3_2_Margin.Text = string.Format("{0}", kha.Harm32.Margin);
             }
-            this.g_nDoneTestCnt = 0;
+            g_nDoneTestCnt = 0;
         }
 
         private void cmbHa3_2_Margin_KeyDown(object sender, KeyEventArgs e)
@@ -379,9 +379,9 @@ namespace HarmoCapture3
 
         private void cmbHa3_2_Margin_SelectedIndexChanged(object sender, EventArgs e)
         {
-            this.g_bCmbIndexChanged = true;
+            g_bCmbIndexChanged = true;
             this.cmbHa3_2_Margin_Leave(null, null);
-            this.g_bCmbIndexChanged = false;
+            g_bCmbIndexChanged = false;
         }
 
         private void radioHa3_2_DefiPower_CheckedChanged(object sender, EventArgs e)
@@ -389,16 +389,16 @@ namespace HarmoCapture3
             if (this.radioHa3_2_DefiPowMeas.Checked) {
                 this.cmbHa3_2_SpecDefiPow.Enabled = false;
                 this.lblHa3_2_DefiPowSpecW.Enabled = false;
-                this.kha.Harm32.PowerDefinition = KikusuiKha3_PowerDefinitionEnum.KikusuiKha3_PowerDefinitionEnum_Meas;
+                kha.Harm32.PowerDefinition = KikusuiKha3_PowerDefinitionEnum.KikusuiKha3_PowerDefinitionEnum_Meas;
             } else {
                 this.cmbHa3_2_SpecDefiPow.Enabled = true;
                 this.lblHa3_2_DefiPowSpecW.Enabled = true;
-                this.kha.Harm32.PowerDefinition = KikusuiKha3_PowerDefinitionEnum.KikusuiKha3_PowerDefinitionEnum_Spec;
+                kha.Harm32.PowerDefinition = KikusuiKha3_PowerDefinitionEnum.KikusuiKha3_PowerDefinitionEnum_Spec;
                 // When switching to a specified power, show the current power level cut to a whole
                 // number.
-                this.cmbHa3_2_SpecDefiPow.Text = string.Format("{0}", (int)this.kha.Harm32.PowerLevel);
+                this.cmbHa3_2_SpecDefiPow.Text = string.Format("{0}", (int)kha.Harm32.PowerLevel);
             }
-            this.g_nDoneTestCnt = 0;
+            g_nDoneTestCnt = 0;
 
         }
 
@@ -409,12 +409,12 @@ namespace HarmoCapture3
             // There is only an upper limit of 135000 W here. Zero, negative values and text that
             // does not parse are all passed to getStrToDbl's result as they come.
             if (fx <= 135000d) {
-                this.kha.Harm32.PowerLevel = fx;
+                kha.Harm32.PowerLevel = fx;
                 addTextToCombo(this.cmbHa3_2_SpecDefiPow);
             } else {
-                this.cmbHa3_2_SpecDefiPow.Text = string.Format("{0}", this.kha.Harm32.PowerLevel);
+                this.cmbHa3_2_SpecDefiPow.Text = string.Format("{0}", kha.Harm32.PowerLevel);
             }
-            this.g_nDoneTestCnt = 0;
+            g_nDoneTestCnt = 0;
         }
 
         private void cmbHa3_2_DefiPowSpec_KeyDown(object sender, KeyEventArgs e)
@@ -426,9 +426,9 @@ namespace HarmoCapture3
 
         private void cmbHa3_2_DefiPowSpec_SelectedIndexChanged(object sender, EventArgs e)
         {
-            this.g_bCmbIndexChanged = true;
+            g_bCmbIndexChanged = true;
             this.cmbHa3_2_DefiPowSpec_Leave(null, null);
-            this.g_bCmbIndexChanged = false;
+            g_bCmbIndexChanged = false;
         }
         #endregion
 
@@ -438,7 +438,7 @@ namespace HarmoCapture3
         {
             // Also called with null arguments from the class handler; it has no effect outside the
             // harmonic tab.
-            if (this.tabSettingMain.SelectedIndex == (int)DispMode.Harmonic) {
+            if (this.tabSettingMain.SelectedIndex == (int)tabMain.HA3_2) {
 
                 if (this.radioHa3_2_PfAndFundCurrMeas.Checked) {
                     this.lblHa3_2_SpecPF.Enabled = false;
@@ -446,25 +446,25 @@ namespace HarmoCapture3
                     this.lblHa3_2_SpecFundA.Enabled = false;
                     this.cmbHa3_2_SpecPf.Enabled = false;
                     this.cmbHa3_2_SpecFund.Enabled = false;
-                    this.kha.Harm32.FundamentalDefinition = KikusuiKha3_FundamentalDefinitionEnum.KikusuiKha3_FundamentalDefinitionEnum_Meas;
+                    kha.Harm32.FundamentalDefinition = KikusuiKha3_FundamentalDefinitionEnum.KikusuiKha3_FundamentalDefinitionEnum_Meas;
                 } else {
                     this.lblHa3_2_SpecPF.Enabled = true;
                     this.lblHa3_2_SpecFundCurr.Enabled = true;
                     this.lblHa3_2_SpecFundA.Enabled = true;
                     this.cmbHa3_2_SpecPf.Enabled = true;
                     this.cmbHa3_2_SpecFund.Enabled = true;
-                    this.kha.Harm32.FundamentalDefinition = KikusuiKha3_FundamentalDefinitionEnum.KikusuiKha3_FundamentalDefinitionEnum_Spec;
+                    kha.Harm32.FundamentalDefinition = KikusuiKha3_FundamentalDefinitionEnum.KikusuiKha3_FundamentalDefinitionEnum_Spec;
                     // Fill empty fields from the analyzer's values so that a specified mode never
                     // starts blank; PF is shown with two decimals and current with one.
                     if (string.IsNullOrEmpty(this.cmbHa3_2_SpecPf.Text)) {
-                        this.cmbHa3_2_SpecPf.Text = string.Format("{0:0.00}", this.kha.Harm32.PowerFactor);
+                        this.cmbHa3_2_SpecPf.Text = string.Format("{0:0.00}", kha.Harm32.PowerFactor);
                     }
                     if (string.IsNullOrEmpty(this.cmbHa3_2_SpecFund.Text)) {
-                        this.cmbHa3_2_SpecFund.Text = string.Format("{0:0.0}", this.kha.Harm32.FundamentalCurrent);
+                        this.cmbHa3_2_SpecFund.Text = string.Format("{0:0.0}", kha.Harm32.FundamentalCurrent);
                     }
                 }
             }
-            this.g_nDoneTestCnt = 0;
+            g_nDoneTestCnt = 0;
         }
 
         //　リーブイベント
@@ -474,11 +474,11 @@ namespace HarmoCapture3
             // Only the upper limit of 1 is checked. The text is always rewritten from the analyzer
             // afterward, so a value that is not accepted snaps back.
             if (fx <= 1d) {
-                this.kha.Harm32.PowerFactor = fx;
+                kha.Harm32.PowerFactor = fx;
             }
-            this.cmbHa3_2_SpecPf.Text = string.Format("{0:0.00}", this.kha.Harm32.PowerFactor);
+            this.cmbHa3_2_SpecPf.Text = string.Format("{0:0.00}", kha.Harm32.PowerFactor);
             addTextToCombo(this.cmbHa3_2_SpecPf);
-            this.g_nDoneTestCnt = 0;
+            g_nDoneTestCnt = 0;
         }
 
         private void cmbHa3_2_SpecPf_KeyDown(object sender, KeyEventArgs e)
@@ -490,9 +490,9 @@ namespace HarmoCapture3
 
         private void cmbHa3_2_SpecPf_SelectedIndexChanged(object sender, EventArgs e)
         {
-            this.g_bCmbIndexChanged = true;
+            g_bCmbIndexChanged = true;
             this.cmbHa3_2_SpecPf_Leave(null, null);
-            this.g_bCmbIndexChanged = false;
+            g_bCmbIndexChanged = false;
         }
 
         //　基本波電流規定値　リーブイベント
@@ -502,11 +502,11 @@ namespace HarmoCapture3
             // The upper limit is 75 A and there is no lower limit. The field is rewritten with one
             // decimal, so for example 12.34 shows as 12.3.
             if (fx <= 75d) {
-                this.kha.Harm32.FundamentalCurrent = fx;
+                kha.Harm32.FundamentalCurrent = fx;
             }
-            this.cmbHa3_2_SpecFund.Text = string.Format("{0:0.0}", this.kha.Harm32.FundamentalCurrent);
+            this.cmbHa3_2_SpecFund.Text = string.Format("{0:0.0}", kha.Harm32.FundamentalCurrent);
             addTextToCombo(this.cmbHa3_2_SpecFund);
-            this.g_nDoneTestCnt = 0;
+            g_nDoneTestCnt = 0;
         }
 
         private void cmbHa3_2_SpecFund_KeyDown(object sender, KeyEventArgs e)
@@ -518,9 +518,9 @@ namespace HarmoCapture3
 
         private void cmbHa3_2_SpecFund_SelectedIndexChanged(object sender, EventArgs e)
         {
-            this.g_bCmbIndexChanged = true;
+            g_bCmbIndexChanged = true;
             this.cmbHa3_2_SpecFund_Leave(null, null);
-            this.g_bCmbIndexChanged = false;
+            g_bCmbIndexChanged = false;
         }
         #endregion
 
@@ -533,21 +533,21 @@ namespace HarmoCapture3
             // The checks are separate ifs and not else-if, so if more than one radio button were
             // checked, the last one would win.
             if (this.radioHa3_2_LimitNormal.Checked) {
-                this.kha.Harm32.LimitValueTable = KikusuiKha3_LimitValueTable32Enum.KikusuiKha3_LimitValueTable32Enum_Normal;
+                kha.Harm32.LimitValueTable = KikusuiKha3_LimitValueTable32Enum.KikusuiKha3_LimitValueTable32Enum_Normal;
             }
             if (this.radioHa3_2_LimitClassA.Checked) {
-                this.kha.Harm32.LimitValueTable = KikusuiKha3_LimitValueTable32Enum.KikusuiKha3_LimitValueTable32Enum_A;
+                kha.Harm32.LimitValueTable = KikusuiKha3_LimitValueTable32Enum.KikusuiKha3_LimitValueTable32Enum_A;
             }
             if (this.radioHa3_2_LimitClassD.Checked) {
-                this.kha.Harm32.LimitValueTable = KikusuiKha3_LimitValueTable32Enum.KikusuiKha3_LimitValueTable32Enum_D;
+                kha.Harm32.LimitValueTable = KikusuiKha3_LimitValueTable32Enum.KikusuiKha3_LimitValueTable32Enum_D;
             }
             if (this.radioHa3_2_LimitWJudge.Checked) {
-                this.kha.Harm32.LimitValueTable = KikusuiKha3_LimitValueTable32Enum.KikusuiKha3_LimitValueTable32Enum_wD;
+                kha.Harm32.LimitValueTable = KikusuiKha3_LimitValueTable32Enum.KikusuiKha3_LimitValueTable32Enum_wD;
             }
             // Which limit table is chosen changes whether the measurement time controls are
             // enabled.
             this.enableHaMeasTime();
-            this.g_nDoneTestCnt = 0;
+            g_nDoneTestCnt = 0;
         }
         #endregion
 
@@ -558,11 +558,11 @@ namespace HarmoCapture3
         private void radioHa3_2_600wAirCon_CheckedChanged(object sender, EventArgs e)
         {
             if (this.radioHa3_2_600wAirConYes.Checked) {
-                this.kha.Harm32.ConsiderOver600W = true;
+                kha.Harm32.ConsiderOver600W = true;
             } else {
-                this.kha.Harm32.ConsiderOver600W = false;
+                kha.Harm32.ConsiderOver600W = false;
             }
-            this.g_nDoneTestCnt = 0;
+            g_nDoneTestCnt = 0;
         }
         #endregion
         #endregion "●高調波"
@@ -594,9 +594,9 @@ namespace HarmoCapture3
 
         private void cmbHa3_12_MeasTimeMin_SelectedIndexChanged(object sender, EventArgs e)
         {
-            this.g_bCmbIndexChanged = true;
+            g_bCmbIndexChanged = true;
             this.warn_checkOver10Minutes(this.cmbHa3_12_MeasTimeMin, this.cmbHa3_12_MeasTimeSec);
-            this.g_bCmbIndexChanged = false;
+            g_bCmbIndexChanged = false;
         }
 
         private void cmbHa3_12_MeasTimeSec_Leave(object sender, EventArgs e)
@@ -618,9 +618,9 @@ namespace HarmoCapture3
 
         private void cmbHa3_12_MeasTimeSec_SelectedIndexChanged(object sender, EventArgs e)
         {
-            this.g_bCmbIndexChanged = true;
+            g_bCmbIndexChanged = true;
             this.warn_checkOver10Minutes(this.cmbHa3_12_MeasTimeMin, this.cmbHa3_12_MeasTimeSec);
-            this.g_bCmbIndexChanged = false;
+            g_bCmbIndexChanged = false;
         }
         #endregion
 
@@ -639,12 +639,12 @@ namespace HarmoCapture3
             }
 
             {
-                if (this.radioHa3_12_EquType_Single.Checked) { this.kha.Harm312.EquipmentType = KikusuiKha3_EquipmentTypeEnum.KikusuiKha3_EquipmentTypeEnum_Tanso; }
-                if (this.radioHa3_12_EquType_3Wire.Checked) { this.kha.Harm312.EquipmentType = KikusuiKha3_EquipmentTypeEnum.KikusuiKha3_EquipmentTypeEnum_DengenYou; }
-                if (this.radioHa3_12_EquType_Balance.Checked) { this.kha.Harm312.EquipmentType = KikusuiKha3_EquipmentTypeEnum.KikusuiKha3_EquipmentTypeEnum_Hfuku; }
-                if (this.radioHa3_12_EquType_UnBalance.Checked) { this.kha.Harm312.EquipmentType = KikusuiKha3_EquipmentTypeEnum.KikusuiKha3_EquipmentTypeEnum_Hfuku_aF; }
+                if (this.radioHa3_12_EquType_Single.Checked) { kha.Harm312.EquipmentType = KikusuiKha3_EquipmentTypeEnum.KikusuiKha3_EquipmentTypeEnum_Tanso; }
+                if (this.radioHa3_12_EquType_3Wire.Checked) { kha.Harm312.EquipmentType = KikusuiKha3_EquipmentTypeEnum.KikusuiKha3_EquipmentTypeEnum_DengenYou; }
+                if (this.radioHa3_12_EquType_Balance.Checked) { kha.Harm312.EquipmentType = KikusuiKha3_EquipmentTypeEnum.KikusuiKha3_EquipmentTypeEnum_Hfuku; }
+                if (this.radioHa3_12_EquType_UnBalance.Checked) { kha.Harm312.EquipmentType = KikusuiKha3_EquipmentTypeEnum.KikusuiKha3_EquipmentTypeEnum_Hfuku_aF; }
             }
-            this.g_nDoneTestCnt = 0;
+            g_nDoneTestCnt = 0;
         }
 
         //　Rsceのリーブイベント
@@ -655,11 +655,11 @@ namespace HarmoCapture3
             // fall back to the current setting.
             if (nx >= 33 &&
                 nx <= 350) {
-                this.kha.Harm312.JudgeRSCE = (short)nx;
+                kha.Harm312.JudgeRSCE = (short)nx;
             }
-            this.cmbHa3_12_JudgeRsce.Text = string.Format("{0}", this.kha.Harm312.JudgeRSCE);
+            this.cmbHa3_12_JudgeRsce.Text = string.Format("{0}", kha.Harm312.JudgeRSCE);
             addTextToCombo(this.cmbHa3_12_JudgeRsce);
-            this.g_nDoneTestCnt = 0;
+            g_nDoneTestCnt = 0;
         }
 
         private void cmbHa3_12_JudgeRsce_KeyDown(object sender, KeyEventArgs e)
@@ -671,9 +671,9 @@ namespace HarmoCapture3
 
         private void cmbHa3_12_JudgeRsce_SelectedIndexChanged(object sender, EventArgs e)
         {
-            this.g_bCmbIndexChanged = true;
+            g_bCmbIndexChanged = true;
             this.cmbHa3_12_JudgeRsce_Leave(null, null);
-            this.g_bCmbIndexChanged = false;
+            g_bCmbIndexChanged = false;
         }
 
         //　Uiのリーブイベント
@@ -682,11 +682,11 @@ namespace HarmoCapture3
             int nx = getStrToInt(this.cmbHa3_12_Ui.Text);
             if (nx >= 100 && 
                 nx <= 600) {
-                this.kha.Harm312.RatedVoltage = nx;
+                kha.Harm312.RatedVoltage = nx;
             }
-            this.cmbHa3_12_Ui.Text = string.Format("{0}", this.kha.Harm312.RatedVoltage);
+            this.cmbHa3_12_Ui.Text = string.Format("{0}", kha.Harm312.RatedVoltage);
             addTextToCombo(this.cmbHa3_12_Ui);
-            this.g_nDoneTestCnt = 0;
+            g_nDoneTestCnt = 0;
         }
 
         private void cmbHa3_12_Ui_KeyDown(object sender, KeyEventArgs e)
@@ -698,9 +698,9 @@ namespace HarmoCapture3
 
         private void cmbHa3_12_Ui_SelectedIndexChanged(object sender, EventArgs e)
         {
-            this.g_bCmbIndexChanged = true;
+            g_bCmbIndexChanged = true;
             this.cmbHa3_12_Ui_Leave(null, null);
-            this.g_bCmbIndexChanged = false;
+            g_bCmbIndexChanged = false;
         }
 
         //　Unomのリーブイベント
@@ -709,11 +709,11 @@ namespace HarmoCapture3
             int nx = getStrToInt(this.cmbHa3_12_Unom.Text);
             if (nx >= 100 &&
                 nx <= 600) {
-                this.kha.Harm312.NominalSystemVoltage = nx;
+                kha.Harm312.NominalSystemVoltage = nx;
             }
-            this.cmbHa3_12_Unom.Text = string.Format("{0}", this.kha.Harm312.NominalSystemVoltage);
+            this.cmbHa3_12_Unom.Text = string.Format("{0}", kha.Harm312.NominalSystemVoltage);
             addTextToCombo(this.cmbHa3_12_Unom);
-            this.g_nDoneTestCnt = 0;
+            g_nDoneTestCnt = 0;
         }
 
         private void cmbHa3_12_Unom_KeyDown(object sender, KeyEventArgs e)
@@ -725,9 +725,9 @@ namespace HarmoCapture3
 
         private void cmbHa3_12_Unom_SelectedIndexChanged(object sender, EventArgs e)
         {
-            this.g_bCmbIndexChanged = true;
+            g_bCmbIndexChanged = true;
             this.cmbHa3_12_Unom_Leave(null, null);
-            this.g_bCmbIndexChanged = false;
+            g_bCmbIndexChanged = false;
         }
 
         //　マージンの逸脱Leaveイベント
@@ -735,11 +735,11 @@ namespace HarmoCapture3
         {
             int nNum = getStrToInt(this.cmbHa3_12_Margin.Text);
             if (nNum >= 10 && nNum <= 100) {
-                this.kha.Harm312.Margin = nNum;
+                kha.Harm312.Margin = nNum;
             }
-            this.cmbHa3_12_Margin.Text = string.Format("{0}", this.kha.Harm312.Margin);
+            this.cmbHa3_12_Margin.Text = string.Format("{0}", kha.Harm312.Margin);
             addTextToCombo(this.cmbHa3_12_Margin);
-            this.g_nDoneTestCnt = 0;
+            g_nDoneTestCnt = 0;
         }
 
         private void cmbHa3_12_Margin_KeyDown(object sender, KeyEventArgs e)
@@ -751,9 +751,9 @@ namespace HarmoCapture3
 
         private void cmbHa3_12_Margin_SelectedIndexChanged(object sender, EventArgs e)
         {
-            this.g_bCmbIndexChanged = true;
+            g_bCmbIndexChanged = true;
             this.cmbHa3_12_Margin_Leave(null, null);
-            this.g_bCmbIndexChanged = false;
+            g_bCmbIndexChanged = false;
         }
         #endregion
 
@@ -762,12 +762,12 @@ namespace HarmoCapture3
         private void radioHa3_12_NomFreq_CheckedChanged(object sender, EventArgs e)
         {
             if (this.radioHa3_12_NomFreq50Hz.Checked) {
-                this.kha.Harm312.NominalFrequency = HA_3_12_NOM_FREQ_50;
+                kha.Harm312.NominalFrequency = 50;
             } else {
-                this.kha.Harm312.NominalFrequency = HA_3_12_NOM_FREQ_60;
+                kha.Harm312.NominalFrequency = 60;
             }
 
-            this.g_nDoneTestCnt = 0;
+            g_nDoneTestCnt = 0;
         }
 
         //定格電流
@@ -780,28 +780,28 @@ namespace HarmoCapture3
             this.cmbHa3_12_Iequ.Enabled = this.radioHa3_12_Iequ_Spec.Checked;
             this.lblHa3_12_IequA.Enabled = this.radioHa3_12_Iequ_Spec.Checked;
             if (this.radioHa3_12_Iequ_Meas.Checked) {
-                this.kha.Harm312.RatedDefinition = KikusuiKha3_FundamentalDefinitionEnum.KikusuiKha3_FundamentalDefinitionEnum_Meas;
+                kha.Harm312.RatedDefinition = KikusuiKha3_FundamentalDefinitionEnum.KikusuiKha3_FundamentalDefinitionEnum_Meas;
             } else {
-                this.kha.Harm312.RatedDefinition = KikusuiKha3_FundamentalDefinitionEnum.KikusuiKha3_FundamentalDefinitionEnum_Spec;
+                kha.Harm312.RatedDefinition = KikusuiKha3_FundamentalDefinitionEnum.KikusuiKha3_FundamentalDefinitionEnum_Spec;
                 if (this.cmbHa3_12_Iequ.Text == "") {
-                    this.cmbHa3_12_Iequ.Text = string.Format("{0:0.0}", this.kha.Harm312.RatedCurrent);
+                    this.cmbHa3_12_Iequ.Text = string.Format("{0:0.0}", kha.Harm312.RatedCurrent);
                 }
             }
-            this.g_nDoneTestCnt = 0;
+            g_nDoneTestCnt = 0;
         }
 
         private void cmbHa3_12_Iequ_Leave(object sender, EventArgs e)
         {
-            double fx = this.getStrToDbl(this.cmbHa3_12_Iequ.Text);
+            double fx = getStrToDbl(this.cmbHa3_12_Iequ.Text);
             // The rated current may be 0 to 75 A. The fundamental current below needs at least 0.1
             // A.
             if (fx >= 0d &&
                 fx <= 75d) {
-                this.kha.Harm312.RatedCurrent = fx;
+                kha.Harm312.RatedCurrent = fx;
             }
-            this.cmbHa3_12_Iequ.Text = string.Format("{0:0.0}", this.kha.Harm312.RatedCurrent);
-            this.addTextToCombo(this.cmbHa3_12_Iequ);
-            this.g_nDoneTestCnt = 0;
+            this.cmbHa3_12_Iequ.Text = string.Format("{0:0.0}", kha.Harm312.RatedCurrent);
+            addTextToCombo(this.cmbHa3_12_Iequ);
+            g_nDoneTestCnt = 0;
         }
 
         private void cmbHa3_12_Iequ_KeyDown(object sender, KeyEventArgs e)
@@ -813,9 +813,9 @@ namespace HarmoCapture3
 
         private void cmbHa3_12_Iequ_SelectedIndexChanged(object sender, EventArgs e)
         {
-            this.g_bCmbIndexChanged = true;
+            g_bCmbIndexChanged = true;
             this.cmbHa3_12_Iequ_Leave(null, null);
-            this.g_bCmbIndexChanged = false;
+            g_bCmbIndexChanged = false;
         }
 
         //基本波電流
@@ -826,14 +826,14 @@ namespace HarmoCapture3
             this.cmbHa3_12_I1.Enabled = this.radioHa3_12_I1_Spec.Checked;
             this.lblHa3_12_I1A.Enabled = this.radioHa3_12_I1_Spec.Checked;
             if (this.radioHa3_12_I1_Meas.Checked) {
-                this.kha.Harm312.FundamentalDefinition = KikusuiKha3_FundamentalDefinitionEnum.KikusuiKha3_FundamentalDefinitionEnum_Meas;
+                kha.Harm312.FundamentalDefinition = KikusuiKha3_FundamentalDefinitionEnum.KikusuiKha3_FundamentalDefinitionEnum_Meas;
             } else {
-                this.kha.Harm312.FundamentalDefinition = KikusuiKha3_FundamentalDefinitionEnum.KikusuiKha3_FundamentalDefinitionEnum_Spec;
+                kha.Harm312.FundamentalDefinition = KikusuiKha3_FundamentalDefinitionEnum.KikusuiKha3_FundamentalDefinitionEnum_Spec;
                 if (this.cmbHa3_12_I1.Text == "") {
-                    this.cmbHa3_12_I1.Text = string.Format("{0:0.0}", this.kha.Harm312.FundamentalCurrent);
+                    this.cmbHa3_12_I1.Text = string.Format("{0:0.0}", kha.Harm312.FundamentalCurrent);
                 }
             }
-            this.g_nDoneTestCnt = 0;
+            g_nDoneTestCnt = 0;
         }
 
         private void cmbHa3_12_I1_Leave(object sender, EventArgs e)
@@ -841,11 +841,11 @@ namespace HarmoCapture3
             double fx = getStrToDbl(this.cmbHa3_12_I1.Text);
             if (fx >= 0.1 &&
                 fx <= 75d) {
-                this.kha.Harm312.FundamentalCurrent = fx;
+                kha.Harm312.FundamentalCurrent = fx;
             }
-            this.cmbHa3_12_I1.Text = string.Format("{0:0.0}", this.kha.Harm312.FundamentalCurrent);
-            this.addTextToCombo(this.cmbHa3_12_I1);
-            this.g_nDoneTestCnt = 0;
+            this.cmbHa3_12_I1.Text = string.Format("{0:0.0}", kha.Harm312.FundamentalCurrent);
+            addTextToCombo(this.cmbHa3_12_I1);
+            g_nDoneTestCnt = 0;
         }
 
         private void cmbHa3_12_I1_KeyDown(object sender, KeyEventArgs e)
@@ -857,26 +857,26 @@ namespace HarmoCapture3
 
         private void cmbHa3_12_I1_SelectedIndexChanged(object sender, EventArgs e)
         {
-            this.g_bCmbIndexChanged = true;
+            g_bCmbIndexChanged = true;
             this.cmbHa3_12_I1_Leave(null, null);
-            this.g_bCmbIndexChanged = false;
+            g_bCmbIndexChanged = false;
         }
 
         private void radioHa3_12_LimitValues_CheckedChanged(object sender, EventArgs e)
         {
             if (this.radioHa3_12_LimExcept.Checked) {
-                this.kha.Harm312.LimitValueTable = KikusuiKha3_LimitValueTable312Enum.KikusuiKha3_LimitValueTable312Enum_Excepted;
+                kha.Harm312.LimitValueTable = KikusuiKha3_LimitValueTable312Enum.KikusuiKha3_LimitValueTable312Enum_Excepted;
             }
             if (this.radioHa3_12_LimBalance.Checked) {
-                this.kha.Harm312.LimitValueTable = KikusuiKha3_LimitValueTable312Enum.KikusuiKha3_LimitValueTable312Enum_Balance;
+                kha.Harm312.LimitValueTable = KikusuiKha3_LimitValueTable312Enum.KikusuiKha3_LimitValueTable312Enum_Balance;
             }
             if (this.radioHa3_12_LimSpec.Checked) {
-                this.kha.Harm312.LimitValueTable = KikusuiKha3_LimitValueTable312Enum.KikusuiKha3_LimitValueTable312Enum_Special;
+                kha.Harm312.LimitValueTable = KikusuiKha3_LimitValueTable312Enum.KikusuiKha3_LimitValueTable312Enum_Special;
             }
             if (this.radioHa3_12_LimTable5.Checked) {
-                this.kha.Harm312.LimitValueTable = KikusuiKha3_LimitValueTable312Enum.KikusuiKha3_LimitValueTable312Enum_Table5;
+                kha.Harm312.LimitValueTable = KikusuiKha3_LimitValueTable312Enum.KikusuiKha3_LimitValueTable312Enum_Table5;
             }
-            this.g_nDoneTestCnt = 0;
+            g_nDoneTestCnt = 0;
         }
         #endregion
         #endregion "●3次"

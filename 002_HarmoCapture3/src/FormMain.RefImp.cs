@@ -80,231 +80,231 @@ namespace HarmoCapture3 {
                 // is true afterwards. Any other value, including an empty or missing entry, keeps
                 // the voltage-based defaults above. The key is read again for each comparison, up
                 // to six reads per key.
-                g_HaRefImpeValue[(int)Std.IEC61000_3_2_2005, (int)RefImpedance.BYPASS] = true;
-                g_HaRefImpeValue[(int)Std.IEC61000_3_2_2005, (int)RefImpedance.Z1] = false;
-                g_HaRefImpeValue[(int)Std.IEC61000_3_2_2005, (int)RefImpedance.Z2] = false;
-                g_HaRefImpeValue[(int)Std.IEC61000_3_2_2005, (int)RefImpedance.Z3] = false;
-                g_HaRefImpeValue[(int)Std.IEC61000_3_2_2005, (int)RefImpedance.Z4] = false;
-                g_HaRefImpeValue[(int)Std.IEC61000_3_2_2005, (int)RefImpedance.Z5] = false;
+                g_HaRefImpeValue[(int)haStd.Jis32_2005, (int)ImpVal.Bypass] = true;
+                g_HaRefImpeValue[(int)haStd.Jis32_2005, (int)ImpVal.Z1] = false;
+                g_HaRefImpeValue[(int)haStd.Jis32_2005, (int)ImpVal.Z2] = false;
+                g_HaRefImpeValue[(int)haStd.Jis32_2005, (int)ImpVal.Z3] = false;
+                g_HaRefImpeValue[(int)haStd.Jis32_2005, (int)ImpVal.Z4] = false;
+                g_HaRefImpeValue[(int)haStd.Jis32_2005, (int)ImpVal.Z5] = false;
             } else if (getRegistryRefImpedance("HaJis32_2005Val") == "1") { 
-                g_HaRefImpeValue[(int)Std.IEC61000_3_2_2005, (int)RefImpedance.BYPASS] = false;
-                g_HaRefImpeValue[(int)Std.IEC61000_3_2_2005, (int)RefImpedance.Z1] = true;
-                g_HaRefImpeValue[(int)Std.IEC61000_3_2_2005, (int)RefImpedance.Z2] = false;
-                g_HaRefImpeValue[(int)Std.IEC61000_3_2_2005, (int)RefImpedance.Z3] = false;
-                g_HaRefImpeValue[(int)Std.IEC61000_3_2_2005, (int)RefImpedance.Z4] = false;
-                g_HaRefImpeValue[(int)Std.IEC61000_3_2_2005, (int)RefImpedance.Z5] = false;
+                g_HaRefImpeValue[(int)haStd.Jis32_2005, (int)ImpVal.Bypass] = false;
+                g_HaRefImpeValue[(int)haStd.Jis32_2005, (int)ImpVal.Z1] = true;
+                g_HaRefImpeValue[(int)haStd.Jis32_2005, (int)ImpVal.Z2] = false;
+                g_HaRefImpeValue[(int)haStd.Jis32_2005, (int)ImpVal.Z3] = false;
+                g_HaRefImpeValue[(int)haStd.Jis32_2005, (int)ImpVal.Z4] = false;
+                g_HaRefImpeValue[(int)haStd.Jis32_2005, (int)ImpVal.Z5] = false;
             } else if (getRegistryRefImpedance("HaJis32_2005Val") == "2") { 
-                g_HaRefImpeValue[(int)Std.IEC61000_3_2_2005, (int)RefImpedance.BYPASS] = false;
-                g_HaRefImpeValue[(int)Std.IEC61000_3_2_2005, (int)RefImpedance.Z1] = false;
-                g_HaRefImpeValue[(int)Std.IEC61000_3_2_2005, (int)RefImpedance.Z2] = true;
-                g_HaRefImpeValue[(int)Std.IEC61000_3_2_2005, (int)RefImpedance.Z3] = false;
-                g_HaRefImpeValue[(int)Std.IEC61000_3_2_2005, (int)RefImpedance.Z4] = false;
-                g_HaRefImpeValue[(int)Std.IEC61000_3_2_2005, (int)RefImpedance.Z5] = false;
+                g_HaRefImpeValue[(int)haStd.Jis32_2005, (int)ImpVal.Bypass] = false;
+                g_HaRefImpeValue[(int)haStd.Jis32_2005, (int)ImpVal.Z1] = false;
+                g_HaRefImpeValue[(int)haStd.Jis32_2005, (int)ImpVal.Z2] = true;
+                g_HaRefImpeValue[(int)haStd.Jis32_2005, (int)ImpVal.Z3] = false;
+                g_HaRefImpeValue[(int)haStd.Jis32_2005, (int)ImpVal.Z4] = false;
+                g_HaRefImpeValue[(int)haStd.Jis32_2005, (int)ImpVal.Z5] = false;
             } else if (getRegistryRefImpedance("HaJis32_2005Val") == "3") { 
-                g_HaRefImpeValue[(int)Std.IEC61000_3_2_2005, (int)RefImpedance.BYPASS] = false;
-                g_HaRefImpeValue[(int)Std.IEC61000_3_2_2005, (int)RefImpedance.Z1] = false;
-                g_HaRefImpeValue[(int)Std.IEC61000_3_2_2005, (int)RefImpedance.Z2] = false;
-                g_HaRefImpeValue[(int)Std.IEC61000_3_2_2005, (int)RefImpedance.Z3] = true;
-                g_HaRefImpeValue[(int)Std.IEC61000_3_2_2005, (int)RefImpedance.Z4] = false;
-                g_HaRefImpeValue[(int)Std.IEC61000_3_2_2005, (int)RefImpedance.Z5] = false;
+                g_HaRefImpeValue[(int)haStd.Jis32_2005, (int)ImpVal.Bypass] = false;
+                g_HaRefImpeValue[(int)haStd.Jis32_2005, (int)ImpVal.Z1] = false;
+                g_HaRefImpeValue[(int)haStd.Jis32_2005, (int)ImpVal.Z2] = false;
+                g_HaRefImpeValue[(int)haStd.Jis32_2005, (int)ImpVal.Z3] = true;
+                g_HaRefImpeValue[(int)haStd.Jis32_2005, (int)ImpVal.Z4] = false;
+                g_HaRefImpeValue[(int)haStd.Jis32_2005, (int)ImpVal.Z5] = false;
             } else if (getRegistryRefImpedance("HaJis32_2005Val") == "4") { 
-                g_HaRefImpeValue[(int)Std.IEC61000_3_2_2005, (int)RefImpedance.BYPASS] = false;
-                g_HaRefImpeValue[(int)Std.IEC61000_3_2_2005, (int)RefImpedance.Z1] = false;
-                g_HaRefImpeValue[(int)Std.IEC61000_3_2_2005, (int)RefImpedance.Z2] = false;
-                g_HaRefImpeValue[(int)Std.IEC61000_3_2_2005, (int)RefImpedance.Z3] = false;
-                g_HaRefImpeValue[(int)Std.IEC61000_3_2_2005, (int)RefImpedance.Z4] = true;
-                g_HaRefImpeValue[(int)Std.IEC61000_3_2_2005, (int)RefImpedance.Z5] = false;
+                g_HaRefImpeValue[(int)haStd.Jis32_2005, (int)ImpVal.Bypass] = false;
+                g_HaRefImpeValue[(int)haStd.Jis32_2005, (int)ImpVal.Z1] = false;
+                g_HaRefImpeValue[(int)haStd.Jis32_2005, (int)ImpVal.Z2] = false;
+                g_HaRefImpeValue[(int)haStd.Jis32_2005, (int)ImpVal.Z3] = false;
+                g_HaRefImpeValue[(int)haStd.Jis32_2005, (int)ImpVal.Z4] = true;
+                g_HaRefImpeValue[(int)haStd.Jis32_2005, (int)ImpVal.Z5] = false;
             } else if (getRegistryRefImpedance("HaJis32_2005Val") == "5") { 
-                g_HaRefImpeValue[(int)Std.IEC61000_3_2_2005, (int)RefImpedance.BYPASS] = false;
-                g_HaRefImpeValue[(int)Std.IEC61000_3_2_2005, (int)RefImpedance.Z1] = false;
-                g_HaRefImpeValue[(int)Std.IEC61000_3_2_2005, (int)RefImpedance.Z2] = false;
-                g_HaRefImpeValue[(int)Std.IEC61000_3_2_2005, (int)RefImpedance.Z3] = false;
-                g_HaRefImpeValue[(int)Std.IEC61000_3_2_2005, (int)RefImpedance.Z4] = false;
-                g_HaRefImpeValue[(int)Std.IEC61000_3_2_2005, (int)RefImpedance.Z5] = true;
+                g_HaRefImpeValue[(int)haStd.Jis32_2005, (int)ImpVal.Bypass] = false;
+                g_HaRefImpeValue[(int)haStd.Jis32_2005, (int)ImpVal.Z1] = false;
+                g_HaRefImpeValue[(int)haStd.Jis32_2005, (int)ImpVal.Z2] = false;
+                g_HaRefImpeValue[(int)haStd.Jis32_2005, (int)ImpVal.Z3] = false;
+                g_HaRefImpeValue[(int)haStd.Jis32_2005, (int)ImpVal.Z4] = false;
+                g_HaRefImpeValue[(int)haStd.Jis32_2005, (int)ImpVal.Z5] = true;
             }
 
             // HaJis32_2011Val
             if (getRegistryRefImpedance("HaJis32_2011Val") == "0") { 
                 // Same mapping for the 2011 edition: "0" is bypass and "1" to "5" are Z1 to Z5.
-                g_HaRefImpeValue[(int)Std.IEC61000_3_2_2011, (int)RefImpedance.BYPASS] = true;
-                g_HaRefImpeValue[(int)Std.IEC61000_3_2_2011, (int)RefImpedance.Z1] = false;
-                g_HaRefImpeValue[(int)Std.IEC61000_3_2_2011, (int)RefImpedance.Z2] = false;
-                g_HaRefImpeValue[(int)Std.IEC61000_3_2_2011, (int)RefImpedance.Z3] = false;
-                g_HaRefImpeValue[(int)Std.IEC61000_3_2_2011, (int)RefImpedance.Z4] = false;
-                g_HaRefImpeValue[(int)Std.IEC61000_3_2_2011, (int)RefImpedance.Z5] = false;
+                g_HaRefImpeValue[(int)haStd.Jis32_2011, (int)ImpVal.Bypass] = true;
+                g_HaRefImpeValue[(int)haStd.Jis32_2011, (int)ImpVal.Z1] = false;
+                g_HaRefImpeValue[(int)haStd.Jis32_2011, (int)ImpVal.Z2] = false;
+                g_HaRefImpeValue[(int)haStd.Jis32_2011, (int)ImpVal.Z3] = false;
+                g_HaRefImpeValue[(int)haStd.Jis32_2011, (int)ImpVal.Z4] = false;
+                g_HaRefImpeValue[(int)haStd.Jis32_2011, (int)ImpVal.Z5] = false;
             } else if (getRegistryRefImpedance("HaJis32_2011Val") == "1") { 
-                g_HaRefImpeValue[(int)Std.IEC61000_3_2_2011, (int)RefImpedance.BYPASS] = false;
-                g_HaRefImpeValue[(int)Std.IEC61000_3_2_2011, (int)RefImpedance.Z1] = true;
-                g_HaRefImpeValue[(int)Std.IEC61000_3_2_2011, (int)RefImpedance.Z2] = false;
-                g_HaRefImpeValue[(int)Std.IEC61000_3_2_2011, (int)RefImpedance.Z3] = false;
-                g_HaRefImpeValue[(int)Std.IEC61000_3_2_2011, (int)RefImpedance.Z4] = false;
-                g_HaRefImpeValue[(int)Std.IEC61000_3_2_2011, (int)RefImpedance.Z5] = false;
+                g_HaRefImpeValue[(int)haStd.Jis32_2011, (int)ImpVal.Bypass] = false;
+                g_HaRefImpeValue[(int)haStd.Jis32_2011, (int)ImpVal.Z1] = true;
+                g_HaRefImpeValue[(int)haStd.Jis32_2011, (int)ImpVal.Z2] = false;
+                g_HaRefImpeValue[(int)haStd.Jis32_2011, (int)ImpVal.Z3] = false;
+                g_HaRefImpeValue[(int)haStd.Jis32_2011, (int)ImpVal.Z4] = false;
+                g_HaRefImpeValue[(int)haStd.Jis32_2011, (int)ImpVal.Z5] = false;
             } else if (getRegistryRefImpedance("HaJis32_2011Val") == "2") { 
-                g_HaRefImpeValue[(int)Std.IEC61000_3_2_2011, (int)RefImpedance.BYPASS] = false;
-                g_HaRefImpeValue[(int)Std.IEC61000_3_2_2011, (int)RefImpedance.Z1] = false;
-                g_HaRefImpeValue[(int)Std.IEC61000_3_2_2011, (int)RefImpedance.Z2] = true;
-                g_HaRefImpeValue[(int)Std.IEC61000_3_2_2011, (int)RefImpedance.Z3] = false;
-                g_HaRefImpeValue[(int)Std.IEC61000_3_2_2011, (int)RefImpedance.Z4] = false;
-                g_HaRefImpeValue[(int)Std.IEC61000_3_2_2011, (int)RefImpedance.Z5] = false;
+                g_HaRefImpeValue[(int)haStd.Jis32_2011, (int)ImpVal.Bypass] = false;
+                g_HaRefImpeValue[(int)haStd.Jis32_2011, (int)ImpVal.Z1] = false;
+                g_HaRefImpeValue[(int)haStd.Jis32_2011, (int)ImpVal.Z2] = true;
+                g_HaRefImpeValue[(int)haStd.Jis32_2011, (int)ImpVal.Z3] = false;
+                g_HaRefImpeValue[(int)haStd.Jis32_2011, (int)ImpVal.Z4] = false;
+                g_HaRefImpeValue[(int)haStd.Jis32_2011, (int)ImpVal.Z5] = false;
             } else if (getRegistryRefImpedance("HaJis32_2011Val") == "3") { 
-                g_HaRefImpeValue[(int)Std.IEC61000_3_2_2011, (int)RefImpedance.BYPASS] = false;
-                g_HaRefImpeValue[(int)Std.IEC61000_3_2_2011, (int)RefImpedance.Z1] = false;
-                g_HaRefImpeValue[(int)Std.IEC61000_3_2_2011, (int)RefImpedance.Z2] = false;
-                g_HaRefImpeValue[(int)Std.IEC61000_3_2_2011, (int)RefImpedance.Z3] = true;
-                g_HaRefImpeValue[(int)Std.IEC61000_3_2_2011, (int)RefImpedance.Z4] = false;
-                g_HaRefImpeValue[(int)Std.IEC61000_3_2_2011, (int)RefImpedance.Z5] = false;
+                g_HaRefImpeValue[(int)haStd.Jis32_2011, (int)ImpVal.Bypass] = false;
+                g_HaRefImpeValue[(int)haStd.Jis32_2011, (int)ImpVal.Z1] = false;
+                g_HaRefImpeValue[(int)haStd.Jis32_2011, (int)ImpVal.Z2] = false;
+                g_HaRefImpeValue[(int)haStd.Jis32_2011, (int)ImpVal.Z3] = true;
+                g_HaRefImpeValue[(int)haStd.Jis32_2011, (int)ImpVal.Z4] = false;
+                g_HaRefImpeValue[(int)haStd.Jis32_2011, (int)ImpVal.Z5] = false;
             } else if (getRegistryRefImpedance("HaJis32_2011Val") == "4") { 
-                g_HaRefImpeValue[(int)Std.IEC61000_3_2_2011, (int)RefImpedance.BYPASS] = false;
-                g_HaRefImpeValue[(int)Std.IEC61000_3_2_2011, (int)RefImpedance.Z1] = false;
-                g_HaRefImpeValue[(int)Std.IEC61000_3_2_2011, (int)RefImpedance.Z2] = false;
-                g_HaRefImpeValue[(int)Std.IEC61000_3_2_2011, (int)RefImpedance.Z3] = false;
-                g_HaRefImpeValue[(int)Std.IEC61000_3_2_2011, (int)RefImpedance.Z4] = true;
-                g_HaRefImpeValue[(int)Std.IEC61000_3_2_2011, (int)RefImpedance.Z5] = false;
+                g_HaRefImpeValue[(int)haStd.Jis32_2011, (int)ImpVal.Bypass] = false;
+                g_HaRefImpeValue[(int)haStd.Jis32_2011, (int)ImpVal.Z1] = false;
+                g_HaRefImpeValue[(int)haStd.Jis32_2011, (int)ImpVal.Z2] = false;
+                g_HaRefImpeValue[(int)haStd.Jis32_2011, (int)ImpVal.Z3] = false;
+                g_HaRefImpeValue[(int)haStd.Jis32_2011, (int)ImpVal.Z4] = true;
+                g_HaRefImpeValue[(int)haStd.Jis32_2011, (int)ImpVal.Z5] = false;
             } else if (getRegistryRefImpedance("HaJis32_2011Val") == "5") { 
-                g_HaRefImpeValue[(int)Std.IEC61000_3_2_2011, (int)RefImpedance.BYPASS] = false;
-                g_HaRefImpeValue[(int)Std.IEC61000_3_2_2011, (int)RefImpedance.Z1] = false;
-                g_HaRefImpeValue[(int)Std.IEC61000_3_2_2011, (int)RefImpedance.Z2] = false;
-                g_HaRefImpeValue[(int)Std.IEC61000_3_2_2011, (int)RefImpedance.Z3] = false;
-                g_HaRefImpeValue[(int)Std.IEC61000_3_2_2011, (int)RefImpedance.Z4] = false;
-                g_HaRefImpeValue[(int)Std.IEC61000_3_2_2011, (int)RefImpedance.Z5] = true;
+                g_HaRefImpeValue[(int)haStd.Jis32_2011, (int)ImpVal.Bypass] = false;
+                g_HaRefImpeValue[(int)haStd.Jis32_2011, (int)ImpVal.Z1] = false;
+                g_HaRefImpeValue[(int)haStd.Jis32_2011, (int)ImpVal.Z2] = false;
+                g_HaRefImpeValue[(int)haStd.Jis32_2011, (int)ImpVal.Z3] = false;
+                g_HaRefImpeValue[(int)haStd.Jis32_2011, (int)ImpVal.Z4] = false;
+                g_HaRefImpeValue[(int)haStd.Jis32_2011, (int)ImpVal.Z5] = true;
             }
 
             // VfIec33AutoVal
             if (getRegistryRefImpedance("VfIec33AutoVal") == "0") { 
                 // The 3-3 automatic and manual variants keep separate registry keys and separate
                 // rows, even though both share one set of radio buttons.
-                g_VfRefImpeValue[(int)Std.IEC61000_3_3_AUTO, (int)RefImpedance.BYPASS] = true;
-                g_VfRefImpeValue[(int)Std.IEC61000_3_3_AUTO, (int)RefImpedance.Z1] = false;
-                g_VfRefImpeValue[(int)Std.IEC61000_3_3_AUTO, (int)RefImpedance.Z2] = false;
-                g_VfRefImpeValue[(int)Std.IEC61000_3_3_AUTO, (int)RefImpedance.Z3] = false;
-                g_VfRefImpeValue[(int)Std.IEC61000_3_3_AUTO, (int)RefImpedance.Z4] = false;
-                g_VfRefImpeValue[(int)Std.IEC61000_3_3_AUTO, (int)RefImpedance.Z5] = false;
+                g_VfRefImpeValue[(int)vfStd.IEC33Auto, (int)ImpVal.Bypass] = true;
+                g_VfRefImpeValue[(int)vfStd.IEC33Auto, (int)ImpVal.Z1] = false;
+                g_VfRefImpeValue[(int)vfStd.IEC33Auto, (int)ImpVal.Z2] = false;
+                g_VfRefImpeValue[(int)vfStd.IEC33Auto, (int)ImpVal.Z3] = false;
+                g_VfRefImpeValue[(int)vfStd.IEC33Auto, (int)ImpVal.Z4] = false;
+                g_VfRefImpeValue[(int)vfStd.IEC33Auto, (int)ImpVal.Z5] = false;
             } else if (getRegistryRefImpedance("VfIec33AutoVal") == "1") { 
-                g_VfRefImpeValue[(int)Std.IEC61000_3_3_AUTO, (int)RefImpedance.BYPASS] = false;
-                g_VfRefImpeValue[(int)Std.IEC61000_3_3_AUTO, (int)RefImpedance.Z1] = true;
-                g_VfRefImpeValue[(int)Std.IEC61000_3_3_AUTO, (int)RefImpedance.Z2] = false;
-                g_VfRefImpeValue[(int)Std.IEC61000_3_3_AUTO, (int)RefImpedance.Z3] = false;
-                g_VfRefImpeValue[(int)Std.IEC61000_3_3_AUTO, (int)RefImpedance.Z4] = false;
-                g_VfRefImpeValue[(int)Std.IEC61000_3_3_AUTO, (int)RefImpedance.Z5] = false;
+                g_VfRefImpeValue[(int)vfStd.IEC33Auto, (int)ImpVal.Bypass] = false;
+                g_VfRefImpeValue[(int)vfStd.IEC33Auto, (int)ImpVal.Z1] = true;
+                g_VfRefImpeValue[(int)vfStd.IEC33Auto, (int)ImpVal.Z2] = false;
+                g_VfRefImpeValue[(int)vfStd.IEC33Auto, (int)ImpVal.Z3] = false;
+                g_VfRefImpeValue[(int)vfStd.IEC33Auto, (int)ImpVal.Z4] = false;
+                g_VfRefImpeValue[(int)vfStd.IEC33Auto, (int)ImpVal.Z5] = false;
             } else if (getRegistryRefImpedance("VfIec33AutoVal") == "2") { 
-                g_VfRefImpeValue[(int)Std.IEC61000_3_3_AUTO, (int)RefImpedance.BYPASS] = false;
-                g_VfRefImpeValue[(int)Std.IEC61000_3_3_AUTO, (int)RefImpedance.Z1] = false;
-                g_VfRefImpeValue[(int)Std.IEC61000_3_3_AUTO, (int)RefImpedance.Z2] = true;
-                g_VfRefImpeValue[(int)Std.IEC61000_3_3_AUTO, (int)RefImpedance.Z3] = false;
-                g_VfRefImpeValue[(int)Std.IEC61000_3_3_AUTO, (int)RefImpedance.Z4] = false;
-                g_VfRefImpeValue[(int)Std.IEC61000_3_3_AUTO, (int)RefImpedance.Z5] = false;
+                g_VfRefImpeValue[(int)vfStd.IEC33Auto, (int)ImpVal.Bypass] = false;
+                g_VfRefImpeValue[(int)vfStd.IEC33Auto, (int)ImpVal.Z1] = false;
+                g_VfRefImpeValue[(int)vfStd.IEC33Auto, (int)ImpVal.Z2] = true;
+                g_VfRefImpeValue[(int)vfStd.IEC33Auto, (int)ImpVal.Z3] = false;
+                g_VfRefImpeValue[(int)vfStd.IEC33Auto, (int)ImpVal.Z4] = false;
+                g_VfRefImpeValue[(int)vfStd.IEC33Auto, (int)ImpVal.Z5] = false;
             } else if (getRegistryRefImpedance("VfIec33AutoVal") == "3") { 
-                g_VfRefImpeValue[(int)Std.IEC61000_3_3_AUTO, (int)RefImpedance.BYPASS] = false;
-                g_VfRefImpeValue[(int)Std.IEC61000_3_3_AUTO, (int)RefImpedance.Z1] = false;
-                g_VfRefImpeValue[(int)Std.IEC61000_3_3_AUTO, (int)RefImpedance.Z2] = false;
-                g_VfRefImpeValue[(int)Std.IEC61000_3_3_AUTO, (int)RefImpedance.Z3] = true;
-                g_VfRefImpeValue[(int)Std.IEC61000_3_3_AUTO, (int)RefImpedance.Z4] = false;
-                g_VfRefImpeValue[(int)Std.IEC61000_3_3_AUTO, (int)RefImpedance.Z5] = false;
+                g_VfRefImpeValue[(int)vfStd.IEC33Auto, (int)ImpVal.Bypass] = false;
+                g_VfRefImpeValue[(int)vfStd.IEC33Auto, (int)ImpVal.Z1] = false;
+                g_VfRefImpeValue[(int)vfStd.IEC33Auto, (int)ImpVal.Z2] = false;
+                g_VfRefImpeValue[(int)vfStd.IEC33Auto, (int)ImpVal.Z3] = true;
+                g_VfRefImpeValue[(int)vfStd.IEC33Auto, (int)ImpVal.Z4] = false;
+                g_VfRefImpeValue[(int)vfStd.IEC33Auto, (int)ImpVal.Z5] = false;
             } else if (getRegistryRefImpedance("VfIec33AutoVal") == "4") { 
-                g_VfRefImpeValue[(int)Std.IEC61000_3_3_AUTO, (int)RefImpedance.BYPASS] = false;
-                g_VfRefImpeValue[(int)Std.IEC61000_3_3_AUTO, (int)RefImpedance.Z1] = false;
-                g_VfRefImpeValue[(int)Std.IEC61000_3_3_AUTO, (int)RefImpedance.Z2] = false;
-                g_VfRefImpeValue[(int)Std.IEC61000_3_3_AUTO, (int)RefImpedance.Z3] = false;
-                g_VfRefImpeValue[(int)Std.IEC61000_3_3_AUTO, (int)RefImpedance.Z4] = true;
-                g_VfRefImpeValue[(int)Std.IEC61000_3_3_AUTO, (int)RefImpedance.Z5] = false;
+                g_VfRefImpeValue[(int)vfStd.IEC33Auto, (int)ImpVal.Bypass] = false;
+                g_VfRefImpeValue[(int)vfStd.IEC33Auto, (int)ImpVal.Z1] = false;
+                g_VfRefImpeValue[(int)vfStd.IEC33Auto, (int)ImpVal.Z2] = false;
+                g_VfRefImpeValue[(int)vfStd.IEC33Auto, (int)ImpVal.Z3] = false;
+                g_VfRefImpeValue[(int)vfStd.IEC33Auto, (int)ImpVal.Z4] = true;
+                g_VfRefImpeValue[(int)vfStd.IEC33Auto, (int)ImpVal.Z5] = false;
             } else if (getRegistryRefImpedance("VfIec33AutoVal") == "5") { 
-                g_VfRefImpeValue[(int)Std.IEC61000_3_3_AUTO, (int)RefImpedance.BYPASS] = false;
-                g_VfRefImpeValue[(int)Std.IEC61000_3_3_AUTO, (int)RefImpedance.Z1] = false;
-                g_VfRefImpeValue[(int)Std.IEC61000_3_3_AUTO, (int)RefImpedance.Z2] = false;
-                g_VfRefImpeValue[(int)Std.IEC61000_3_3_AUTO, (int)RefImpedance.Z3] = false;
-                g_VfRefImpeValue[(int)Std.IEC61000_3_3_AUTO, (int)RefImpedance.Z4] = false;
-                g_VfRefImpeValue[(int)Std.IEC61000_3_3_AUTO, (int)RefImpedance.Z5] = true;
+                g_VfRefImpeValue[(int)vfStd.IEC33Auto, (int)ImpVal.Bypass] = false;
+                g_VfRefImpeValue[(int)vfStd.IEC33Auto, (int)ImpVal.Z1] = false;
+                g_VfRefImpeValue[(int)vfStd.IEC33Auto, (int)ImpVal.Z2] = false;
+                g_VfRefImpeValue[(int)vfStd.IEC33Auto, (int)ImpVal.Z3] = false;
+                g_VfRefImpeValue[(int)vfStd.IEC33Auto, (int)ImpVal.Z4] = false;
+                g_VfRefImpeValue[(int)vfStd.IEC33Auto, (int)ImpVal.Z5] = true;
             }
 
             // VfIec33ManuVal
             if (getRegistryRefImpedance("VfIec33ManuVal") == "0") { 
-                g_VfRefImpeValue[(int)Std.IEC61000_3_3_MANU, (int)RefImpedance.BYPASS] = true;
-                g_VfRefImpeValue[(int)Std.IEC61000_3_3_MANU, (int)RefImpedance.Z1] = false;
-                g_VfRefImpeValue[(int)Std.IEC61000_3_3_MANU, (int)RefImpedance.Z2] = false;
-                g_VfRefImpeValue[(int)Std.IEC61000_3_3_MANU, (int)RefImpedance.Z3] = false;
-                g_VfRefImpeValue[(int)Std.IEC61000_3_3_MANU, (int)RefImpedance.Z4] = false;
-                g_VfRefImpeValue[(int)Std.IEC61000_3_3_MANU, (int)RefImpedance.Z5] = false;
+                g_VfRefImpeValue[(int)vfStd.IEC33Manu, (int)ImpVal.Bypass] = true;
+                g_VfRefImpeValue[(int)vfStd.IEC33Manu, (int)ImpVal.Z1] = false;
+                g_VfRefImpeValue[(int)vfStd.IEC33Manu, (int)ImpVal.Z2] = false;
+                g_VfRefImpeValue[(int)vfStd.IEC33Manu, (int)ImpVal.Z3] = false;
+                g_VfRefImpeValue[(int)vfStd.IEC33Manu, (int)ImpVal.Z4] = false;
+                g_VfRefImpeValue[(int)vfStd.IEC33Manu, (int)ImpVal.Z5] = false;
             } else if (getRegistryRefImpedance("VfIec33ManuVal") == "1") { 
-                g_VfRefImpeValue[(int)Std.IEC61000_3_3_MANU, (int)RefImpedance.BYPASS] = false;
-                g_VfRefImpeValue[(int)Std.IEC61000_3_3_MANU, (int)RefImpedance.Z1] = true;
-                g_VfRefImpeValue[(int)Std.IEC61000_3_3_MANU, (int)RefImpedance.Z2] = false;
-                g_VfRefImpeValue[(int)Std.IEC61000_3_3_MANU, (int)RefImpedance.Z3] = false;
-                g_VfRefImpeValue[(int)Std.IEC61000_3_3_MANU, (int)RefImpedance.Z4] = false;
-                g_VfRefImpeValue[(int)Std.IEC61000_3_3_MANU, (int)RefImpedance.Z5] = false;
+                g_VfRefImpeValue[(int)vfStd.IEC33Manu, (int)ImpVal.Bypass] = false;
+                g_VfRefImpeValue[(int)vfStd.IEC33Manu, (int)ImpVal.Z1] = true;
+                g_VfRefImpeValue[(int)vfStd.IEC33Manu, (int)ImpVal.Z2] = false;
+                g_VfRefImpeValue[(int)vfStd.IEC33Manu, (int)ImpVal.Z3] = false;
+                g_VfRefImpeValue[(int)vfStd.IEC33Manu, (int)ImpVal.Z4] = false;
+                g_VfRefImpeValue[(int)vfStd.IEC33Manu, (int)ImpVal.Z5] = false;
             } else if (getRegistryRefImpedance("VfIec33ManuVal") == "2") { 
-                g_VfRefImpeValue[(int)Std.IEC61000_3_3_MANU, (int)RefImpedance.BYPASS] = false;
-                g_VfRefImpeValue[(int)Std.IEC61000_3_3_MANU, (int)RefImpedance.Z1] = false;
-                g_VfRefImpeValue[(int)Std.IEC61000_3_3_MANU, (int)RefImpedance.Z2] = true;
-                g_VfRefImpeValue[(int)Std.IEC61000_3_3_MANU, (int)RefImpedance.Z3] = false;
-                g_VfRefImpeValue[(int)Std.IEC61000_3_3_MANU, (int)RefImpedance.Z4] = false;
-                g_VfRefImpeValue[(int)Std.IEC61000_3_3_MANU, (int)RefImpedance.Z5] = false;
+                g_VfRefImpeValue[(int)vfStd.IEC33Manu, (int)ImpVal.Bypass] = false;
+                g_VfRefImpeValue[(int)vfStd.IEC33Manu, (int)ImpVal.Z1] = false;
+                g_VfRefImpeValue[(int)vfStd.IEC33Manu, (int)ImpVal.Z2] = true;
+                g_VfRefImpeValue[(int)vfStd.IEC33Manu, (int)ImpVal.Z3] = false;
+                g_VfRefImpeValue[(int)vfStd.IEC33Manu, (int)ImpVal.Z4] = false;
+                g_VfRefImpeValue[(int)vfStd.IEC33Manu, (int)ImpVal.Z5] = false;
             } else if (getRegistryRefImpedance("VfIec33ManuVal") == "3") { 
-                g_VfRefImpeValue[(int)Std.IEC61000_3_3_MANU, (int)RefImpedance.BYPASS] = false;
-                g_VfRefImpeValue[(int)Std.IEC61000_3_3_MANU, (int)RefImpedance.Z1] = false;
-                g_VfRefImpeValue[(int)Std.IEC61000_3_3_MANU, (int)RefImpedance.Z2] = false;
-                g_VfRefImpeValue[(int)Std.IEC61000_3_3_MANU, (int)RefImpedance.Z3] = true;
-                g_VfRefImpeValue[(int)Std.IEC61000_3_3_MANU, (int)RefImpedance.Z4] = false;
-                g_VfRefImpeValue[(int)Std.IEC61000_3_3_MANU, (int)RefImpedance.Z5] = false;
+                g_VfRefImpeValue[(int)vfStd.IEC33Manu, (int)ImpVal.Bypass] = false;
+                g_VfRefImpeValue[(int)vfStd.IEC33Manu, (int)ImpVal.Z1] = false;
+                g_VfRefImpeValue[(int)vfStd.IEC33Manu, (int)ImpVal.Z2] = false;
+                g_VfRefImpeValue[(int)vfStd.IEC33Manu, (int)ImpVal.Z3] = true;
+                g_VfRefImpeValue[(int)vfStd.IEC33Manu, (int)ImpVal.Z4] = false;
+                g_VfRefImpeValue[(int)vfStd.IEC33Manu, (int)ImpVal.Z5] = false;
             } else if (getRegistryRefImpedance("VfIec33ManuVal") == "4") { 
-                g_VfRefImpeValue[(int)Std.IEC61000_3_3_MANU, (int)RefImpedance.BYPASS] = false;
-                g_VfRefImpeValue[(int)Std.IEC61000_3_3_MANU, (int)RefImpedance.Z1] = false;
-                g_VfRefImpeValue[(int)Std.IEC61000_3_3_MANU, (int)RefImpedance.Z2] = false;
-                g_VfRefImpeValue[(int)Std.IEC61000_3_3_MANU, (int)RefImpedance.Z3] = false;
-                g_VfRefImpeValue[(int)Std.IEC61000_3_3_MANU, (int)RefImpedance.Z4] = true;
-                g_VfRefImpeValue[(int)Std.IEC61000_3_3_MANU, (int)RefImpedance.Z5] = false;
+                g_VfRefImpeValue[(int)vfStd.IEC33Manu, (int)ImpVal.Bypass] = false;
+                g_VfRefImpeValue[(int)vfStd.IEC33Manu, (int)ImpVal.Z1] = false;
+                g_VfRefImpeValue[(int)vfStd.IEC33Manu, (int)ImpVal.Z2] = false;
+                g_VfRefImpeValue[(int)vfStd.IEC33Manu, (int)ImpVal.Z3] = false;
+                g_VfRefImpeValue[(int)vfStd.IEC33Manu, (int)ImpVal.Z4] = true;
+                g_VfRefImpeValue[(int)vfStd.IEC33Manu, (int)ImpVal.Z5] = false;
             } else if (getRegistryRefImpedance("VfIec33ManuVal") == "5") { 
-                g_VfRefImpeValue[(int)Std.IEC61000_3_3_MANU, (int)RefImpedance.BYPASS] = false;
-                g_VfRefImpeValue[(int)Std.IEC61000_3_3_MANU, (int)RefImpedance.Z1] = false;
-                g_VfRefImpeValue[(int)Std.IEC61000_3_3_MANU, (int)RefImpedance.Z2] = false;
-                g_VfRefImpeValue[(int)Std.IEC61000_3_3_MANU, (int)RefImpedance.Z3] = false;
-                g_VfRefImpeValue[(int)Std.IEC61000_3_3_MANU, (int)RefImpedance.Z4] = false;
-                g_VfRefImpeValue[(int)Std.IEC61000_3_3_MANU, (int)RefImpedance.Z5] = true;
+                g_VfRefImpeValue[(int)vfStd.IEC33Manu, (int)ImpVal.Bypass] = false;
+                g_VfRefImpeValue[(int)vfStd.IEC33Manu, (int)ImpVal.Z1] = false;
+                g_VfRefImpeValue[(int)vfStd.IEC33Manu, (int)ImpVal.Z2] = false;
+                g_VfRefImpeValue[(int)vfStd.IEC33Manu, (int)ImpVal.Z3] = false;
+                g_VfRefImpeValue[(int)vfStd.IEC33Manu, (int)ImpVal.Z4] = false;
+                g_VfRefImpeValue[(int)vfStd.IEC33Manu, (int)ImpVal.Z5] = true;
             }
 
             // VfIec311Ed10Val
             if (getRegistryRefImpedance("VfIec311Ed10Val") == "0") { 
                 // 3-11 has its own row and its own radio set.
-                g_VfRefImpeValue[(int)Std.IEC61000_3_11, (int)RefImpedance.BYPASS] = true;
-                g_VfRefImpeValue[(int)Std.IEC61000_3_11, (int)RefImpedance.Z1] = false;
-                g_VfRefImpeValue[(int)Std.IEC61000_3_11, (int)RefImpedance.Z2] = false;
-                g_VfRefImpeValue[(int)Std.IEC61000_3_11, (int)RefImpedance.Z3] = false;
-                g_VfRefImpeValue[(int)Std.IEC61000_3_11, (int)RefImpedance.Z4] = false;
-                g_VfRefImpeValue[(int)Std.IEC61000_3_11, (int)RefImpedance.Z5] = false;
+                g_VfRefImpeValue[(int)vfStd.IEC311Ed10, (int)ImpVal.Bypass] = true;
+                g_VfRefImpeValue[(int)vfStd.IEC311Ed10, (int)ImpVal.Z1] = false;
+                g_VfRefImpeValue[(int)vfStd.IEC311Ed10, (int)ImpVal.Z2] = false;
+                g_VfRefImpeValue[(int)vfStd.IEC311Ed10, (int)ImpVal.Z3] = false;
+                g_VfRefImpeValue[(int)vfStd.IEC311Ed10, (int)ImpVal.Z4] = false;
+                g_VfRefImpeValue[(int)vfStd.IEC311Ed10, (int)ImpVal.Z5] = false;
             } else if (getRegistryRefImpedance("VfIec311Ed10Val") == "1") { 
-                g_VfRefImpeValue[(int)Std.IEC61000_3_11, (int)RefImpedance.BYPASS] = false;
-                g_VfRefImpeValue[(int)Std.IEC61000_3_11, (int)RefImpedance.Z1] = true;
-                g_VfRefImpeValue[(int)Std.IEC61000_3_11, (int)RefImpedance.Z2] = false;
-                g_VfRefImpeValue[(int)Std.IEC61000_3_11, (int)RefImpedance.Z3] = false;
-                g_VfRefImpeValue[(int)Std.IEC61000_3_11, (int)RefImpedance.Z4] = false;
-                g_VfRefImpeValue[(int)Std.IEC61000_3_11, (int)RefImpedance.Z5] = false;
+                g_VfRefImpeValue[(int)vfStd.IEC311Ed10, (int)ImpVal.Bypass] = false;
+                g_VfRefImpeValue[(int)vfStd.IEC311Ed10, (int)ImpVal.Z1] = true;
+                g_VfRefImpeValue[(int)vfStd.IEC311Ed10, (int)ImpVal.Z2] = false;
+                g_VfRefImpeValue[(int)vfStd.IEC311Ed10, (int)ImpVal.Z3] = false;
+                g_VfRefImpeValue[(int)vfStd.IEC311Ed10, (int)ImpVal.Z4] = false;
+                g_VfRefImpeValue[(int)vfStd.IEC311Ed10, (int)ImpVal.Z5] = false;
             } else if (getRegistryRefImpedance("VfIec311Ed10Val") == "2") { 
-                g_VfRefImpeValue[(int)Std.IEC61000_3_11, (int)RefImpedance.BYPASS] = false;
-                g_VfRefImpeValue[(int)Std.IEC61000_3_11, (int)RefImpedance.Z1] = false;
-                g_VfRefImpeValue[(int)Std.IEC61000_3_11, (int)RefImpedance.Z2] = true;
-                g_VfRefImpeValue[(int)Std.IEC61000_3_11, (int)RefImpedance.Z3] = false;
-                g_VfRefImpeValue[(int)Std.IEC61000_3_11, (int)RefImpedance.Z4] = false;
-                g_VfRefImpeValue[(int)Std.IEC61000_3_11, (int)RefImpedance.Z5] = false;
+                g_VfRefImpeValue[(int)vfStd.IEC311Ed10, (int)ImpVal.Bypass] = false;
+                g_VfRefImpeValue[(int)vfStd.IEC311Ed10, (int)ImpVal.Z1] = false;
+                g_VfRefImpeValue[(int)vfStd.IEC311Ed10, (int)ImpVal.Z2] = true;
+                g_VfRefImpeValue[(int)vfStd.IEC311Ed10, (int)ImpVal.Z3] = false;
+                g_VfRefImpeValue[(int)vfStd.IEC311Ed10, (int)ImpVal.Z4] = false;
+                g_VfRefImpeValue[(int)vfStd.IEC311Ed10, (int)ImpVal.Z5] = false;
             } else if (getRegistryRefImpedance("VfIec311Ed10Val") == "3") { 
-                g_VfRefImpeValue[(int)Std.IEC61000_3_11, (int)RefImpedance.BYPASS] = false;
-                g_VfRefImpeValue[(int)Std.IEC61000_3_11, (int)RefImpedance.Z1] = false;
-                g_VfRefImpeValue[(int)Std.IEC61000_3_11, (int)RefImpedance.Z2] = false;
-                g_VfRefImpeValue[(int)Std.IEC61000_3_11, (int)RefImpedance.Z3] = true;
-                g_VfRefImpeValue[(int)Std.IEC61000_3_11, (int)RefImpedance.Z4] = false;
-                g_VfRefImpeValue[(int)Std.IEC61000_3_11, (int)RefImpedance.Z5] = false;
+                g_VfRefImpeValue[(int)vfStd.IEC311Ed10, (int)ImpVal.Bypass] = false;
+                g_VfRefImpeValue[(int)vfStd.IEC311Ed10, (int)ImpVal.Z1] = false;
+                g_VfRefImpeValue[(int)vfStd.IEC311Ed10, (int)ImpVal.Z2] = false;
+                g_VfRefImpeValue[(int)vfStd.IEC311Ed10, (int)ImpVal.Z3] = true;
+                g_VfRefImpeValue[(int)vfStd.IEC311Ed10, (int)ImpVal.Z4] = false;
+                g_VfRefImpeValue[(int)vfStd.IEC311Ed10, (int)ImpVal.Z5] = false;
             } else if (getRegistryRefImpedance("VfIec311Ed10Val") == "4") { 
-                g_VfRefImpeValue[(int)Std.IEC61000_3_11, (int)RefImpedance.BYPASS] = false;
-                g_VfRefImpeValue[(int)Std.IEC61000_3_11, (int)RefImpedance.Z1] = false;
-                g_VfRefImpeValue[(int)Std.IEC61000_3_11, (int)RefImpedance.Z2] = false;
-                g_VfRefImpeValue[(int)Std.IEC61000_3_11, (int)RefImpedance.Z3] = false;
-                g_VfRefImpeValue[(int)Std.IEC61000_3_11, (int)RefImpedance.Z4] = true;
-                g_VfRefImpeValue[(int)Std.IEC61000_3_11, (int)RefImpedance.Z5] = false;
+                g_VfRefImpeValue[(int)vfStd.IEC311Ed10, (int)ImpVal.Bypass] = false;
+                g_VfRefImpeValue[(int)vfStd.IEC311Ed10, (int)ImpVal.Z1] = false;
+                g_VfRefImpeValue[(int)vfStd.IEC311Ed10, (int)ImpVal.Z2] = false;
+                g_VfRefImpeValue[(int)vfStd.IEC311Ed10, (int)ImpVal.Z3] = false;
+                g_VfRefImpeValue[(int)vfStd.IEC311Ed10, (int)ImpVal.Z4] = true;
+                g_VfRefImpeValue[(int)vfStd.IEC311Ed10, (int)ImpVal.Z5] = false;
             } else if (getRegistryRefImpedance("VfIec311Ed10Val") == "5") { 
-                g_VfRefImpeValue[(int)Std.IEC61000_3_11, (int)RefImpedance.BYPASS] = false;
-                g_VfRefImpeValue[(int)Std.IEC61000_3_11, (int)RefImpedance.Z1] = false;
-                g_VfRefImpeValue[(int)Std.IEC61000_3_11, (int)RefImpedance.Z2] = false;
-                g_VfRefImpeValue[(int)Std.IEC61000_3_11, (int)RefImpedance.Z3] = false;
-                g_VfRefImpeValue[(int)Std.IEC61000_3_11, (int)RefImpedance.Z4] = false;
-                g_VfRefImpeValue[(int)Std.IEC61000_3_11, (int)RefImpedance.Z5] = true;
+                g_VfRefImpeValue[(int)vfStd.IEC311Ed10, (int)ImpVal.Bypass] = false;
+                g_VfRefImpeValue[(int)vfStd.IEC311Ed10, (int)ImpVal.Z1] = false;
+                g_VfRefImpeValue[(int)vfStd.IEC311Ed10, (int)ImpVal.Z2] = false;
+                g_VfRefImpeValue[(int)vfStd.IEC311Ed10, (int)ImpVal.Z3] = false;
+                g_VfRefImpeValue[(int)vfStd.IEC311Ed10, (int)ImpVal.Z4] = false;
+                g_VfRefImpeValue[(int)vfStd.IEC311Ed10, (int)ImpVal.Z5] = true;
             }
 
             // Only the standard that is currently checked is pushed to the radios, and both 3-2
@@ -312,106 +312,106 @@ namespace HarmoCapture3 {
             // flag (defaults that no registry value replaced), the assignments run from bypass to
             // Z5, so the last true flag in that order is the one set last.
             if (radioHaStd_Jis61000_3_2_2005.Checked) {
-                if (g_HaRefImpeValue[(int)Std.IEC61000_3_2_2005, (int)RefImpedance.BYPASS]) {
+                if (g_HaRefImpeValue[(int)haStd.Jis32_2005, (int)ImpVal.Bypass]) {
                     radioHaJis32RefImpeBypass.Checked = true;
                 }
-                if (g_HaRefImpeValue[(int)Std.IEC61000_3_2_2005, (int)RefImpedance.Z1]) {
+                if (g_HaRefImpeValue[(int)haStd.Jis32_2005, (int)ImpVal.Z1]) {
                     radioHaJis32RefImpeZ1.Checked = true;
                 }
-                if (g_HaRefImpeValue[(int)Std.IEC61000_3_2_2005, (int)RefImpedance.Z2]) {
+                if (g_HaRefImpeValue[(int)haStd.Jis32_2005, (int)ImpVal.Z2]) {
                     radioHaJis32RefImpeZ2.Checked = true;
                 }
-                if (g_HaRefImpeValue[(int)Std.IEC61000_3_2_2005, (int)RefImpedance.Z3]) {
+                if (g_HaRefImpeValue[(int)haStd.Jis32_2005, (int)ImpVal.Z3]) {
                     radioHaJis32RefImpeZ3.Checked = true;
                 }
-                if (g_HaRefImpeValue[(int)Std.IEC61000_3_2_2005, (int)RefImpedance.Z4]) {
+                if (g_HaRefImpeValue[(int)haStd.Jis32_2005, (int)ImpVal.Z4]) {
                     radioHaJis32RefImpeZ4.Checked = true;
                 }
-                if (g_HaRefImpeValue[(int)Std.IEC61000_3_2_2005, (int)RefImpedance.Z5]) {
+                if (g_HaRefImpeValue[(int)haStd.Jis32_2005, (int)ImpVal.Z5]) {
                     radioHaJis32RefImpeZ5.Checked = true;
                 }
             }
             if (radioHaStd_Jis61000_3_2_2011.Checked) {
-                if (g_HaRefImpeValue[(int)Std.IEC61000_3_2_2011, (int)RefImpedance.BYPASS]) {
+                if (g_HaRefImpeValue[(int)haStd.Jis32_2011, (int)ImpVal.Bypass]) {
                     radioHaJis32RefImpeBypass.Checked = true;
                 }
-                if (g_HaRefImpeValue[(int)Std.IEC61000_3_2_2011, (int)RefImpedance.Z1]) {
+                if (g_HaRefImpeValue[(int)haStd.Jis32_2011, (int)ImpVal.Z1]) {
                     radioHaJis32RefImpeZ1.Checked = true;
                 }
-                if (g_HaRefImpeValue[(int)Std.IEC61000_3_2_2011, (int)RefImpedance.Z2]) {
+                if (g_HaRefImpeValue[(int)haStd.Jis32_2011, (int)ImpVal.Z2]) {
                     radioHaJis32RefImpeZ2.Checked = true;
                 }
-                if (g_HaRefImpeValue[(int)Std.IEC61000_3_2_2011, (int)RefImpedance.Z3]) {
+                if (g_HaRefImpeValue[(int)haStd.Jis32_2011, (int)ImpVal.Z3]) {
                     radioHaJis32RefImpeZ3.Checked = true;
                 }
-                if (g_HaRefImpeValue[(int)Std.IEC61000_3_2_2011, (int)RefImpedance.Z4]) {
+                if (g_HaRefImpeValue[(int)haStd.Jis32_2011, (int)ImpVal.Z4]) {
                     radioHaJis32RefImpeZ4.Checked = true;
                 }
-                if (g_HaRefImpeValue[(int)Std.IEC61000_3_2_2011, (int)RefImpedance.Z5]) {
+                if (g_HaRefImpeValue[(int)haStd.Jis32_2011, (int)ImpVal.Z5]) {
                     radioHaJis32RefImpeZ5.Checked = true;
                 }
             }
             // The automatic and manual 3-3 standards both write to the radioVf33 buttons. If both
             // were checked, the manual block would run last.
             if (radioVfStd_Iec61000_3_3_Auto.Checked) {
-                if (g_VfRefImpeValue[(int)Std.IEC61000_3_3_AUTO, (int)RefImpedance.BYPASS]) {
+                if (g_VfRefImpeValue[(int)vfStd.IEC33Auto, (int)ImpVal.Bypass]) {
                     radioVf33RefImpeBypass.Checked = true;
                 }
-                if (g_VfRefImpeValue[(int)Std.IEC61000_3_3_AUTO, (int)RefImpedance.Z1]) {
+                if (g_VfRefImpeValue[(int)vfStd.IEC33Auto, (int)ImpVal.Z1]) {
                     radioVf33RefImpeZ1.Checked = true;
                 }
-                if (g_VfRefImpeValue[(int)Std.IEC61000_3_3_AUTO, (int)RefImpedance.Z2]) {
+                if (g_VfRefImpeValue[(int)vfStd.IEC33Auto, (int)ImpVal.Z2]) {
                     radioVf33RefImpeZ2.Checked = true;
                 }
-                if (g_VfRefImpeValue[(int)Std.IEC61000_3_3_AUTO, (int)RefImpedance.Z3]) {
+                if (g_VfRefImpeValue[(int)vfStd.IEC33Auto, (int)ImpVal.Z3]) {
                     radioVf33RefImpeZ3.Checked = true;
                 }
-                if (g_VfRefImpeValue[(int)Std.IEC61000_3_3_AUTO, (int)RefImpedance.Z4]) {
+                if (g_VfRefImpeValue[(int)vfStd.IEC33Auto, (int)ImpVal.Z4]) {
                     radioVf33RefImpeZ4.Checked = true;
                 }
-                if (g_VfRefImpeValue[(int)Std.IEC61000_3_3_AUTO, (int)RefImpedance.Z5]) {
+                if (g_VfRefImpeValue[(int)vfStd.IEC33Auto, (int)ImpVal.Z5]) {
                     radioVf33RefImpeZ5.Checked = true;
                 }
             }
             if (radioVfStd_Iec61000_3_3_Manu.Checked) {
-                if (g_VfRefImpeValue[(int)Std.IEC61000_3_3_MANU, (int)RefImpedance.BYPASS]) {
+                if (g_VfRefImpeValue[(int)vfStd.IEC33Manu, (int)ImpVal.Bypass]) {
                     radioVf33RefImpeBypass.Checked = true;
                 }
-                if (g_VfRefImpeValue[(int)Std.IEC61000_3_3_MANU, (int)RefImpedance.Z1]) {
+                if (g_VfRefImpeValue[(int)vfStd.IEC33Manu, (int)ImpVal.Z1]) {
                     radioVf33RefImpeZ1.Checked = true;
                 }
-                if (g_VfRefImpeValue[(int)Std.IEC61000_3_3_MANU, (int)RefImpedance.Z2]) {
+                if (g_VfRefImpeValue[(int)vfStd.IEC33Manu, (int)ImpVal.Z2]) {
                     radioVf33RefImpeZ2.Checked = true;
                 }
-                if (g_VfRefImpeValue[(int)Std.IEC61000_3_3_MANU, (int)RefImpedance.Z3]) {
+                if (g_VfRefImpeValue[(int)vfStd.IEC33Manu, (int)ImpVal.Z3]) {
                     radioVf33RefImpeZ3.Checked = true;
                 }
-                if (g_VfRefImpeValue[(int)Std.IEC61000_3_3_MANU, (int)RefImpedance.Z4]) {
+                if (g_VfRefImpeValue[(int)vfStd.IEC33Manu, (int)ImpVal.Z4]) {
                     radioVf33RefImpeZ4.Checked = true;
                 }
-                if (g_VfRefImpeValue[(int)Std.IEC61000_3_3_MANU, (int)RefImpedance.Z5]) {
+                if (g_VfRefImpeValue[(int)vfStd.IEC33Manu, (int)ImpVal.Z5]) {
                     radioVf33RefImpeZ5.Checked = true;
                 }
             }
 
 
             if (radioVfStd_Iec61000_3_11.Checked) {
-                if (g_VfRefImpeValue[(int)Std.IEC61000_3_11, (int)RefImpedance.BYPASS]) {
+                if (g_VfRefImpeValue[(int)vfStd.IEC311Ed10, (int)ImpVal.Bypass]) {
                     radioVf311RefImpeBypass.Checked = true;
                 }
-                if (g_VfRefImpeValue[(int)Std.IEC61000_3_11, (int)RefImpedance.Z1]) {
+                if (g_VfRefImpeValue[(int)vfStd.IEC311Ed10, (int)ImpVal.Z1]) {
                     radioVf311RefImpeZ1.Checked = true;
                 }
-                if (g_VfRefImpeValue[(int)Std.IEC61000_3_11, (int)RefImpedance.Z2]) {
+                if (g_VfRefImpeValue[(int)vfStd.IEC311Ed10, (int)ImpVal.Z2]) {
                     radioVf311RefImpeZ2.Checked = true;
                 }
-                if (g_VfRefImpeValue[(int)Std.IEC61000_3_11, (int)RefImpedance.Z3]) {
+                if (g_VfRefImpeValue[(int)vfStd.IEC311Ed10, (int)ImpVal.Z3]) {
                     radioVf311RefImpeZ3.Checked = true;
                 }
-                if (g_VfRefImpeValue[(int)Std.IEC61000_3_11, (int)RefImpedance.Z4]) {
+                if (g_VfRefImpeValue[(int)vfStd.IEC311Ed10, (int)ImpVal.Z4]) {
                     radioVf311RefImpeZ4.Checked = true;
                 }
-                if (g_VfRefImpeValue[(int)Std.IEC61000_3_11, (int)RefImpedance.Z5]) {
+                if (g_VfRefImpeValue[(int)vfStd.IEC311Ed10, (int)ImpVal.Z5]) {
                     radioVf311RefImpeZ5.Checked = true;
                 }
             }
@@ -479,12 +479,12 @@ namespace HarmoCapture3 {
         private void setHaRefImpeValtoArray(int z) {
             int std = getStdHa();
             // Reset Only the Chosen Standard 
-            g_HaRefImpeValue[std, (int)RefImpedance.BYPASS] = false;
-            g_HaRefImpeValue[std, (int)RefImpedance.Z1] = false;
-            g_HaRefImpeValue[std, (int)RefImpedance.Z2] = false;
-            g_HaRefImpeValue[std, (int)RefImpedance.Z3] = false;
-            g_HaRefImpeValue[std, (int)RefImpedance.Z4] = false;
-            g_HaRefImpeValue[std, (int)RefImpedance.Z5] = false;
+            g_HaRefImpeValue[std, (int)ImpVal.Bypass] = false;
+            g_HaRefImpeValue[std, (int)ImpVal.Z1] = false;
+            g_HaRefImpeValue[std, (int)ImpVal.Z2] = false;
+            g_HaRefImpeValue[std, (int)ImpVal.Z3] = false;
+            g_HaRefImpeValue[std, (int)ImpVal.Z4] = false;
+            g_HaRefImpeValue[std, (int)ImpVal.Z5] = false;
 
             g_HaRefImpeValue[std, z] = true;
         }
@@ -496,12 +496,12 @@ namespace HarmoCapture3 {
         private void setVfRefImpeValtoArray(int z) {
             int std = getStdVf();
             // Reset Only the Chosen Standard 
-            g_VfRefImpeValue[std, (int)RefImpedance.BYPASS] = false;
-            g_VfRefImpeValue[std, (int)RefImpedance.Z1] = false;
-            g_VfRefImpeValue[std, (int)RefImpedance.Z2] = false;
-            g_VfRefImpeValue[std, (int)RefImpedance.Z3] = false;
-            g_VfRefImpeValue[std, (int)RefImpedance.Z4] = false;
-            g_VfRefImpeValue[std, (int)RefImpedance.Z5] = false;
+            g_VfRefImpeValue[std, (int)ImpVal.Bypass] = false;
+            g_VfRefImpeValue[std, (int)ImpVal.Z1] = false;
+            g_VfRefImpeValue[std, (int)ImpVal.Z2] = false;
+            g_VfRefImpeValue[std, (int)ImpVal.Z3] = false;
+            g_VfRefImpeValue[std, (int)ImpVal.Z4] = false;
+            g_VfRefImpeValue[std, (int)ImpVal.Z5] = false;
 
             g_VfRefImpeValue[std, z] = true;
         }
@@ -512,15 +512,15 @@ namespace HarmoCapture3 {
         private void getHaRefImpeValtoRadio() {
             int std = getStdHa();
             switch (std) {
-                case (int)Std.IEC61000_3_2_2005:
-                case (int)Std.IEC61000_3_2_2011:
+                case (int)haStd.Jis32_2005:
+                case (int)haStd.Jis32_2011:
                     {
-                        radioHaJis32RefImpeBypass.Checked = g_HaRefImpeValue[std, (int)RefImpedance.BYPASS];
-                        radioHaJis32RefImpeZ1.Checked = g_HaRefImpeValue[std, (int)RefImpedance.Z1];
-                        radioHaJis32RefImpeZ2.Checked = g_HaRefImpeValue[std, (int)RefImpedance.Z2];
-                        radioHaJis32RefImpeZ3.Checked = g_HaRefImpeValue[std, (int)RefImpedance.Z3];
-                        radioHaJis32RefImpeZ4.Checked = g_HaRefImpeValue[std, (int)RefImpedance.Z4];
-                        radioHaJis32RefImpeZ5.Checked = g_HaRefImpeValue[std, (int)RefImpedance.Z5];
+                        radioHaJis32RefImpeBypass.Checked = g_HaRefImpeValue[std, (int)ImpVal.Bypass];
+                        radioHaJis32RefImpeZ1.Checked = g_HaRefImpeValue[std, (int)ImpVal.Z1];
+                        radioHaJis32RefImpeZ2.Checked = g_HaRefImpeValue[std, (int)ImpVal.Z2];
+                        radioHaJis32RefImpeZ3.Checked = g_HaRefImpeValue[std, (int)ImpVal.Z3];
+                        radioHaJis32RefImpeZ4.Checked = g_HaRefImpeValue[std, (int)ImpVal.Z4];
+                        radioHaJis32RefImpeZ5.Checked = g_HaRefImpeValue[std, (int)ImpVal.Z5];
                     }
                     break;
             }
@@ -535,22 +535,22 @@ namespace HarmoCapture3 {
             switch (std) {
                 default:
                     {
-                        radioVf33RefImpeBypass.Checked = g_VfRefImpeValue[std, (int)RefImpedance.BYPASS];
-                        radioVf33RefImpeZ1.Checked = g_VfRefImpeValue[std, (int)RefImpedance.Z1];
-                        radioVf33RefImpeZ2.Checked = g_VfRefImpeValue[std, (int)RefImpedance.Z2];
-                        radioVf33RefImpeZ3.Checked = g_VfRefImpeValue[std, (int)RefImpedance.Z3];
-                        radioVf33RefImpeZ4.Checked = g_VfRefImpeValue[std, (int)RefImpedance.Z4];
-                        radioVf33RefImpeZ5.Checked = g_VfRefImpeValue[std, (int)RefImpedance.Z5];
+                        radioVf33RefImpeBypass.Checked = g_VfRefImpeValue[std, (int)ImpVal.Bypass];
+                        radioVf33RefImpeZ1.Checked = g_VfRefImpeValue[std, (int)ImpVal.Z1];
+                        radioVf33RefImpeZ2.Checked = g_VfRefImpeValue[std, (int)ImpVal.Z2];
+                        radioVf33RefImpeZ3.Checked = g_VfRefImpeValue[std, (int)ImpVal.Z3];
+                        radioVf33RefImpeZ4.Checked = g_VfRefImpeValue[std, (int)ImpVal.Z4];
+                        radioVf33RefImpeZ5.Checked = g_VfRefImpeValue[std, (int)ImpVal.Z5];
                     }
                     break;
-                case (int)Std.IEC61000_3_11:
+                case (int)vfStd.IEC311Ed10:
                     {
-                        radioVf311RefImpeBypass.Checked = g_VfRefImpeValue[std, (int)RefImpedance.BYPASS];
-                        radioVf311RefImpeZ1.Checked = g_VfRefImpeValue[std, (int)RefImpedance.Z1];
-                        radioVf311RefImpeZ2.Checked = g_VfRefImpeValue[std, (int)RefImpedance.Z2];
-                        radioVf311RefImpeZ3.Checked = g_VfRefImpeValue[std, (int)RefImpedance.Z3];
-                        radioVf311RefImpeZ4.Checked = g_VfRefImpeValue[std, (int)RefImpedance.Z4];
-                        radioVf311RefImpeZ5.Checked = g_VfRefImpeValue[std, (int)RefImpedance.Z5];
+                        radioVf311RefImpeBypass.Checked = g_VfRefImpeValue[std, (int)ImpVal.Bypass];
+                        radioVf311RefImpeZ1.Checked = g_VfRefImpeValue[std, (int)ImpVal.Z1];
+                        radioVf311RefImpeZ2.Checked = g_VfRefImpeValue[std, (int)ImpVal.Z2];
+                        radioVf311RefImpeZ3.Checked = g_VfRefImpeValue[std, (int)ImpVal.Z3];
+                        radioVf311RefImpeZ4.Checked = g_VfRefImpeValue[std, (int)ImpVal.Z4];
+                        radioVf311RefImpeZ5.Checked = g_VfRefImpeValue[std, (int)ImpVal.Z5];
                     }
                     break;
             }
@@ -576,20 +576,20 @@ namespace HarmoCapture3 {
         /// row first.
         /// </summary>
         public void initHaRefImpeValue(int z) {
-            g_HaRefImpeValue[(int)Std.IEC61000_3_2_2005, z] = true;
-            g_HaRefImpeValue[(int)Std.IEC61000_3_2_2011, z] = true;
+            g_HaRefImpeValue[(int)haStd.Jis32_2005, z] = true;
+            g_HaRefImpeValue[(int)haStd.Jis32_2011, z] = true;
         }
 
         /// <summary>
         /// Both 3-3 variants receive the same default column.
         /// </summary>
         public void initVf33RefImpeValue(int z) {
-            g_VfRefImpeValue[(int)Std.IEC61000_3_3_AUTO, z] = true;
-            g_VfRefImpeValue[(int)Std.IEC61000_3_3_MANU, z] = true;
+            g_VfRefImpeValue[(int)vfStd.IEC33Auto, z] = true;
+            g_VfRefImpeValue[(int)vfStd.IEC33Manu, z] = true;
         }
 
         public void initVf311RefImpeValue(int z) {
-            g_VfRefImpeValue[(int)Std.IEC61000_3_11, z] = true;
+            g_VfRefImpeValue[(int)vfStd.IEC311Ed10, z] = true;
         }
         #endregion
 

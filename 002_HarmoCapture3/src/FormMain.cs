@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using KHADATACONV3Lib;
 using Kikusui.KikusuiKha3.Interop;
 using System.Threading;
-using Ivi;
 using Ivi.Visa.Interop;
 
 namespace HarmoCapture3
@@ -203,8 +202,8 @@ namespace HarmoCapture3
 		/// <summary>
 		/// Conditions read back from file, one array for harmonics and one for voltage fluctuation.
 		/// </summary>
-		FormMain.CondReadData[]		haCond;
-		FormMain.CondReadData[]		vfCond;
+		FormMain.CondReadData[]		haCond = new FormMain.CondReadData[120];
+		FormMain.CondReadData[]		vfCond = new FormMain.CondReadData[120];
 		public KHADATACONV3Lib.IKha	pdfKha;
 		public bool bReadFromFile;
 		public bool bUseAliasStd;
@@ -223,6 +222,7 @@ namespace HarmoCapture3
 		public int nFormT;
 		public string sFormSt;
 		public int nSplitterPos;
+		private string g_textSearching;
 		public FormScaling Scaling;
 		public FormIoConfig io;
 		public FormPcrConfig PcrConfig;
@@ -258,6 +258,7 @@ namespace HarmoCapture3
 		public string pcrDirectVisaAdrs;
 		public string pcrDirectPcrName;
 		public string pcrDirectPcrVer;
+		public Ivi.Visa.Interop.ResourceManager resourceManager;
 		public bool bPcrConnected;
 		public bool bPcrConnectMethodDirect;
 		public string sPcrdiVisaAdrs;
@@ -335,6 +336,14 @@ namespace HarmoCapture3
 		public string g_sNameVfCond;
 		public string g_sNameHaResult;
 		public string g_sNameVfResult;
+		string g_sLimitsText;
+		// Open済み file (PDFの必要性)
+		string g_sPathReportModel;
+		string g_sPathReportCompany;
+		string g_sPathReportSerialNo;
+		string g_sPathReportType;
+		string g_sPathReportTestConditionHa;
+		string g_sPathReportTestConditionVf;
 		/// <summary>
 		/// Static measurement-name tables shared by every instance.
 		/// </summary>
@@ -388,6 +397,7 @@ namespace HarmoCapture3
 		bool g_dialog;
 		bool g_setImpedanceDefault;
 		bool g_bDioRemote;
+		bool g_bReferUseExternalFile;	// ファイルの変更が外部からのアクセスかどうか
 		string g_DioDevName;
 		public bool g_FocusThrough;
 		public bool g_warn_ImpeSwitching;
@@ -934,9 +944,13 @@ namespace HarmoCapture3
 		/// </summary>
 		string[] sWork		= new string[Kikusui.KikusuiKha3.Interop.define.JUDGE_MAX+1];
 		int nsRow;
+		// debug 作業用
+		private int[] nWork;
 
 		public string[]  sComItem1;
 		public string[]  sComItem2;
+		// IEC あのコメント行数に相当するカウンタ(分かりにくいですねー；)
+		int nCountCom;
 
 		/// <summary>
 		/// Setting labels for report rows. The harmonic lists have four entries. The IEC 61000-3-12
@@ -956,6 +970,7 @@ namespace HarmoCapture3
 												FormMain.sSetRefCurrIref};
 
 		public string[] sIEC312_Item1;
+		string[] sIec312Ed30Item;
 
 		public string[] sIEC312_Item2   =	{
 											FormMain.sSetPower,
@@ -965,6 +980,8 @@ namespace HarmoCapture3
 											FormMain.sIEC312_Up};
 
 		public string[] sIec32_1P_UndItem1;
+		string[] sIec32A2_1P_UndItem1;
+		string[] sIec32A2_1P_UndItem2;
 		public string[] s3P_MidItem1;
 		public string[] sTotalHaItem1;
 
@@ -1072,6 +1089,8 @@ namespace HarmoCapture3
 
 		public string[] sVoltageRange = new string[5];
 		public string[] sCurrentRange = new string[5];
+		string[] sVoltInputRange; // Measurement Unit KHA-219
+		string[] sCurrInputRange; // Measurement Unit KHA-219
 
 		public bool bL1VfList;
 		public bool bL2VfList;

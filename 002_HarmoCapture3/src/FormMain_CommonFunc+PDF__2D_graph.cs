@@ -747,8 +747,8 @@ namespace HarmoCapture3
 
 					// Order 1, PASS, ERR and a zero limit always fall through to a plain green
 					// bar.
-					if (aa > 1 && mm != (int)HC3Const.eJudge.ERR 
-							&& mm != (int)HC3Const.eJudge.PASS
+					if (aa > 1 && mm != (int)KHADATACONV3Lib.KhaDataConv_JudgeResultEnum.KHADATACONV_JUDGERESULT_NA 
+							&& mm != (int)KHADATACONV3Lib.KhaDataConv_JudgeResultEnum.KHADATACONV_JUDGERESULT_PASS
 							&& mv > 0) {
 						// Bar split when the judgement is neither ERR nor PASS and the bar reaches
 						// the warning level mx or the limit mv. Green runs 0..mx. Golden runs
@@ -766,7 +766,7 @@ namespace HarmoCapture3
 							writeToWork(sPdfFill, ref row, ref cnt);
 							// Warningのグラフ
 							if (mx < mv) {
-								if (mm != (int)HC3Const.eJudge.WARNING) {
+								if (mm != (int)KHADATACONV3Lib.KhaDataConv_JudgeResultEnum.KHADATACONV_JUDGERESULT_WARNING) {
 									mw = mv;
 									if (mv > mn) {
 										mw = mn;
@@ -782,7 +782,7 @@ namespace HarmoCapture3
 								writeToWork(makeLineto(kk, mx), ref row, ref cnt);
 								writeToWork(sPdfFill, ref row, ref cnt);
 							}
-							if (mm == (int)HC3Const.eJudge.FAIL) {
+							if (mm == (int)KHADATACONV3Lib.KhaDataConv_JudgeResultEnum.KHADATACONV_JUDGERESULT_FAIL) {
 								if (mv < mn) {
 									writeToWork(sPdfColorPink, ref row, ref cnt);
 									writeToWork(makeMovetoLineto(kk, mv,

@@ -17,16 +17,16 @@ namespace HarmoCapture3
             switch (conf.WiringMethod)
             {
                 case Kikusui.KikusuiKha3.Interop.KikusuiKha3_WiringMethodEnum.KikusuiKha3_WiringMethod_4LineWye:
-                    i = (int)EWiringMethod.Wye4Line;
+                    i = (int)Kikusui.KikusuiKha3.Interop.KikusuiKha3_WiringMethodEnum.KikusuiKha3_WiringMethod_4LineWye;
                     break;
                 case Kikusui.KikusuiKha3.Interop.KikusuiKha3_WiringMethodEnum.KikusuiKha3_WiringMethod_3LineWye:
-                    i = (int)EWiringMethod.Wye3Line;
+                    i = (int)Kikusui.KikusuiKha3.Interop.KikusuiKha3_WiringMethodEnum.KikusuiKha3_WiringMethod_3LineWye;
                     break;
                 case Kikusui.KikusuiKha3.Interop.KikusuiKha3_WiringMethodEnum.KikusuiKha3_WiringMethod_4LineDelta:
-                    i = (int)EWiringMethod.Delta4Line;
+                    i = (int)Kikusui.KikusuiKha3.Interop.KikusuiKha3_WiringMethodEnum.KikusuiKha3_WiringMethod_4LineDelta;
                     break;
                 case Kikusui.KikusuiKha3.Interop.KikusuiKha3_WiringMethodEnum.KikusuiKha3_WiringMethod_3LineDelta:
-                    i = (int)EWiringMethod.Delta3Line;
+                    i = (int)Kikusui.KikusuiKha3.Interop.KikusuiKha3_WiringMethodEnum.KikusuiKha3_WiringMethod_3LineDelta;
                     break;
             }
             this.tglMenuWiring(i);
@@ -200,7 +200,7 @@ namespace HarmoCapture3
 
             sWk = kha.Harm32.LimitationStandard;
             nLmt = -1;
-            for( i = 0; i < (int)EHaLmtStd.max; i++ )
+            for( i = 0; i < (int)haStd.MAX_STD; i++ )
             {
                 if( sWk == sHaLmtStd[i] )
                 {
@@ -214,12 +214,12 @@ namespace HarmoCapture3
             if( nLmt < 0 )
             {
                 sWk = kha.Harm312.LimitationStandard;
-                if( sWk == sHaLmtStd[(int)EHaLmtStd.BeforeApr2012_Iec] )
-                    nLmt = (int)EHaLmtStd.BeforeApr2012_Iec;
-                else if( sWk == sHaLmtStd[(int)EHaLmtStd.AfterJul2016_Iec] )
-                    nLmt = (int)EHaLmtStd.AfterJul2016_Iec;
+                if( sWk == sHaLmtStd[(int)haStd.Iec312_2004] )
+                    nLmt = (int)haStd.Iec312_2004;
+                else if( sWk == sHaLmtStd[(int)haStd.Iec312_2011] )
+                    nLmt = (int)haStd.Iec312_2011;
                 else
-                    nLmt = (int)EHaLmtStd.BeforeDec2014_Iec;
+                    nLmt = (int)haStd.Iec32Ed30;
             }
 
             radioHaStd_Iec61000_3_2_Ed30A2.Checked = false;
@@ -234,22 +234,22 @@ namespace HarmoCapture3
                 case 4:
                     radioHaStd_Iec61000_3_2_Ed30A2.Checked = true;
                     break;
-                case (int)EHaLmtStd.BeforeDec2014_Iec:
+                case (int)haStd.Iec32Ed30:
                     radioHaStd_Iec61000_3_2_Ed30.Checked = true;
                     break;
-                case (int)EHaLmtStd.AfterJan2015_Iec:
+                case (int)haStd.Iec32Ed22:
                     radioHaStd_Iec61000_3_2_Ed22.Checked = true;
                     break;
-                case (int)EHaLmtStd.BeforeAug2007_Jis:
+                case (int)haStd.Jis32_2005:
                     radioHaStd_Jis61000_3_2_2005.Checked = true;
                     break;
-                case (int)EHaLmtStd.BeforeApr2012_Iec:
+                case (int)haStd.Iec312_2004:
                     radioHaStd_Iec61000_3_12_2004.Checked = true;
                     break;
-                case (int)EHaLmtStd.AfterJun2011_Jis:
+                case (int)haStd.Jis32_2011:
                     radioHaStd_Jis61000_3_2_2011.Checked = true;
                     break;
-                case (int)EHaLmtStd.AfterJul2016_Iec:
+                case (int)haStd.Iec312_2011:
                     radioHaStd_Iec61000_3_12_2011.Checked = true;
                     break;
                 default:
@@ -260,20 +260,20 @@ namespace HarmoCapture3
             sWk = "";
             // The 3-12 standards take their measurement standard from Harm312. All others take it
             // from Harm32.
-            if( nLmt == (int)EHaLmtStd.BeforeApr2012_Iec
-                || nLmt == (int)EHaLmtStd.AfterJul2016_Iec )
+            if( nLmt == (int)haStd.Iec312_2004
+                || nLmt == (int)haStd.Iec312_2011 )
                 sWk = kha.Harm312.MeasurementStandard;
             else sWk = kha.Harm32.MeasurementStandard;
 
-            if( sWk == sHaMeasStd[(int)EHaMeasStd.Ed2_0] )
+            if( sWk == sHaMeasStd[(int)MeasHaStd.Iec47Ed20] )
                 radioHaMeasTechEd20.Checked = true;
-            if( sWk == sHaMeasStd[(int)EHaMeasStd.Ed1_0] )
+            if( sWk == sHaMeasStd[(int)MeasHaStd.Iec47Ed10] )
                 radioHaMeasTechEd10.Checked = true;
-            if( sWk == sHaMeasStd[(int)EHaMeasStd.Ed2_0_A1] )
+            if( sWk == sHaMeasStd[(int)MeasHaStd.Iec47Ed20A1] )
                 radioHaMeasTechEd20A1.Checked = true;
 
-            if( nLmt == (int)EHaLmtStd.BeforeApr2012_Iec
-                || nLmt == (int)EHaLmtStd.AfterJul2016_Iec )
+            if( nLmt == (int)haStd.Iec312_2004
+                || nLmt == (int)haStd.Iec312_2011 )
             {
                 // Reading the 3-12 settings sets its own flag and clears every 3-2 flag, so the
                 // next 3-2 call reads from the unit again instead of keeping stale values.
@@ -386,8 +386,8 @@ namespace HarmoCapture3
             {
                 case Kikusui.KikusuiKha3.Interop.KikusuiKha3_ClassEnum.KikusuiKha3_Class_A:
                     radioHa3_2_ClassA.Checked = true;
-                    if( nLmt == (int)EHaLmtStd.BeforeAug2007_Jis && g_bGotSetting_HaJis32ClassA ) return;
-                    if( nLmt == (int)EHaLmtStd.AfterJun2011_Jis && g_bGotSetting_HaJis32ClassA ) return;
+                    if( nLmt == (int)haStd.Jis32_2005 && g_bGotSetting_HaJis32ClassA ) return;
+                    if( nLmt == (int)haStd.Jis32_2011 && g_bGotSetting_HaJis32ClassA ) return;
                     break;
                 case Kikusui.KikusuiKha3.Interop.KikusuiKha3_ClassEnum.KikusuiKha3_Class_B:
                     radioHa3_2_ClassB.Checked = true;
@@ -401,9 +401,9 @@ namespace HarmoCapture3
                     break;
             }
 
-            if( ( nLmt == (int)EHaLmtStd.BeforeAug2007_Jis
+            if( ( nLmt == (int)haStd.Jis32_2005
                         && kha.Harm32.Class == Kikusui.KikusuiKha3.Interop.KikusuiKha3_ClassEnum.KikusuiKha3_Class_A )
-               || ( nLmt == (int)EHaLmtStd.AfterJun2011_Jis
+               || ( nLmt == (int)haStd.Jis32_2011
                         && kha.Harm32.Class == Kikusui.KikusuiKha3.Interop.KikusuiKha3_ClassEnum.KikusuiKha3_Class_A ) )
             {
                 if( g_bGotSetting_HaJis32ClassA ) return;
@@ -498,9 +498,9 @@ namespace HarmoCapture3
 
             // JIS class A keeps its own cache flag, separate from IEC class A/B/D, because it also
             // shows the over-600 W setting.
-            if( ( nLmt == (int)EHaLmtStd.BeforeAug2007_Jis
+            if( ( nLmt == (int)haStd.Jis32_2005
                         && kha.Harm32.Class == Kikusui.KikusuiKha3.Interop.KikusuiKha3_ClassEnum.KikusuiKha3_Class_A )
-                || ( nLmt == (int)EHaLmtStd.AfterJun2011_Jis
+                || ( nLmt == (int)haStd.Jis32_2011
                         && kha.Harm32.Class == Kikusui.KikusuiKha3.Interop.KikusuiKha3_ClassEnum.KikusuiKha3_Class_A ) )
             {
                 if( kha.Harm32.ConsiderOver600W )
@@ -546,7 +546,7 @@ namespace HarmoCapture3
 
             // nLmt stays 0 when the unit reports no known standard, so the first standard button
             // is checked in that case.
-            for( i = 0; i < (int)EVfLmtStd.max; i++ )
+            for( i = 0; i < sVfLmtStd.Length; i++ )
             {
                 if( sWk == sVfLmtStd[i] )
                 {
@@ -753,8 +753,8 @@ namespace HarmoCapture3
                     if( nRa == 24 && nXa == 15 && nRn == 16 && nXn == 10 )
                         radioVf311_Zref.Checked = true;
 
-                    else if( this.wiringMethod == (int)EWiringMethod.Wye4Line
-                                || this.wiringMethod == (int)EWiringMethod.Wye3Line )
+                    else if( this.wiringMethod == (int)enWiringMethod.Single
+                                || this.wiringMethod == (int)enWiringMethod.NeutralThree )
                         radioVf311_ImpeSpec1P.Checked = true;
                     else
                         radioVf311_ImpeSpec3P.Checked = true;
@@ -780,16 +780,16 @@ namespace HarmoCapture3
             // unit.
             switch( g_nInitiate )
             {
-                case (int)ETestMethod.Harm32:
+                case (int)enInitiate.HA3_2:
                     kha.Harm32.Abort();
                     break;
-                case (int)ETestMethod.Harm312:
+                case (int)enInitiate.HA3_12:
                     kha.Harm312.Abort();
                     break;
-                case (int)ETestMethod.Vf33:
+                case (int)enInitiate.VF3_3:
                     kha.Vfl33.Abort();
                     break;
-                case (int)ETestMethod.Vf311:
+                case (int)enInitiate.VF3_11:
                     kha.Vfl311.Abort();
                     break;
             }
@@ -807,23 +807,23 @@ namespace HarmoCapture3
 
             switch( g_nInitiate )
             {
-                case (int)ETestMethod.Harm32:
+                case (int)enInitiate.HA3_2:
                     Kikusui.KikusuiKha3.Interop.KikusuiKha3_JudgeResultEnum rh32 = kha.Harm32.Judge();
                     switch( (int)rh32 )
                     {
-                        case (int)EJudgeResult.Fail:
+                        case (int)Kikusui.KikusuiKha3.Interop.KikusuiKha3_JudgeResultEnum.KikusuiKha3_JudgeResult_Fail:
                             sWk = "Fail";
                             break;
 
-                        case (int)EJudgeResult.Pass:
+                        case (int)Kikusui.KikusuiKha3.Interop.KikusuiKha3_JudgeResultEnum.KikusuiKha3_JudgeResult_Pass:
                             sWk = "Pass";
                             break;
 
-                        case (int)EJudgeResult.Warn:
+                        case (int)Kikusui.KikusuiKha3.Interop.KikusuiKha3_JudgeResultEnum.KikusuiKha3_JudgeResult_Warn:
                             sWk = "Warning";
                             break;
 
-                        case (int)EJudgeResult.Abort:
+                        case (int)Kikusui.KikusuiKha3.Interop.KikusuiKha3_JudgeResultEnum.KikusuiKha3_JudgeResult_Abort:
                             sWk = "Abort";
                             break;
 
@@ -833,23 +833,23 @@ namespace HarmoCapture3
                     }
                     break;
 
-                case (int)ETestMethod.Harm312:
+                case (int)enInitiate.HA3_12:
                     Kikusui.KikusuiKha3.Interop.KikusuiKha3_JudgeResultEnum rh312 = kha.Harm312.Judge();
                     switch( (int)rh312 )
                     {
-                        case (int)EJudgeResult.Fail:
+                        case (int)Kikusui.KikusuiKha3.Interop.KikusuiKha3_JudgeResultEnum.KikusuiKha3_JudgeResult_Fail:
                             sWk = "Fail";
                             break;
 
-                        case (int)EJudgeResult.Pass:
+                        case (int)Kikusui.KikusuiKha3.Interop.KikusuiKha3_JudgeResultEnum.KikusuiKha3_JudgeResult_Pass:
                             sWk = "Pass";
                             break;
 
-                        case (int)EJudgeResult.Warn:
+                        case (int)Kikusui.KikusuiKha3.Interop.KikusuiKha3_JudgeResultEnum.KikusuiKha3_JudgeResult_Warn:
                             sWk = "Warning";
                             break;
 
-                        case (int)EJudgeResult.Abort:
+                        case (int)Kikusui.KikusuiKha3.Interop.KikusuiKha3_JudgeResultEnum.KikusuiKha3_JudgeResult_Abort:
                             sWk = "Abort";
                             break;
 
@@ -859,23 +859,23 @@ namespace HarmoCapture3
                     }
                     break;
 
-                case (int)ETestMethod.Vf33:
+                case (int)enInitiate.VF3_3:
                     Kikusui.KikusuiKha3.Interop.KikusuiKha3_JudgeResultEnum r33 = kha.Vfl33.Judge();
                     switch( (int)r33 )
                     {
-                        case (int)EJudgeResult.Fail:
+                        case (int)Kikusui.KikusuiKha3.Interop.KikusuiKha3_JudgeResultEnum.KikusuiKha3_JudgeResult_Fail:
                             sWk = "Fail";
                             break;
 
-                        case (int)EJudgeResult.Pass:
+                        case (int)Kikusui.KikusuiKha3.Interop.KikusuiKha3_JudgeResultEnum.KikusuiKha3_JudgeResult_Pass:
                             sWk = "Pass";
                             break;
 
-                        case (int)EJudgeResult.Warn:
+                        case (int)Kikusui.KikusuiKha3.Interop.KikusuiKha3_JudgeResultEnum.KikusuiKha3_JudgeResult_Warn:
                             sWk = "Warning";
                             break;
 
-                        case (int)EJudgeResult.Abort:
+                        case (int)Kikusui.KikusuiKha3.Interop.KikusuiKha3_JudgeResultEnum.KikusuiKha3_JudgeResult_Abort:
                             sWk = "Abort";
                             break;
 
@@ -885,23 +885,23 @@ namespace HarmoCapture3
                     }
                     break;
 
-                case (int)ETestMethod.Vf311:
+                case (int)enInitiate.VF3_11:
                     Kikusui.KikusuiKha3.Interop.KikusuiKha3_JudgeResultEnum r311 = kha.Vfl311.Judge();
                     switch( (int)r311 )
                     {
-                        case (int)EJudgeResult.Fail:
+                        case (int)Kikusui.KikusuiKha3.Interop.KikusuiKha3_JudgeResultEnum.KikusuiKha3_JudgeResult_Fail:
                             sWk = "Fail";
                             break;
 
-                        case (int)EJudgeResult.Pass:
+                        case (int)Kikusui.KikusuiKha3.Interop.KikusuiKha3_JudgeResultEnum.KikusuiKha3_JudgeResult_Pass:
                             sWk = "Pass";
                             break;
 
-                        case (int)EJudgeResult.Warn:
+                        case (int)Kikusui.KikusuiKha3.Interop.KikusuiKha3_JudgeResultEnum.KikusuiKha3_JudgeResult_Warn:
                             sWk = "Warning";
                             break;
 
-                        case (int)EJudgeResult.Abort:
+                        case (int)Kikusui.KikusuiKha3.Interop.KikusuiKha3_JudgeResultEnum.KikusuiKha3_JudgeResult_Abort:
                             sWk = "Abort";
                             break;
 
@@ -943,20 +943,20 @@ namespace HarmoCapture3
                 int nTest = tabSettingMain.SelectedIndex;
                 switch( nTest )
                 {
-                    case (int)ETestMethod.Harm32:
+                    case (int)enInitiate.HA3_2:
                         kha.Harm32.MeasurementTime = nSec;
                         break;
 
-                    case (int)ETestMethod.Harm312:
+                    case (int)enInitiate.HA3_12:
                         kha.Harm312.MeasurementTime = nSec;
                         break;
 
-                    case (int)ETestMethod.Vf33:
+                    case (int)enInitiate.VF3_3:
                         if( radioVfStd_Iec61000_3_3_Auto.Checked ) kha.Vfl33.PstTime = nSec;
                         if( radioVfStd_Iec61000_3_3_Manu.Checked ) kha.Vfl33.DTime = nSec;
                         break;
 
-                    case (int)ETestMethod.Vf311:
+                    case (int)enInitiate.VF3_11:
                         kha.Vfl311.PstTime = nSec;
                         break;
                 }
@@ -972,20 +972,20 @@ namespace HarmoCapture3
                 int nTest = tabSettingMain.SelectedIndex;
                 switch( nTest )
                 {
-                    case (int)ETestMethod.Harm32:
+                    case (int)enInitiate.HA3_2:
                         nSec = kha.Harm32.MeasurementTime;
                         break;
 
-                    case (int)ETestMethod.Harm312:
+                    case (int)enInitiate.HA3_12:
                         nSec = kha.Harm312.MeasurementTime;
                         break;
 
-                    case (int)ETestMethod.Vf33:
+                    case (int)enInitiate.VF3_3:
                         if( radioVfStd_Iec61000_3_3_Auto.Checked ) nSec = kha.Vfl33.PstTime;
                         if( radioVfStd_Iec61000_3_3_Manu.Checked ) nSec = kha.Vfl33.DTime;
                         break;
 
-                    case (int)ETestMethod.Vf311:
+                    case (int)enInitiate.VF3_11:
                         nSec = kha.Vfl311.PstTime;
                         break;
                 }
@@ -1003,6 +1003,23 @@ namespace HarmoCapture3
             // restarts the count of completed tests.
             g_bChgMeasTime = false;
             g_nDoneTestCnt = 0;
+        }
+
+        /// <summary>
+        /// Measurement times over ten minutes (up to 9600 s) need analyser firmware 3.31 or later.
+        /// </summary>
+        public bool checkKhaVersionForOver10Minutes()
+        {
+            return gKhaVer >= 3.31;
+        }
+
+        /// <summary>
+        /// Warns when the minutes and seconds boxes add up to more than ten minutes.
+        /// </summary>
+        public void warn_checkOver10Minutes( ComboBox cmbM, ComboBox cmbS )
+        {
+            if( getStrToInt( cmbM.Text ) * 60 + getStrToInt( cmbS.Text ) > 600 )
+                showMessage( "Warning", MsgText.WARN_OVER_TEN_MINUTES, "OK" );
         }
 
         /// <summary>

@@ -6,7 +6,6 @@ using System.IO.Ports;
 using System.Runtime.InteropServices;
 
 using Microsoft.Win32;
-using Ivi.Driver.Interop;
 using Kikusui.KikusuiKha3.Interop;
 
 namespace HarmoCapture3 {
@@ -100,11 +99,11 @@ namespace HarmoCapture3 {
             // InitializeComponent creates them.
             InitializeComponent();
             // Reading Handle creates the window handle here, so the system menu exists before the
-            // Close item is removed.
-            IntPtr hMenu = GetSystemMenu(this.Handle, false);
-            // With this item gone the window is closed through btnClose, and closing only hides it
-            // unless the main form is shutting down.
-            RemoveMenu(hMenu, SC_CLOSE, MF_BYCOMMAND);
+            // Close item is removed. With this item gone the window is closed through btnClose, and
+            // closing only hides it unless the main form is shutting down. Where user32 is missing
+            // (Mono) the Close item stays, and closing it hides the window the same way.
+            try { RemoveMenu(GetSystemMenu(this.Handle, false), SC_CLOSE, MF_BYCOMMAND); }
+            catch (EntryPointNotFoundException) { }
 
             // The index order must stay in step with cmbScaleReg; getScalingRegistry and
             // setScalingRegistry pair the two arrays by index.
@@ -1088,14 +1087,16 @@ namespace HarmoCapture3 {
                             out KikusuiKha3_InputTerminalEnum termL3) {
             // These helpers read all three phases at once, matching the three-value setters used
             // by the Leave handlers.
-            FormMain.independ.GetCurrentTerminal(out termL1, out termL2, out termL3);
+            termL1 = termL2 = termL3 = 0;
+            FormMain.independ.GetCurrentTerminal(ref termL1, ref termL2, ref termL3);
         }
 
         private void getViPhaseAdj(out double dViPhaseAdjL1, out double dViPhaseAdjL2, out double dViPhaseAdjL3) {
             FormMain.independ.GetCurrentScalingPADJ(out dViPhaseAdjL1, out dViPhaseAdjL2, out dViPhaseAdjL3);
         }
         private void getVoltScaleOnOff(out bool bVoltScaleOnL1, out bool bVoltScaleOnL2, out bool bVoltScaleOnL3) {
-            FormMain.independ.GetVoltageScalingEnabled(out bVoltScaleOnL1, out bVoltScaleOnL2, out bVoltScaleOnL3);
+            bVoltScaleOnL1 = bVoltScaleOnL2 = bVoltScaleOnL3 = false;
+            FormMain.independ.GetVoltageScalingEnabled(ref bVoltScaleOnL1, ref bVoltScaleOnL2, ref bVoltScaleOnL3);
         }
         private void getVoltPtRatio(out double dPtRatioL1, out double dPtRatioL2, out double dPtRatioL3) {
             FormMain.independ.GetVoltageScalingPTR(out dPtRatioL1, out dPtRatioL2, out dPtRatioL3);
@@ -1105,7 +1106,8 @@ namespace HarmoCapture3 {
         }
 
         private void getCurrScaleOnOff(out bool bCurrScaleOnL1, out bool bCurrScaleOnL2, out bool bCurrScaleOnL3) {
-            FormMain.independ.GetCurrentScalingEnabled(out bCurrScaleOnL1, out bCurrScaleOnL2, out bCurrScaleOnL3);
+            bCurrScaleOnL1 = bCurrScaleOnL2 = bCurrScaleOnL3 = false;
+            FormMain.independ.GetCurrentScalingEnabled(ref bCurrScaleOnL1, ref bCurrScaleOnL2, ref bCurrScaleOnL3);
         }
         private void getCurrCtRatio(out double dCtRatioL1, out double dCtRatioL2, out double dCtRatioL3) {
             FormMain.independ.GetCurrentScalingCTR(out dCtRatioL1, out dCtRatioL2, out dCtRatioL3);

@@ -1,10 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
-using System.Data.Common;
-using System.Data.SqlClient;
-using System.Data.OleDb;
-using System.Data.Odbc;
 using System.Windows.Forms;
 using STRING = System.String;
 using DOUBLE = System.Double;

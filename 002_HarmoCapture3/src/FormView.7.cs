@@ -1,7 +1,6 @@
 using System.Windows.Forms;
 using System.Security.AccessControl;
 using System.Security.Cryptography;
-using System.Runtime.Remoting.Messaging;
 using Microsoft.Win32;
 
 

@@ -74,10 +74,6 @@ namespace HarmoCapture3
 		public TabPage [] tbHaTabArea1;
 
 		/// <summary>
-		/// コンポーネントの管理を行うインターフェース
-		/// </summary>
-		private IContainer components;
-		/// <summary>
 		/// メイン TAB 要素
 		/// </summary>
 		private TabControl tabControlView;

@@ -273,9 +273,10 @@ namespace VfFileAnalyzer3
 			}
 			else
 			{
-			    // grid311Plt columns 1 to 8 take 9.0 tenths of the panel width in total. Column 0
-			    // gets the rest, measured from the grid's own width.
-			    colMinWidth = panelPltGridBase.Width / 10.0;
+			    // grid311Plt columns 1 to 8 take 9.0 tenths of the grid's width in total and column 0
+			    // gets the rest. The grid's own width is used: while it is hidden it keeps its last
+			    // width when the panel grows.
+			    colMinWidth = grid311Plt.Width / 10.0;
 				this.grid311Plt.Columns[1].Width = (int)((colMinWidth) * 1);
 				this.grid311Plt.Columns[2].Width = (int)((colMinWidth) * 1);
 				this.grid311Plt.Columns[3].Width = (int)((colMinWidth) * 1);
@@ -501,6 +502,8 @@ namespace VfFileAnalyzer3
 				if ((iIndex != -1) && (iIndex < this.tabResultList.TabPages.Count))
 				{
 					this.tabResultList.SelectedIndex = iIndex;
+					// Mono leaves a page hidden that takes the place of the removed selected page.
+					this.tabResultList.SelectedTab.Show();
 				}
 				return true;
 			}

@@ -767,15 +767,20 @@ namespace VfFileAnalyzer3
             string S_FileName = "";
             KHADATACONV_COMMON_HEAD hd = new KHADATACONV_COMMON_HEAD();
 
+            // grpValue and g_nSegMax follow the file shown here, for getGraphMinMax below.
             if (typeFile == GraphFileType.FileA)
             {
                 S_FileName = strAFilePathName;
                 hd = hdComA;
+                grpValue = grpValueA;
+                g_nSegMax = hdTrA.lNumSegment;
             }
             else
             {
                 S_FileName = strBFilePathName;
                 hd = hdComB;
+                grpValue = grpValueB;
+                g_nSegMax = hdTrB.lNumSegment;
             }
             // The file is reopened on every paint. The header used for wiring comes from
             // hdComA/hdComB, while the limit standard type is read from the freshly opened header.
@@ -843,7 +848,8 @@ namespace VfFileAnalyzer3
             decimal max = 1000.0M ,min = 0.0M ;
             getGraphMinMax(tabCh, ref min, ref max);
 
-            // The cumulative graph is not drawn when getGraphMinMax reports a minimum below 20.
+            // getGraphMinMax hands the channel's maximum back first: the cumulative graph is not
+            // drawn when even the maximum is below 20 % of the nominal voltage.
             // The wrapping of the notice text follows the tab width.
             bool bLess20Per = (min < 20.0M);
 

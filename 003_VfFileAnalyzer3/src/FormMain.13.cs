@@ -40,7 +40,10 @@ namespace VfFileAnalyzer3
             int length;
             int nCh, nSeg, nNum;
 
-            // Initialize
+            // Initialize: the report gets arrays of its own, since grpValue and grpValLen may
+            // still be those of file A or B on screen.
+            grpValue = new double[3, MAX_SEGMENTCOUNT_MANUALTEST][];
+            grpValLen = new int[3, MAX_SEGMENTCOUNT_MANUALTEST];
             for (nCh = ((int)0); nCh <= ((int)2); nCh++)
                 for (nSeg = ((int)0); nSeg < MAX_SEGMENTCOUNT_MANUALTEST; nSeg++)
                     grpValue[nCh, nSeg] = new double[117000];

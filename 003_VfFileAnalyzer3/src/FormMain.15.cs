@@ -96,8 +96,8 @@ namespace VfFileAnalyzer3
 				num--;
 				num2--;
 				vfDraw[] array2 = getDrawValue(Ch, num, num2);
-				// Only array2[0] is read for the interval, so an empty result throws and falls
-				// into the silent catch.
+				// Only array2[0] is read for the interval; getDrawValue keeps an out-of-range
+				// start within the file, so array2 is not empty.
 				array2 = OptiSize(array2);
 				num6 = array2.Length * array2[0].mInterval;
 				// num16 is the x step per sample: the whole width divided by the sample count. For

@@ -421,8 +421,8 @@ namespace VfFileAnalyzer3
 				intHorzOffsetBLeftSide += iMove;
 			}
 
-			stMainGraphDraw.intHorzOffsetA = 0;
-			stMainGraphDraw.intHorzOffsetB = 0;
+			stMainGraphDraw.intHorzOffsetA = intHorzOffsetALeftSide;
+			stMainGraphDraw.intHorzOffsetB = intHorzOffsetBLeftSide;
 		
 			if (stMainGraphDraw.intHorzOffsetA < 0)		stMainGraphDraw.intHorzOffsetA = 0;
 			if (stMainGraphDraw.intHorzOffsetB < 0)		stMainGraphDraw.intHorzOffsetB = 0;
@@ -614,10 +614,10 @@ namespace VfFileAnalyzer3
 				double dGridWide = GetTimeGridScale(GraphType.Main) * dBetweenWidth;
 				dMaxWidth -= dGridWide;
 
-				if (sType == SearchType.dc)
+				if (sType == SearchType.Segment)
 				{
-					// For dc the view always jumps to the segment start only; the switch cases for
-					// dc below are never reached.
+					// A segment search only jumps to the segment start; dc, dmax and d(t) are
+					// looked up below.
 					dGraphPoint = dMaxWidth * dblSeg / dMaxLength - dDistance;
 				}
 				else if (nSeg < hdTrA.lNumSegment)
@@ -697,7 +697,7 @@ namespace VfFileAnalyzer3
 				dMaxWidth -= dLZGridWide;
 
 
-				if (sType == SearchType.dc)
+				if (sType == SearchType.Segment)
 				{
 					dGraphPoint = dMaxWidth * dblSeg / dMaxLength - dDistance;
 				}

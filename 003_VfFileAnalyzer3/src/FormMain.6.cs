@@ -95,15 +95,18 @@ namespace VfFileAnalyzer3
 			for(int cmdIndex = 1; cmdIndex < cmdArg.Length; ++cmdIndex)
 			{
 				string path = cmdArg[cmdIndex];
-				AddContextFileList(
-					this.txtBoxFileA,
-					this.contextMenuFileA,
-					this.arrayFileListA,
-					path);
-				this.toolTipFile.SetToolTip(this.txtBoxFileA, path);
-
+				// As with the other ways of opening, only a file that opened joins the recent list
+				// and its box.
 				string fullPath = path;
-				OpenVrFile(fullPath, FormMain.GraphFileType.FileA, false);
+				if (OpenVrFile(fullPath, FormMain.GraphFileType.FileA, false))
+				{
+					AddContextFileList(
+						this.txtBoxFileA,
+						this.contextMenuFileA,
+						this.arrayFileListA,
+						path);
+					this.toolTipFile.SetToolTip(this.txtBoxFileA, path);
+				}
 			}
 
 			// This runs after all command-line files are opened, so scrolling sees their data.
@@ -560,8 +563,8 @@ namespace VfFileAnalyzer3
 
 					// Scales are stored as culture-formatted strings so that LoadProfileSetting
 					// can read them with float.Parse.
-					regKey.SetValue(FormMain.REGNAME_MAINGRAPH_VERTSCALE, setting.fMainVertScale, RegistryValueKind.String);
-					regKey.SetValue(FormMain.REGNAME_MAINGRAPH_HORZSCALE, setting.fMainHorzScale, RegistryValueKind.String);
+					regKey.SetValue(FormMain.REGNAME_MAINGRAPH_VERTSCALE, setting.fMainVertScale.ToString(), RegistryValueKind.String);
+					regKey.SetValue(FormMain.REGNAME_MAINGRAPH_HORZSCALE, setting.fMainHorzScale.ToString(), RegistryValueKind.String);
 					regKey.SetValue(REGNAME_MAINGRAPH_SCROLLTYPE, (int)setting.typeMainScroll, RegistryValueKind.DWord);
 
 					byte[] arrayFocusParam = new byte[setting.arrayFocusParam.Count];
@@ -628,8 +631,8 @@ namespace VfFileAnalyzer3
 				//
 				if(this.WriteSubGraphPaneSetting(ref setting))		//失敗しない限り常にtrue
 				{
-					regKey.SetValue(REGNAME_SUBGRAPH_VERTSCALE, setting.fSubVertScale, RegistryValueKind.String);
-					regKey.SetValue(REGNAME_SUBGRAPH_HORZSCALE, setting.fSubHorzScale, RegistryValueKind.String);
+					regKey.SetValue(REGNAME_SUBGRAPH_VERTSCALE, setting.fSubVertScale.ToString(), RegistryValueKind.String);
+					regKey.SetValue(REGNAME_SUBGRAPH_HORZSCALE, setting.fSubHorzScale.ToString(), RegistryValueKind.String);
 
 					// This is the reverse of the load step: bit i of intSegChecked becomes byte i,
 					// 1 or 0. A mask of 5 is written as 1,0,1,0,… up to

@@ -111,8 +111,8 @@ namespace VfFileAnalyzer3
                 /// PDF出力時のメッセージ表示をしない			
                 bPdfOverWriteMsg = frmReportSetting.m_bNotPdfOverWriteMsg;
 
-                // Only the comment MRU lists are written here; the overwrite-message flag read
-                // from the dialog is kept in a local and not stored by this method.
+                // The dialog's OK has stored its settings and the overwrite-message flag
+                // (setRegistryVfReportSetting); the comment MRU lists are written back as loaded.
                 SaveRegistryComment(stComment);
             }
         }
@@ -245,8 +245,10 @@ namespace VfFileAnalyzer3
                     // The report layout options are read again just before writing, after all
                     // dialogs have closed.
                     createPdfVf(strPathName, strPDFPathName, iShowTimeReport);
-                    // Opens the finished PDF with the viewer Windows has registered for .pdf.
-                    Process.Start(strPDFPathName);
+                    // Opens the finished PDF with the system's viewer for .pdf; with none, the PDF
+                    // is only written.
+                    try { Process.Start(strPDFPathName); }
+                    catch (System.ComponentModel.Win32Exception) { }
                 }
             }
             catch (System.IO.IOException se)

@@ -1068,7 +1068,7 @@ namespace VfFileAnalyzer3
 
 			try
 			{
-				System.Diagnostics.Process.Start(Dir + "\\" + strPoco);
+				System.Diagnostics.Process.Start(Path.Combine(Dir, strPoco));
 			}
 			catch
 			{
@@ -1093,7 +1093,7 @@ namespace VfFileAnalyzer3
 
 			try
 			{
-				System.Diagnostics.Process.Start(Dir + "\\" + strPoco);
+				System.Diagnostics.Process.Start(Path.Combine(Dir, strPoco));
 			}
 			catch
 			{

@@ -584,6 +584,7 @@ namespace VfFileAnalyzer3 {
             // 
             // gridAutoSeg
             // 
+            gridAutoSeg.AllowUserToAddRows = false;
             gridAutoSeg.AllowUserToDeleteRows = false;
             gridAutoSeg.BackgroundColor = SystemColors.Window;
             gridAutoSeg.BorderStyle = BorderStyle.Fixed3D;
@@ -951,6 +952,7 @@ namespace VfFileAnalyzer3 {
             // 
             // gridManuSeg
             // 
+            gridManuSeg.AllowUserToAddRows = false;
             gridManuSeg.AllowUserToDeleteRows = false;
             gridManuSeg.BackgroundColor = SystemColors.Window;
             gridManuSeg.BorderStyle = BorderStyle.Fixed3D;
@@ -1049,6 +1051,7 @@ namespace VfFileAnalyzer3 {
             // 
             // gridManuAve
             // 
+            gridManuAve.AllowUserToAddRows = false;
             gridManuAve.AllowUserToDeleteRows = false;
             gridManuAve.BackgroundColor = SystemColors.Window;
             gridManuAve.BorderStyle = BorderStyle.Fixed3D;
@@ -1211,6 +1214,7 @@ namespace VfFileAnalyzer3 {
             gridFlickerList.Columns.AddRange(new DataGridViewColumn[] { Column9, Column10, Column11, Column15, Column16, Column17, Column18 });
             resources.ApplyResources(gridFlickerList, "gridFlickerList");
             gridFlickerList.Name = "gridFlickerList";
+            gridFlickerList.AllowUserToAddRows = false;
             gridFlickerList.RowHeadersVisible = false;
             gridFlickerList.RowTemplate.Height = 21;
             gridFlickerList.Resize += gridFlickerList_Resize;
@@ -1281,6 +1285,7 @@ namespace VfFileAnalyzer3 {
             gridSegmentInfo.Columns.AddRange(new DataGridViewColumn[] { Column19, Column20, Column21, Column22, Column23 });
             resources.ApplyResources(gridSegmentInfo, "gridSegmentInfo");
             gridSegmentInfo.Name = "gridSegmentInfo";
+            gridSegmentInfo.AllowUserToAddRows = false;
             gridSegmentInfo.RowHeadersVisible = false;
             gridSegmentInfo.RowTemplate.Height = 21;
             gridSegmentInfo.Resize += gridSegmentInfo_Resize;

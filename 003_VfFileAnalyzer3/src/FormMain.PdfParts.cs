@@ -275,6 +275,8 @@ namespace VfFileAnalyzer3
             int[] nAry = new int[24];
             int i;
 
+            if (nStartSeg >= g_nSegMax)
+                nStartSeg = g_nSegMax - 1;
             if (nEndSeg > g_nSegMax)
                 nEndSeg = g_nSegMax - 1;
             else if (nStartSeg > nEndSeg)

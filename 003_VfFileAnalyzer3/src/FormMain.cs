@@ -284,7 +284,7 @@ namespace VfFileAnalyzer3
 
 
         // [Print] ParameterSetting Form で使用
-        // 変数初期化は Generated Code 内の InitForm()内で実施
+        // 値は FormReportSetting.getRegVfReportSetting() がレジストリから設定
         public static bool chkL1 = true; //Vf Graph チェック L1
         public static bool chkL2 = true; //Vf Graph チェック L2
         public static bool chkL3 = true; //Vf Graph チェック L3

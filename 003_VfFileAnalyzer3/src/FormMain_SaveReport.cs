@@ -80,9 +80,7 @@ namespace VfFileAnalyzer3
                 {
                     AddContextFileList(txtBoxFileB, contextMenuFileB, arrayFileListB, openFileDialogVr.FileName);
                     toolTipFile.SetToolTip(txtBoxFileB, openFileDialogVr.FileName);
-                    // This stores the B path through the A setter, so the next A open starts in
-                    // B's folder.
-                    setSeqFilePathA(openFileDialogVr.FileName);
+                    setSeqFilePathB(openFileDialogVr.FileName);
                 }
                 else
                 {

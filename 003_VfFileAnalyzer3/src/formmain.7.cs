@@ -336,11 +336,16 @@ namespace VfFileAnalyzer3
 				}
 
 			}
-			catch (IOException errorIO)
+			// The library reports a file it can't read with a COMException, so any SystemException
+			// ends here; only the slot being loaded is cleared, as for a missing file.
+			catch (SystemException errorIO)
 			{
 				MessageBox.Show(errorIO.GetType().ToString());
 
-				strAFilePathName.Remove(0, strAFilePathName.Length);
+				if (type == GraphFileType.FileA)
+					strAFilePathName = strAFilePathName.Remove(0, strAFilePathName.Length);
+				else
+					strBFilePathName = strBFilePathName.Remove(0, strBFilePathName.Length);
 			}
 
 			return bRet;

@@ -29,6 +29,13 @@ namespace KHADATACONV3Lib
 		KhaDataConv_WiringMethod_3P4W = 3, KhaDataConv_Wiring_3P4W = 3, ThreePhase4W = 3, WiringThreePhase4Wire = 3, e3P4W = 3, kWiringMethod3p4w = 3
 	}
 
+	// Wiring constants that switch on KHADATACONV_COMMON_HEAD.eWiringMethod.
+	public static class KhaHarmWiringMethod
+	{
+		public const KhaDataConv_WiringMethodEnum kWiringMethodSP2W = KhaDataConv_WiringMethodEnum.WIRING_1P2W, kWiringMethodSP3W = KhaDataConv_WiringMethodEnum.WIRING_1P3W,
+			kWiringMethodTP3W = KhaDataConv_WiringMethodEnum.WIRING_3P3W, kWiringMethodTP4W = KhaDataConv_WiringMethodEnum.WIRING_3P4W;
+	}
+
 	public enum KhaDataConv_HarmonicClassEnum
 	{
 		HARM_CLASS_A = 0, HA_32_CLASS_A = 0, IecClassA = 0, Kha_DataConv_Harmonic_ClassA = 0,
