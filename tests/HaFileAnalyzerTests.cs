@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Reflection;
 using System.Windows.Forms;
 using HaFileAnalyzer3;
 using Microsoft.Win32;
@@ -58,7 +59,11 @@ namespace Tests
         {
             using (FormMain f = Start())
             {
-                Assert.True(f.FormMain_bOpenFile(File32));
+                // File > Open with Mono's dialog: the name typed in and Open clicked.
+                FileDialog dlg = Ctl<TextTab>(f, "textTab").openFileDlgHr3;
+                Func<string, object> c = n => typeof(FileDialog).GetField(n, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dlg);
+                Dialogs.Answer = d => { ((ComboBox)c("fileNameComboBox")).Text = File32; ((Button)c("openSaveButton")).PerformClick(); };
+                Dialogs.Call(f, "menuFileOpen_Click", null, EventArgs.Empty);
                 Assert.True(f.FormMain_bOpenFile(File312));
                 Assert.Equal(new[] { 20, 12 }, new[] { FormMain.G_iDrowDataMax[0], FormMain.G_iDrowDataMax[1] });
                 Assert.Equal(3, FormMain.G_hd[1].iLmtStdType);
@@ -67,7 +72,7 @@ namespace Tests
                 Assert.Equal(1, FormMain.nHdlDataTab);
                 Assert.Equal(File312, FormMain.SelectedFileName);
                 Assert.Equal(2, Dialogs.Field<TabControl>(Ctl<TextTab>(f, "textTab"), "tabMain").TabCount);
-                Assert.Empty(Dialogs.Seen);
+                Assert.Equal(new[] { "Open harmonics result files" }, Dialogs.Seen);
             }
         }
 

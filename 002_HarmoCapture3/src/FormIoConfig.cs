@@ -40,6 +40,8 @@ namespace HarmoCapture3
 
         private void FormIoConfig_Load(object sender, System.EventArgs e)
         {
+            // Mono opens the drop-down only when it already has items, so the list is filled once here.
+            IoFoundKha();
             // レジストリからI/Oインターフェースの情報を復帰する。
             getRegisIoConfig();
 

@@ -1152,13 +1152,15 @@ namespace HarmoCapture3
         /// <summary>
         /// Shared processing of the four test impedance radios. The typed impedance boxes are
         /// usable only with a user-specified impedance. Unless settings are being read from the
-        /// analyser, the reference values or the typed ones are sent for those two choices.
+        /// analyser, the test impedance definition (Ztest or the reference kind) is sent, then the
+        /// reference values or the typed ones for those two choices.
         /// </summary>
         private void radioVf3_11_Impedance_CheckedChangedProc()
         {
             this.pnlBaseVf311_ImpeSpec.Enabled = this.radioVf311_ImpeSpec1P.Checked || this.radioVf311_ImpeSpec3P.Checked;
             if (this.g_bGetKhaSetting || this.g_bLoading) { return; }
 
+            kha.Vfl311.TestImpedanceDefinition = this.radioVf311_Ztest.Checked ? KikusuiKha3_TestImpedanceDefinitionEnum.KikusuiKha3_TestImpedanceDefinition_JpRefImp170AB : KikusuiKha3_TestImpedanceDefinitionEnum.KikusuiKha3_TestImpedanceDefinition_JpRefImp;
             if (this.radioVf311_Zref.Checked) { this.setTestImpedanceVf311_Zref(); }
             else if (this.pnlBaseVf311_ImpeSpec.Enabled) { this.fixTestImpedance(); }
             g_nDoneTestCnt = 0;

@@ -425,7 +425,10 @@ namespace HarmoCapture3
 			//表示を更新しておく
             if (largeBtnHa.Checked == true)
             {
-                getQuickStartView();
+                if (getQuickStartView() > 0 && new FormResultInfo("Start", quickStartView, quickResultView).ShowDialog() == DialogResult.Cancel)
+                {
+                    return;
+                }
             }
 			
 			// The g_FocusThrough toggling around fixComboText suppresses the focus-change

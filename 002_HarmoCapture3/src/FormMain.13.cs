@@ -544,7 +544,10 @@ namespace HarmoCapture3
                         menuFile_SaveResultAs_Click(null, null);
                         if (largeBtnHa.Checked)
                         {
-                            getQuickResultView();
+                            if (g_sPathFinalHaResultFile != "" && getQuickResultView() > 0)
+                            {
+                                new FormResultInfo("Result", quickStartView, quickResultView).ShowDialog();
+                            }
                         }
                         g_bResultLoading = false;
                     }
@@ -689,7 +692,7 @@ namespace HarmoCapture3
                 if (function == KikusuiKha3_FunctionEnum.kkKha3FunctionHarmonics)
                 {
                     HaStd_CheckedChanged();
-                    if (!radioHaStd_Iec61000_3_12_2004.Checked || !radioHaStd_Iec61000_3_12_2011.Checked)
+                    if (!radioHaStd_Iec61000_3_12_2004.Checked && !radioHaStd_Iec61000_3_12_2011.Checked)
                     {
                         radioHa3_2_Class_CheckedChanged(null, null);
                     }

@@ -393,6 +393,9 @@ namespace HarmoCapture3
 					string[] s = { cmt.sCommentMemo, cmt.sCommentModelName, cmt.sCommentType, cmt.sCommentSerial, cmt.sCommentCompany,
 								   cmt.sCommentTestEngineer, cmt.sCommentOperatingMode, cmt.sCommentClimaticCondition,
 								   cmt.sCommentSupplySource, cmt.sCommentReferenceImpedance };
+					// As FormSelectComment shows it: the test's reference impedance replaces the stored text.
+					string sImp = getRefImpedanceForReport(sFile);
+					if (sImp.Length > 0) { s[9] = sImp; }
 					for (int i = 0; i < s.Length; i++) { s[i] = kakkoReplace(s[i] ?? ""); }
 					if (bHa)
 					{
@@ -561,7 +564,7 @@ namespace HarmoCapture3
 			}
 			try
 			{
-				System.Diagnostics.Process.Start(startupPath + "\\" + manualName);
+				System.Diagnostics.Process.Start(Path.Combine(startupPath, manualName));
 			}
 			catch
 			{
@@ -588,7 +591,7 @@ namespace HarmoCapture3
 			}
 			try
 			{
-				System.Diagnostics.Process.Start(startupPath + "\\" + manualName);
+				System.Diagnostics.Process.Start(Path.Combine(startupPath, manualName));
 			}
 			catch
 			{

@@ -817,8 +817,8 @@ namespace HarmoCapture3
                 }
                 else
                 {
-                    string sPath1 = @"Software\Dorvatix\HarmoCapture3\ReportSettings\";
-                    rsKey2 = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(@"Software\Dorvatix\HarmoCapture3\ReportSettings", false);
+                    string sPath1 = sRegReportSettings + @"\";
+                    rsKey2 = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(sRegReportSettings, false);
                     if (rsKey2 != null)
                     {
                         rsKey0 = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(sPath1+"haLimitStandardAlias", false);
@@ -833,10 +833,8 @@ namespace HarmoCapture3
                             sTypeName[2] = (string)rsKey1.GetValue("0", "");
                             rsKey1.Close();
                         }
+                        rsKey2.Close();
                     }
-                    // This Close sits outside the null check, so a missing ReportSettings key
-                    // throws a NullReferenceException here.
-                    rsKey2.Close();
                     sTypeName[0] = kakkoReplace(sTypeName[0]);
                     sTypeName[2] = kakkoReplace(sTypeName[2]);
                 }
@@ -1175,9 +1173,8 @@ namespace HarmoCapture3
                 //ファイル名を表示
                 if (optionNum == 1)
                 {
-                    // Option 1 prints the flicker file name, not haFileName. Option 2 prints an
-                    // empty comment.
-                    fname0 = Path.GetFileName(vfFileName);
+                    // Option 1 prints the harmonics file name. Option 2 prints an empty comment.
+                    fname0 = Path.GetFileName(haFileName);
                 }
                 //コメントを表示
                 else if (optionNum == 2)

@@ -872,6 +872,10 @@ namespace HarmoCapture3
 			if (nPage == 1) {
 				makeHaPdf1stPage(ref row, ref cnt);
 			} else if (nSheet < 0) {
+				// The lists' notes start 25 points below their origin, so a list sits 22 points
+				// higher than the footer to keep the two apart.
+				writeToWork(sPdfgsave, ref row, ref cnt);
+				writeToWork("1 0 0 1 0 22 cm\r", ref row, ref cnt);
 				int ch = nList[nPage - 2];
 				switch (hdPdf.iLmtStdType) {
 					case 1: MakeHaPdfIec32Ed22List(ch, ref row, ref cnt); break;
@@ -880,6 +884,7 @@ namespace HarmoCapture3
 					case 6: MakeHaPdfIec312_2011List(ch, ref row, ref cnt); break;
 					default: MakeHaPdfIec32Ed30List(ch, ref row, ref cnt); break;
 				}
+				writeToWork(sPdfgrestore, ref row, ref cnt);
 			}
 			writeToWork(sPdfBT, ref row, ref cnt);
 			drawHaFooter(nPage, ref row, ref cnt);

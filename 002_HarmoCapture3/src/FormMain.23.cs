@@ -820,8 +820,8 @@ namespace HarmoCapture3
                 }
                 else
                 {
-                    const string sReg = "Software\\Dorvatix\\HarmoCapture3\\ReportSettings\\";
-                    RegistryKey reg = Registry.CurrentUser.OpenSubKey("Software\\Dorvatix\\HarmoCapture3\\ReportSettings");
+                    string sReg = sRegReportSettings + "\\";
+                    RegistryKey reg = Registry.CurrentUser.OpenSubKey(sRegReportSettings);
                     if (reg != null)
                     {
                         RegistryKey key1 = Registry.CurrentUser.OpenSubKey(sReg + "vfLimitStandardAlias");

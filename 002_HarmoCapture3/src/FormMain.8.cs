@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Linq;
 using System.Windows.Forms;
 using HarmoCapture3.Properties;
 using KHADATACONV3Lib;
@@ -213,9 +214,10 @@ namespace HarmoCapture3
         /// Builds the quick-start summary, the twin of getQuickResultView for the start of a
         /// test: the selected standard, class and wiring, which values are specified (with the
         /// analyser's settings as text) and the instantaneous power, power factor and current of
-        /// the last monitor reading. Index 3 of the instant arrays is the total.
+        /// the last monitor reading. Index 3 of the instant arrays is the total. Returns how many
+        /// specified values there are, the rows FormResultInfo shows.
         /// </summary>
-        public void getQuickStartView()
+        public int getQuickStartView()
         {
             int nStd = this.getStdHa();
             bool b312 = (nStd == (int)haStd.Iec312_2004 || nStd == (int)haStd.Iec312_2011);
@@ -241,6 +243,7 @@ namespace HarmoCapture3
                 this.quickStartView.InstantPF[ch] = this.getStrMeas(bTotal ? this.stMeas.dTotalPowPF : this.stMeas.dPowPF[ch], 4, "   ");
                 this.quickStartView.InstantCurrent[ch] = this.getStrMeas(bTotal ? this.stMeas.dTotalCurrAC : this.stMeas.dCurrAC[ch], 4, "A  ");
             }
+            return new[] { this.quickStartView.bSpecPow, this.quickStartView.bSpecPf, this.quickStartView.bSpecFundCurr, this.quickStartView.bSpecIequ, this.quickStartView.bSpecI1, this.quickStartView.bSpecIref }.Count(b => b);
         }
 
         /// <summary>

@@ -859,6 +859,7 @@ namespace HarmoCapture3
 			bL1VfList = true;
 			bL2VfList = true;
 			bL3VfList = true;
+			bL1HaList = bL2HaList = bL3HaList = bL1HaGraph = bL2HaGraph = bL3HaGraph = true;
 
 			// サイズ定義
 			g_nDrawGraphNumber = 1;	// 描画領域係数

@@ -1,6 +1,8 @@
 using System;
 using System.Windows.Forms;
 using System.Diagnostics;
+using System.IO;
+using System.Linq;
 
 namespace HarmoCapture3
 {
@@ -13,7 +15,12 @@ namespace HarmoCapture3
         static void Main()
         {
             Process thisProc = Process.GetCurrentProcess();
-            Process [] procs = Process.GetProcessesByName(thisProc.ProcessName);
+            string exe = typeof(Program).Assembly.Location;
+            // Under Mono the other copies are listed as mono-sgen: those naming this exe on their
+            // command line with this very file loaded.
+            Process [] procs = Process.GetProcessesByName(thisProc.ProcessName).Concat(Process.GetProcessesByName("mono-sgen").Where(p => {
+                try { return File.ReadAllText("/proc/" + p.Id + "/cmdline").Split('\0').Any(a => Path.GetFileName(a) == Path.GetFileName(exe)) && File.ReadAllText("/proc/" + p.Id + "/maps").Contains(exe); }
+                catch { return false; } })).ToArray();
 
             // The list includes this process, so more than one means another copy is already
             // running.

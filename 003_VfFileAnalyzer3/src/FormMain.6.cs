@@ -575,52 +575,54 @@ namespace VfFileAnalyzer3
 					regKey.SetValue(REGNAME_MAINGRAPH_FOCUSSEGMENT, arrayFocusParam, RegistryValueKind.Binary);
 
 					//表示系の項目
+					// Each colour is handed over as its own copy: Mono's registry keeps the array
+					// itself until it is written out.
 					byte[] colorValue = new byte[3];
 
 					colorValue[0] = setting.crGraphBackColor.R;
 					colorValue[1] = setting.crGraphBackColor.G;
 					colorValue[2] = setting.crGraphBackColor.B;
-					regKey.SetValue(REGNAME_GRAPH_BACKCOLOR, colorValue, RegistryValueKind.Binary);
+					regKey.SetValue(REGNAME_GRAPH_BACKCOLOR, colorValue.Clone(), RegistryValueKind.Binary);
 
 					colorValue[0] = setting.crNormalLineColorA.R;
 					colorValue[1] = setting.crNormalLineColorA.G;
 					colorValue[2] = setting.crNormalLineColorA.B;
-					regKey.SetValue(REGNAME_GRAPH_PENCOLORNORMA, colorValue, RegistryValueKind.Binary);
+					regKey.SetValue(REGNAME_GRAPH_PENCOLORNORMA, colorValue.Clone(), RegistryValueKind.Binary);
 
 					colorValue[0] = setting.crNormalLineColorB.R;
 					colorValue[1] = setting.crNormalLineColorB.G;
 					colorValue[2] = setting.crNormalLineColorB.B;
-					regKey.SetValue(REGNAME_GRAPH_PENCOLORNORMB, colorValue, RegistryValueKind.Binary);
+					regKey.SetValue(REGNAME_GRAPH_PENCOLORNORMB, colorValue.Clone(), RegistryValueKind.Binary);
 
 					colorValue[0] = setting.crFocusedLineColorA.R;
 					colorValue[1] = setting.crFocusedLineColorA.G;
 					colorValue[2] = setting.crFocusedLineColorA.B;
-					regKey.SetValue(REGNAME_GRAPH_PENCOLORFOCUSSEGA, colorValue, RegistryValueKind.Binary);
+					regKey.SetValue(REGNAME_GRAPH_PENCOLORFOCUSSEGA, colorValue.Clone(), RegistryValueKind.Binary);
 
 					colorValue[0] = setting.crFocusedLineColorB.R;
 					colorValue[1] = setting.crFocusedLineColorB.G;
 					colorValue[2] = setting.crFocusedLineColorB.B;
-					regKey.SetValue(REGNAME_GRAPH_PENCOLORFOCUSSEGB, colorValue, RegistryValueKind.Binary);
+					regKey.SetValue(REGNAME_GRAPH_PENCOLORFOCUSSEGB, colorValue.Clone(), RegistryValueKind.Binary);
 
                     colorValue[0] = setting.crFluctDcLineColor.R;
                     colorValue[1] = setting.crFluctDcLineColor.G;
                     colorValue[2] = setting.crFluctDcLineColor.B;
-                    regKey.SetValue(REGNAME_GRAPH_PENCOLORFOCUSFLUCDC, colorValue, RegistryValueKind.Binary);
+                    regKey.SetValue(REGNAME_GRAPH_PENCOLORFOCUSFLUCDC, colorValue.Clone(), RegistryValueKind.Binary);
 
                     colorValue[0] = setting.crFluctRealDcLineColor.R;
                     colorValue[1] = setting.crFluctRealDcLineColor.G;
                     colorValue[2] = setting.crFluctRealDcLineColor.B;
-                    regKey.SetValue(REGNAME_GRAPH_PENCOLORFOCUSREALDC, colorValue, RegistryValueKind.Binary);
+                    regKey.SetValue(REGNAME_GRAPH_PENCOLORFOCUSREALDC, colorValue.Clone(), RegistryValueKind.Binary);
 
                     colorValue[0] = setting.crFluctDmaxLineColor.R;
                     colorValue[1] = setting.crFluctDmaxLineColor.G;
                     colorValue[2] = setting.crFluctDmaxLineColor.B;
-                    regKey.SetValue(REGNAME_GRAPH_PENCOLORFOCUSFLUCDMAX, colorValue, RegistryValueKind.Binary);
+                    regKey.SetValue(REGNAME_GRAPH_PENCOLORFOCUSFLUCDMAX, colorValue.Clone(), RegistryValueKind.Binary);
 
                     colorValue[0] = setting.crFluctDtLineColor.R;
                     colorValue[1] = setting.crFluctDtLineColor.G;
                     colorValue[2] = setting.crFluctDtLineColor.B;
-                    regKey.SetValue(REGNAME_GRAPH_PENCOLORFOCUSFLUCDT, colorValue, RegistryValueKind.Binary);
+                    regKey.SetValue(REGNAME_GRAPH_PENCOLORFOCUSFLUCDT, colorValue.Clone(), RegistryValueKind.Binary);
 
                     regKey.SetValue(REGNAME_GRAPH_PENWIDTH, setting.iNormalLinePenWidth, RegistryValueKind.DWord);
                     regKey.SetValue(REGNAME_GRAPH_PENWIDTHFOCUSFLUC, setting.iFluctLinePenWidth, RegistryValueKind.DWord);

@@ -1895,6 +1895,7 @@ namespace VfFileAnalyzer3 {
             // 
             txtBoxFileB.BackColor = SystemColors.Window;
             txtBoxFileB.ContextMenuStrip = contextMenuFileB;
+            txtBoxFileB.ContextMenu = null; // Mono gives text boxes a menu of their own that hides the strip
             txtBoxFileB.Cursor = Cursors.Default;
             resources.ApplyResources(txtBoxFileB, "txtBoxFileB");
             txtBoxFileB.Name = "txtBoxFileB";
@@ -1913,6 +1914,7 @@ namespace VfFileAnalyzer3 {
             // 
             txtBoxFileA.BackColor = SystemColors.Window;
             txtBoxFileA.ContextMenuStrip = contextMenuFileA;
+            txtBoxFileA.ContextMenu = null; // Mono gives text boxes a menu of their own that hides the strip
             txtBoxFileA.Cursor = Cursors.Default;
             resources.ApplyResources(txtBoxFileA, "txtBoxFileA");
             txtBoxFileA.Name = "txtBoxFileA";

@@ -91,7 +91,7 @@ namespace Ivi.Visa.Interop
 					{ "HARM:IEC32:RIMP:STAT", "OFF" }, { "HARM:IEC32:RIMP:VAL", "0" }, { "VFL:RIMP:STAT", "OFF" }, { "VFL:RIMP:VAL", "0" }
 				});
 			if (s != "")
-				yield return new SimInstrument(s, "SIMULATED,PCR-LE,SIM0002,1.00", new Dictionary<string, string>
+				yield return new SimInstrument(s, "KIKUSUI,PCR000LE,SIM0002,1.00", new Dictionary<string, string>
 				{
 					{ "OUTP", "0" }, { "OUTP:COUP", "AC" }, { "VOLT", "100.0" }, { "VOLT:LINE", "173.2" }, { "FREQ", "50" }, { "VOLT:RANG", "150" },
 					{ "OUTP:PHAS:ON", "0" }, { "OUTP:PHAS:ON:LEV", "0" }, { "SYST:CONF:WIR:METH", "1P2W" }

@@ -430,7 +430,7 @@ namespace Kikusui.KikusuiKha3.Interop
 		{
 			internal double[] imp = { 0.24, 0.15, 0.16, 0.10 };
 			internal V311(KikusuiKha3Class k) : base(k) { }
-			public KikusuiKha3_TestImpedanceDefinitionEnum TestImpedanceDefinition { get { return KikusuiKha3_TestImpedanceDefinitionEnum.KikusuiKha3_TestImpedanceDefinition_JpRefImp; } }
+			public KikusuiKha3_TestImpedanceDefinitionEnum TestImpedanceDefinition { get; set; }
 			public void GetTestImpedance(ref double Ra, ref double Xa, ref double Rn, ref double Xn) { Ra = imp[0]; Xa = imp[1]; Rn = imp[2]; Xn = imp[3]; }
 			public void SetTestImpedance(double Ra, double Xa, double Rn, double Xn) { imp = new[] { Ra, Xa, Rn, Xn }; }
 			public void Initiate() { k.Start(Test.Vfl311); }

@@ -179,7 +179,7 @@ namespace Kikusui.KikusuiKha3.Interop
 		bool JudgeFactorDC { get; set; }
 		bool JudgeFactorDmax { get; set; }
 		bool JudgeFactorDt33 { get; set; }
-		KikusuiKha3_TestImpedanceDefinitionEnum TestImpedanceDefinition { get; }
+		KikusuiKha3_TestImpedanceDefinitionEnum TestImpedanceDefinition { get; set; }
 		void GetTestImpedance(ref double Ra, ref double Xa, ref double Rn, ref double Xn);
 		void SetTestImpedance(double Ra, double Xa, double Rn, double Xn);
 		void Initiate();

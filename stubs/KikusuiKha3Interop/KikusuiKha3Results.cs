@@ -175,7 +175,7 @@ namespace Kikusui.KikusuiKha3.Interop
 				KHADATACONV_HR_TESTRESULT_IEC32 r = new KHADATACONV_HR_TESTRESULT_IEC32 { ch = new KHADATACONV_HR_TESTRESULT_IEC32_CH[3] };
 				for (int c = 0; c < 3; c++)
 				{
-					KHADATACONV_HR_TESTRESULT_IEC32_CH ch = new KHADATACONV_HR_TESTRESULT_IEC32_CH { eChJudge = NA, aHarm = new KHADATACONV_HR_TESTRESULT_IEC32_HARM[41] };
+					KHADATACONV_HR_TESTRESULT_IEC32_CH ch = new KHADATACONV_HR_TESTRESULT_IEC32_CH { eChJudge = NA, aHarm = Enumerable.Repeat(new KHADATACONV_HR_TESTRESULT_IEC32_HARM { sLimit1 = "", sLimit2 = "", sEd30LimitOver = "" }, 41).ToArray() };
 					if (c < n)
 					{
 						ch.eChJudge = PASS;
@@ -223,7 +223,7 @@ namespace Kikusui.KikusuiKha3.Interop
 				KHADATACONV_HR_TESTRESULT_IEC312 r = new KHADATACONV_HR_TESTRESULT_IEC312 { ch = new KHADATACONV_HR_TESTRESULT_IEC312_CH[3] };
 				for (int c = 0; c < 3; c++)
 				{
-					KHADATACONV_HR_TESTRESULT_IEC312_CH ch = new KHADATACONV_HR_TESTRESULT_IEC312_CH { eChJudge = NA, aHarm = new KHADATACONV_HR_TESTRESULT_IEC312_HARM[41] };
+					KHADATACONV_HR_TESTRESULT_IEC312_CH ch = new KHADATACONV_HR_TESTRESULT_IEC312_CH { eChJudge = NA, aHarm = Enumerable.Repeat(new KHADATACONV_HR_TESTRESULT_IEC312_HARM { sMaxRatio = "", sAveRatio = "", sLimit1 = "", sLimit2 = "" }, 41).ToArray() };
 					if (c < n)
 					{
 						ch.eChJudge = PASS;
