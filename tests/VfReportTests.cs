@@ -137,7 +137,7 @@ namespace Tests
         {
             string path = NewFile("vf-report-overwrite");
             string pdfPath = Path.ChangeExtension(path, ".pdf");
-            Settings("vfPageL1", true, "ReportSet_bChkResultList", true, FormMain.REGNAME_HCITEM_NOTPDGOVERWRITE, false);
+            Settings("vfPageL1", true, "vfPageL2", false, "vfPageL3", false, "ReportSet_bChkResultList", true, FormMain.REGNAME_HCITEM_NOTPDGOVERWRITE, false);
             using (FormMain f = Start(path))
             {
                 File.WriteAllText(pdfPath, "old");
@@ -145,7 +145,7 @@ namespace Tests
                 Dialogs.Call(f, "filePrintAFileToolStripMenuItem_Click", null, EventArgs.Empty);
                 Assert.Equal("old", File.ReadAllText(pdfPath));
 
-                Settings("vfPageL1", true, "ReportSet_bChkResultList", true, FormMain.REGNAME_HCITEM_NOTPDGOVERWRITE, true);
+                Settings("vfPageL1", true, "vfPageL2", false, "vfPageL3", false, "ReportSet_bChkResultList", true, FormMain.REGNAME_HCITEM_NOTPDGOVERWRITE, true);
                 Dialogs.Seen.Clear();
                 Assert.Equal(2, Pages(Print(f, path)));
             }

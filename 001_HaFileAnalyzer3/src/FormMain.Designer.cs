@@ -28,11 +28,15 @@ namespace HaFileAnalyzer3
             this.menuMain = new System.Windows.Forms.MenuStrip();
             this.menuFile = new System.Windows.Forms.ToolStripMenuItem();
             this.menuFileOpen = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuFileClose = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuFileCloseAll = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuFileSaveText = new System.Windows.Forms.ToolStripMenuItem();
             this.menuFileSep1 = new System.Windows.Forms.ToolStripSeparator();
             this.menuFileExit = new System.Windows.Forms.ToolStripMenuItem();
             this.menuReport = new System.Windows.Forms.ToolStripMenuItem();
             this.menuReportSetting = new System.Windows.Forms.ToolStripMenuItem();
             this.menuComment = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuPdfReport = new System.Windows.Forms.ToolStripMenuItem();
             this.menuSaveOption = new System.Windows.Forms.ToolStripMenuItem();
             this.menuTool = new System.Windows.Forms.ToolStripMenuItem();
             this.menuRepeatability = new System.Windows.Forms.ToolStripMenuItem();
@@ -81,6 +85,9 @@ namespace HaFileAnalyzer3
             // 
             this.menuFile.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.menuFileOpen,
+            this.menuFileClose,
+            this.menuFileCloseAll,
+            this.menuFileSaveText,
             this.menuFileSep1,
             this.menuFileExit});
             this.menuFile.Name = "menuFile";
@@ -93,6 +100,27 @@ namespace HaFileAnalyzer3
             this.menuFileOpen.ShortcutKeys = ((System.Windows.Forms.Keys)((System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.O)));
             resources.ApplyResources(this.menuFileOpen, "menuFileOpen");
             this.menuFileOpen.Click += new System.EventHandler(this.menuFileOpen_Click);
+            // 
+            // menuFileClose
+            // 
+            this.menuFileClose.Image = global::HaFileAnalyzer3.Properties.Resources.close;
+            resources.ApplyResources(this.menuFileClose, "menuFileClose");
+            this.menuFileClose.Enabled = false;
+            this.menuFileClose.Click += new System.EventHandler(this.menuFileClose_Click);
+            // 
+            // menuFileCloseAll
+            // 
+            this.menuFileCloseAll.Image = global::HaFileAnalyzer3.Properties.Resources.closeall;
+            resources.ApplyResources(this.menuFileCloseAll, "menuFileCloseAll");
+            this.menuFileCloseAll.Enabled = false;
+            this.menuFileCloseAll.Click += new System.EventHandler(this.menuFileCloseAll_Click);
+            // 
+            // menuFileSaveText
+            // 
+            this.menuFileSaveText.Image = global::HaFileAnalyzer3.Properties.Resources.saveas;
+            this.menuFileSaveText.Name = "menuFileSaveText";
+            resources.ApplyResources(this.menuFileSaveText, "menuFileSaveText");
+            this.menuFileSaveText.Click += new System.EventHandler(this.menuFileSaveText_Click);
             // 
             // menuFileSep1
             // 
@@ -109,6 +137,7 @@ namespace HaFileAnalyzer3
             this.menuReport.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.menuReportSetting,
             this.menuComment,
+            this.menuPdfReport,
             this.menuSaveOption});
             this.menuReport.Name = "menuReport";
             resources.ApplyResources(this.menuReport, "menuReport");
@@ -124,6 +153,12 @@ namespace HaFileAnalyzer3
             this.menuComment.Name = "menuComment";
             resources.ApplyResources(this.menuComment, "menuComment");
             this.menuComment.Click += new System.EventHandler(this.menuComment_Click);
+            // 
+            // menuPdfReport
+            // 
+            this.menuPdfReport.Name = "menuPdfReport";
+            resources.ApplyResources(this.menuPdfReport, "menuPdfReport");
+            this.menuPdfReport.Click += new System.EventHandler(this.menuPdfReport_Click);
             // 
             // menuSaveOption
             // 
@@ -313,11 +348,15 @@ namespace HaFileAnalyzer3
         private System.Windows.Forms.MenuStrip menuMain;
         private System.Windows.Forms.ToolStripMenuItem menuFile;
         private System.Windows.Forms.ToolStripMenuItem menuFileOpen;
+        private System.Windows.Forms.ToolStripMenuItem menuFileClose;
+        private System.Windows.Forms.ToolStripMenuItem menuFileCloseAll;
+        private System.Windows.Forms.ToolStripMenuItem menuFileSaveText;
         private System.Windows.Forms.ToolStripSeparator menuFileSep1;
         private System.Windows.Forms.ToolStripMenuItem menuFileExit;
         private System.Windows.Forms.ToolStripMenuItem menuReport;
         private System.Windows.Forms.ToolStripMenuItem menuReportSetting;
         private System.Windows.Forms.ToolStripMenuItem menuComment;
+        private System.Windows.Forms.ToolStripMenuItem menuPdfReport;
         private System.Windows.Forms.ToolStripMenuItem menuSaveOption;
         private System.Windows.Forms.ToolStripMenuItem menuTool;
         private System.Windows.Forms.ToolStripMenuItem menuRepeatability;

@@ -136,6 +136,8 @@ namespace HaFileAnalyzer3
             textTab.TextTab_iSetHandleFormMain(Handle, regIO);
             textTab.TextTab_iSetHandleGraphLeft(graphTabLeft.Handle);
             textTab.TextTab_iSetHandleGraphRight(graphTabRight.Handle);
+            splitMain.Panel2.Controls.Add(repeatableDetail);
+            textTab.TextTab_iSetHandleRepeatabilityDown(repeatableDetail.Handle, repeatableDetail);
         }
 
         private void FormMain_Shown(object sender, EventArgs e)
@@ -186,12 +188,24 @@ namespace HaFileAnalyzer3
                 regIO.setHarmOrder(g_iTrackOrder);
                 vRedrawGraphs();
             }
+            else if (m.Msg == TextTab.WM_USER_UPDATE_MENUSTATE)
+            {
+                TextTab.STMENUSTATE st = (TextTab.STMENUSTATE)m.GetLParam(typeof(TextTab.STMENUSTATE));
+                menuFileClose.Enabled = menuFileCloseAll.Enabled = st.iOperation == TextTab.MENUSTATE_OPERATION_OPEN;
+                menuRepeatability.Enabled = textTab.TextTab_vIsMenuStateTabMulti();
+            }
+            else if (m.Msg == TextTab.WM_USER_UPDATE_REPEATABILITYDISPLAY)
+            {
+                FormMain_vRepeatabilityDisplay(((TextTab.STTEXTDATA_REPEATABILITY_DISPLAY)m.GetLParam(typeof(TextTab.STTEXTDATA_REPEATABILITY_DISPLAY))).bDisplay);
+            }
             base.WndProc(ref m);
         }
 
         void vRedrawGraphs()
         {
             GraphTab.s_iRefreshCnt = 3;
+            if (bOpen)
+                textTab.TextTab_vSetGridData(nHdlDataTab, m_iSelectFram, g_iTrackOrder);
             graphTabLeft.Refresh();
             graphTabRight.Refresh();
         }
@@ -362,7 +376,8 @@ namespace HaFileAnalyzer3
 
         private void menuReportSetting_Click(object sender, EventArgs e)
         {
-            new FormReportSetting().ShowDialog(this);
+            if (new FormReportSetting().ShowDialog(this) == DialogResult.OK)
+                FormReportSetting.getRegHaReportSet(false);
         }
 
         private void menuComment_Click(object sender, EventArgs e)
@@ -374,11 +389,6 @@ namespace HaFileAnalyzer3
         private void menuSaveOption_Click(object sender, EventArgs e)
         {
             new FormSaveOption(this, appPref).ShowDialog(this);
-        }
-
-        private void menuRepeatability_Click(object sender, EventArgs e)
-        {
-            new FormSelectRepeatability(Math.Max(0, FormSelectRepeatability.g_nRefFileIndex)).ShowDialog(this);
         }
 
         private void menuAbout_Click(object sender, EventArgs e)

@@ -49,6 +49,7 @@ namespace HaFileAnalyzer3
 
             m_fmMain = (FormMain)fmMain;
             m_appPref = appPref;
+            getReg_SaveOption();
         }
 
         private void SaveOption_Load(object sender, EventArgs e)
@@ -223,6 +224,54 @@ namespace HaFileAnalyzer3
             // sees the new choice without reading the registry again.
             m_appPref.bNotDispTxtOverWriteMsg = bNotDispTxtOverWrite;
             setReg_TxtOverWrite(bNotDispTxtOverWrite);
+            setReg_SaveOption();
+        }
+
+        /// <summary>
+        /// 保存オプション設定データ取得 (未保存の項目は既定値)
+        /// </summary>
+        private void getReg_SaveOption()
+        {
+            RegistryKey regKey = Registry.CurrentUser.CreateSubKey(FormMain.RegKey);
+            try
+            {
+                bSaveBasicItems = Convert.ToBoolean(regKey.GetValue("SaveOpt_bSaveBasicItems", "True"));
+                bSaveComment = Convert.ToBoolean(regKey.GetValue("SaveOpt_bSaveComment", "True"));
+                bSaveTestCond = Convert.ToBoolean(regKey.GetValue("SaveOpt_bSaveTestCond", "True"));
+                bSaveL1 = Convert.ToBoolean(regKey.GetValue("SaveOpt_bSaveL1", "True"));
+                bSaveL2 = Convert.ToBoolean(regKey.GetValue("SaveOpt_bSaveL2", "True"));
+                bSaveL3 = Convert.ToBoolean(regKey.GetValue("SaveOpt_bSaveL3", "True"));
+                bSaveResultList = Convert.ToBoolean(regKey.GetValue("SaveOpt_bSaveResultList", "True"));
+                bSaveViWaveform = Convert.ToBoolean(regKey.GetValue("SaveOpt_bSaveViWaveform", "False"));
+                bSaveHarmTrend = Convert.ToBoolean(regKey.GetValue("SaveOpt_bSaveHarmTrend", "False"));
+                bSaveCurrTrend = Convert.ToBoolean(regKey.GetValue("SaveOpt_bSaveCurrTrend", "False"));
+                bSaveThcTrend = Convert.ToBoolean(regKey.GetValue("SaveOpt_bSaveThcTrend", "False"));
+                bSaveAcPower = Convert.ToBoolean(regKey.GetValue("SaveOpt_bSaveAcPower", "False"));
+                nSaveViFrame = Convert.ToInt32(regKey.GetValue("SaveOpt_nSaveViFrame", "1"));
+                sSaveHaTrendOdr = (string)regKey.GetValue("SaveOpt_sSaveHaTrendOdr", "3 5 7");
+                nSaveSeparator = Convert.ToInt32(regKey.GetValue("SaveOpt_nSaveSeparator", "1"));
+                nCharacterCode = Convert.ToInt32(regKey.GetValue("SaveOpt_nCharacterCode", "0"));
+                bSaveFileOpen = Convert.ToBoolean(regKey.GetValue("SaveOpt_bSaveFileOpen", "False"));
+            }
+            catch
+            {
+            }
+        }
+
+        /// <summary>
+        /// 保存オプション設定データ保存
+        /// </summary>
+        private void setReg_SaveOption()
+        {
+            RegistryKey regKey = Registry.CurrentUser.CreateSubKey(FormMain.RegKey);
+            object[] oVal = { bSaveBasicItems, bSaveComment, bSaveTestCond, bSaveL1, bSaveL2, bSaveL3, bSaveResultList, bSaveViWaveform,
+                bSaveHarmTrend, bSaveCurrTrend, bSaveThcTrend, bSaveAcPower, nSaveViFrame, sSaveHaTrendOdr, nSaveSeparator, nCharacterCode, bSaveFileOpen };
+            string[] sName = { "bSaveBasicItems", "bSaveComment", "bSaveTestCond", "bSaveL1", "bSaveL2", "bSaveL3", "bSaveResultList", "bSaveViWaveform",
+                "bSaveHarmTrend", "bSaveCurrTrend", "bSaveThcTrend", "bSaveAcPower", "nSaveViFrame", "sSaveHaTrendOdr", "nSaveSeparator", "nCharacterCode", "bSaveFileOpen" };
+            for (int i = 0; i < sName.Length; i++)
+            {
+                regKey.SetValue("SaveOpt_" + sName[i], oVal[i].ToString());
+            }
         }
 
 
@@ -272,7 +321,7 @@ namespace HaFileAnalyzer3
                 // A missing value reads as "False". RegistryKey.SetValue stores a bool as the
                 // string "True" or "False", which Convert.ToBoolean parses back. Any value that
                 // does not parse is caught and yields false.
-                bTxtOverWriteReg = System.Convert.ToBoolean(regKey.GetValue("SaveOpt_bNotDispOverWrite", "False"));
+                bTxtOverWriteReg = System.Convert.ToBoolean(regKey.GetValue(RegistryIO.regName_SaveOpt_NotDispOvWrite, "False"));
             }
             catch
             {
@@ -293,7 +342,7 @@ namespace HaFileAnalyzer3
 
             try
             {
-                regKey.SetValue("SaveOpt_bNotDispOverWrite", bNotMsg);
+                regKey.SetValue(RegistryIO.regName_SaveOpt_NotDispOvWrite, bNotMsg);
             }
             catch
             {

@@ -263,6 +263,7 @@ namespace HaFileAnalyzer3
             string candidate = "";
             string lastFit = "";
             int lastIndex = 0;
+            string sep = System.IO.Path.DirectorySeparatorChar.ToString();
             // Empty slots are hidden. The arrow buttons and the selection scan skip hidden buttons
             // through Visible.
             for (index = 0; index < 15; index++)
@@ -280,16 +281,16 @@ namespace HaFileAnalyzer3
                     lblLenChk.Text = path;
                     if (lblLenChk.Width > 570)
                     {
-                        string[] parts = path.Split(new char[] {'\\'});
+                        string[] parts = path.Split(System.IO.Path.DirectorySeparatorChar);
                         lastIndex = parts.Length - 1;
                         path = parts[0];
                         if (lastIndex < 2)
                         {
-                            path = path + @"\" + parts[1];
+                            path = FormMain.aFileName[index];
                         }
                         else if (lastIndex < 3)
                         {
-                            path = path + @"\...\" + parts[1];
+                            path = path + sep + "..." + sep + parts[lastIndex];
                         }
                         else
                         {
@@ -297,23 +298,23 @@ namespace HaFileAnalyzer3
                             // folders one at a time while the result still fits. For
                             // C:\a\b\c\d.mes the first candidate is C:\a\...\c\d.mes. If that is
                             // too wide, C:\...\d.mes is kept.
-                            lastFit = path + @"\...\" + parts[lastIndex];
+                            lastFit = path + sep + "..." + sep + parts[lastIndex];
                             int part = 1;
                             while (part < (parts.Length - 2))
                             {
-                                path = path + @"\" + parts[part];
-                                candidate = path + @"\...\" + parts[lastIndex - 1] + @"\" + parts[lastIndex];
+                                path = path + sep + parts[part];
+                                candidate = path + sep + "..." + sep + parts[lastIndex - 1] + sep + parts[lastIndex];
                                 lblLenChk.Text = candidate;
                                 // When a candidate is too wide, the loop falls back to the last
                                 // candidate that fit.
                                 if (lblLenChk.Width > 570)
                                 {
-                                    path = lastFit;
                                     break;
                                 }
                                 lastFit = candidate;
                                 part++;
                             }
+                            path = lastFit;
                         }
                     }
                     displayText = path;

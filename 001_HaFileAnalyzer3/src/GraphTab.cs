@@ -171,7 +171,7 @@ namespace HaFileAnalyzer3
 		public IntPtr inpHandleMain;
 		public RegistryIO regIO;
 		private System.Windows.Forms.Timer timerRedisp;
-		private System.Windows.Forms.DataGridView gridTestData;
+		internal System.Windows.Forms.DataGridView gridTestData;
 		private System.Windows.Forms.TabPage tabPage8;
 		public ThcTrend usrThcTrend;
 		public static PictureBox pctThc = new PictureBox();
@@ -2414,8 +2414,8 @@ namespace HaFileAnalyzer3
 			int vRow;
 			int vMaxRow = 0;
 			string fnameCv = FormMain.SelectedFileName;
-			// With no file selected the grid is reduced to one blank row.
-			if( ( fnameCv == null ) || ( fnameCv == "" ) ){
+			// With no file selected, or "Repeatability", the grid is reduced to one blank row.
+			if( ( fnameCv == null ) || ( fnameCv == "" ) || ( fnameCv == "Repeatability" ) ){
 				gridTestData.RowCount = 1;
 				int iClmCnt = this.gridTestData.ColumnCount;
 				for( int i = 0 ; i < iClmCnt ; i ++ ){
@@ -2457,19 +2457,20 @@ namespace HaFileAnalyzer3
 				if(labelChkLen.Width > iCharMaxLength) {
 					string dirName = System.IO.Path.GetDirectoryName(fnameCv);
 					string fileName = System.IO.Path.GetFileName(fnameCv);
-					string[] ary = dirName.Split('\\');
+					string sep = System.IO.Path.DirectorySeparatorChar.ToString();
+					string[] ary = dirName.Split(sep[0]);
 					var numElements = ary.Length;
 					// Each pass drops one more directory level before the ellipsis, keeping the
 					// file name, until the path fits or five tries are used up.
 					for(int i = 0; i < 5; i++) {
 						if(numElements > 4) {
-							fnameCv = ary[0] + "\\" + ary[1] + "\\" + ary[2] + "\\" + ary[3] + "\\...\\" + fileName;
+							fnameCv = ary[0] + sep + ary[1] + sep + ary[2] + sep + ary[3] + sep + "..." + sep + fileName;
 						}
 						else if (numElements > 3) {
-							fnameCv = ary[0] + "\\" + ary[1] + "\\" + ary[2] + "\\...\\" + fileName;
+							fnameCv = ary[0] + sep + ary[1] + sep + ary[2] + sep + "..." + sep + fileName;
 						}
 						else if (numElements > 2) {
-							fnameCv = ary[0] + "\\" + ary[1] + "\\...\\" + fileName;
+							fnameCv = ary[0] + sep + ary[1] + sep + "..." + sep + fileName;
 						}
 						labelChkLen.Text = fnameCv;
 						if(labelChkLen.Width <= iCharMaxLength) break;
@@ -2479,7 +2480,7 @@ namespace HaFileAnalyzer3
 					// Last resort: if no shorter form fits, only the drive or root and the file
 					// name are kept.
 					if(labelChkLen.Width > iCharMaxLength) {
-						fnameCv = ary[0] + "\\...\\" + fileName;
+						fnameCv = ary[0] + sep + "..." + sep + fileName;
 					}
 				}
 				SETLIST[0] = msgTxt.SETLIST_FILENAME;

@@ -155,27 +155,61 @@ namespace HaFileAnalyzer3
 
         }
 
-        public double[] HaResultIO_dGetHarmonicsAve()
+        /// <summary>
+        /// 選択中のファイル (FormMain.nHdlDataTab) のチャネル iCh の次数 0～40 の試験結果。
+        /// iItem 0: 平均, 1: 最大, 2: 限度値1。ファイルが開かれていなければ 0 のまま。
+        /// </summary>
+        private double[] dGetHarmResult(int iCh, int iItem)
         {
             double[] d = new double[41];
+            int n = FormMain.nHdlDataTab;
+            int iStd = FormMain.G_hd[n].iLmtStdType;
+            for (int o = 0; FormMain.bOpen && o < 41; o++)
+            {
+                if (iStd == (int)haStd.IEC312 || iStd == 6)
+                {
+                    KHADATACONV3Lib.KHADATACONV_HR_TESTRESULT_IEC312_HARM h = FormMain.G_hr312[n].ch[iCh].aHarm[o];
+                    d[o] = new[] { h.dAve, h.dMax, h.dLimit1 }[iItem];
+                }
+                else
+                {
+                    KHADATACONV3Lib.KHADATACONV_HR_TESTRESULT_IEC32_HARM h = FormMain.G_hr32[n].ch[iCh].aHarm[o];
+                    d[o] = new[] { h.dAve, h.dMax, h.dLimit1 }[iItem];
+                }
+            }
             return d;
         }
 
-        public double[] HaResultIO_dGetHarmonicsMax()
+        public double[] HaResultIO_dGetHarmonicsAve(int iCh = CH1)
         {
-            double[] d = new double[41];
-            return d;
+            return dGetHarmResult(iCh, 0);
         }
 
-        public double[] HaResultIO_dGet100Percent()
+        public double[] HaResultIO_dGetHarmonicsMax(int iCh = CH1)
         {
-            double[] d = new double[41];
-            return d;
+            return dGetHarmResult(iCh, 1);
         }
 
-        public double[] HaResultIO_dGetOverMarginPer()
+        /// <summary>
+        /// 100% の限度値 (限度値1)
+        /// </summary>
+        public double[] HaResultIO_dGet100Percent(int iCh = CH1)
         {
+            return dGetHarmResult(iCh, 2);
+        }
+
+        /// <summary>
+        /// 最大値の限度値に対する割合 [%]。限度値のない次数は 0。
+        /// </summary>
+        public double[] HaResultIO_dGetOverMarginPer(int iCh = CH1)
+        {
+            double[] dMax = HaResultIO_dGetHarmonicsMax(iCh);
+            double[] dLimit = HaResultIO_dGet100Percent(iCh);
             double[] d = new double[41];
+            for (int o = 0; o < 41; o++)
+            {
+                d[o] = dLimit[o] > 0 ? dMax[o] / dLimit[o] * 100 : 0;
+            }
             return d;
         }
 
@@ -265,9 +299,20 @@ namespace HaFileAnalyzer3
             return d;
         }
  
-        public string[,] sGetHarmJudge()
+        /// <summary>
+        /// 選択中のファイルのチャネル iCh の次数ごとの判定 (全フレーム同じ値)
+        /// </summary>
+        public string[,] sGetHarmJudge(int iCh = CH1)
         {
             string[,] s = new string[MAX_FRAME_NUM, 41];
+            int n = FormMain.nHdlDataTab;
+            int iStd = FormMain.G_hd[n].iLmtStdType;
+            for (int o = 0; FormMain.bOpen && o < 41; o++)
+            {
+                int j = (int)(iStd == (int)haStd.IEC312 || iStd == 6 ? FormMain.G_hr312[n].ch[iCh].aHarm[o].eJudge : FormMain.G_hr32[n].ch[iCh].aHarm[o].eOdrJudge);
+                for (int f = 0; f < MAX_FRAME_NUM; f++)
+                    s[f, o] = sJudge[j + 1];
+            }
             return s;
         }
 
@@ -277,9 +322,15 @@ namespace HaFileAnalyzer3
             return d;
         }
 
-        public double[,] HaResultIO_dGetHarmonics1000Frame() // 出力（JEITA手動）ダイアログ用
+        /// <summary>
+        /// 選択中のファイルのチャネル iCh の各フレームの高調波 [フレーム, 次数]
+        /// </summary>
+        public double[,] HaResultIO_dGetHarmonics1000Frame(int iCh = CH1) // 出力（JEITA手動）ダイアログ用
         {
             double[,] d = new double[MAX_FRAME_NUM, 41];
+            for (int f = 0; FormMain.bOpen && f < FormMain.G_iDrowDataMax[FormMain.nHdlDataTab]; f++)
+                for (int o = 0; o < 41; o++)
+                    d[f, o] = FormMain.fStream[FormMain.nHdlDataTab, f].ch[iCh].dHarmRms[o];
 
             return d;
         }

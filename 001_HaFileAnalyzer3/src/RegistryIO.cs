@@ -50,7 +50,7 @@ namespace HaFileAnalyzer3
       public const string regName_SaveOpt_nSeparator = "SaveOpt_nSeparator";
       public const string regName_SaveOpt_bUniCode = "SaveOpt_bUniCode";
       public const string regName_SaveOpt_bShiftJis = "SaveOpt_bShiftJis";
-      public const string regName_SaveOpt_NotDispOvWrite = "SaveOpt_NotDispOverWrite";
+      public const string regName_SaveOpt_NotDispOvWrite = "SaveOpt_bNotDispOverWrite";
 
       /// <summary>
       /// The settings live in the current user's hive, so each Windows user keeps a separate

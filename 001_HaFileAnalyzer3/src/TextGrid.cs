@@ -128,10 +128,65 @@ namespace HaFileAnalyzer3
                     }
                     rows.Add(str);
                 }
+
+                // 見出し: 次数と、L1～L3 ごとに測定値・平均・最大・限度値1/2・限度超過率・判定
+                string[] sHead = { msgTxt.TEXTGRID_MEAS, msgTxt.TEXTGRID_AVE, msgTxt.TEXTGRID_MAX, msgTxt.TEXTGRID_LIMIT1,
+                    msgTxt.TEXTGRID_LIMIT2, msgTxt.TEXTGRID_LIMOVER, msgTxt.TEXTGRID_JUDGE };
+                grdMain.Columns[0].HeaderText = msgTxt.TEXTGRID_ORDER;
+                for (iCol = 1; iCol < ColMax; iCol++)
+                {
+                    grdMain.Columns[iCol].HeaderText = "L" + ((iCol - 1) / 7 + 1) + " " + sHead[(iCol - 1) % 7];
+                }
+                grdMain.AutoResizeColumns(DataGridViewAutoSizeColumnsMode.ColumnHeader);
             }
             catch
             {
                 MessageBox.Show(msgTxt.MSG_ERROR_601, FormMain.MsgBoxTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            }
+        }
+
+        /// <summary>
+        /// ファイルスロット iSlot の試験結果 (次数 1～40) と、フレーム iFrame の測定値をグリッドに書く
+        /// </summary>
+        public void TextGrid_vSetGridData(Int32 iSlot, Int32 iFrame)
+        {
+            try
+            {
+                Int32 iStd = FormMain.G_hd[iSlot].iLmtStdType;
+                Int32 wVer = (Int32)FormMain.G_hd[iSlot].uiFileVersion;
+                hr32ch = FormMain.G_hr32[iSlot].ch;
+                hr312ch = FormMain.G_hr312[iSlot].ch;
+                for (Int32 ch = CH1; ch <= CH3; ch++)
+                {
+                    double[] dHarmRms = FormMain.fStream[iSlot, iFrame].ch[ch].dHarmRms;
+                    for (Int32 iOrder = 1; iOrder < 41; iOrder++)
+                    {
+                        double dAve, dMax, dLimit1, dLimit2;
+                        Int32 iJudge;
+                        if (iStd == (Int32)haStd.IEC312 || iStd == 6)
+                        {
+                            KHADATACONV_HR_TESTRESULT_IEC312_HARM h = hr312ch[ch].aHarm[iOrder];
+                            dAve = h.dAve; dMax = h.dMax; dLimit1 = h.dLimit1; dLimit2 = h.dLimit2; iJudge = (Int32)h.eJudge;
+                        }
+                        else
+                        {
+                            KHADATACONV_HR_TESTRESULT_IEC32_HARM h = hr32ch[ch].aHarm[iOrder];
+                            dAve = h.dAve; dMax = h.dMax; dLimit1 = h.dLimit1; dLimit2 = h.dLimit2; iJudge = (Int32)h.eOdrJudge;
+                        }
+                        string[] sVal = { FormMain.convFormat(dHarmRms[iOrder], 4, 3, wVer), FormMain.convFormat(dAve, 4, 3, wVer),
+                            FormMain.convFormat(dMax, 4, 3, wVer), dLimit1 > 0 ? FormMain.convFormat(dLimit1, 4, 3, wVer) : "---",
+                            dLimit2 > 0 ? FormMain.convFormat(dLimit2, 4, 3, wVer) : "---", dLimit1 > 0 ? (dMax / dLimit1 * 100).ToString("F1") : "---",
+                            sJudge[iJudge + 1] };
+                        for (Int32 k = 0; k < sVal.Length; k++)
+                        {
+                            grdMain.Rows[iOrder - 1].Cells[1 + ch * 7 + k].Value = sVal[k];
+                        }
+                    }
+                }
+            }
+            catch
+            {
+                MessageBox.Show(msgTxt.MSG_ERROR_602, FormMain.MsgBoxTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             }
         }
 

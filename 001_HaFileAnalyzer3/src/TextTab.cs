@@ -9,7 +9,7 @@ namespace HaFileAnalyzer3
     /// <summary>
     /// テスト結果（テキスト）タブ画面
     /// </summary>
-    public class TextTab : UserControl
+    public partial class TextTab : UserControl
     {
         static nint SendMessage(
             nint hWnd, // メッセージ送信先のウィンドウハンドル
@@ -22,7 +22,7 @@ namespace HaFileAnalyzer3
 
         private IContainer components;
         public OpenFileDialog openFileDlgHr3;
-        private SaveFileDialog fdsDialog;
+        public SaveFileDialog fdsDialog;
         private ImageList imageListTab;
         public TabControl tabMain;
 
@@ -487,6 +487,13 @@ namespace HaFileAnalyzer3
         /// </summary>
         private void TextTab_vSelecting(object sender, TabControlCancelEventArgs e)
         {
+            // 選んだファイルのタブを両方のグラフタブと一覧に表示する (繰返し性タブなら次数ごとの表を出す)
+            TextTab_vRepeatabilityDownDisplay(e.TabPage != null && e.TabPage.Name == TAB_REPEATABILITY_NAME);
+            int iSlot = e.TabPage == null ? -1 : Array.IndexOf(FormMain.aFileName, e.TabPage.ToolTipText.Split(CHAR_SPLIT)[0]);
+            if (iSlot != -1)
+            {
+                ((FormMain)Control.FromHandle(inpHandleFormMain)).FormMain_vSelectFile(iSlot);
+            }
         }
 
         /// <summary>
@@ -653,6 +660,7 @@ namespace HaFileAnalyzer3
                 // This tells both graph windows to clear their data; a null pointer is sent
                 // because the message has no payload.
                 TextTab_vGraphTabUpDateDefault();
+                TextTab_vUpDateMenuState(MENUSTATE_OPERATION_CLOSE);
                 
                 tabPage.ResumeLayout();
 
@@ -714,10 +722,55 @@ namespace HaFileAnalyzer3
                 grdTextView.TextGrid_vSetGridDefault();
                 tabPage.ResumeLayout();
                 this.tabMain.SelectTab(tabPage);
+                TextTab_vUpDateMenuState(MENUSTATE_OPERATION_OPEN);
             }
             catch
             {
                 MessageBox.Show(msgTxt.MSG_ERROR_658, FormMain.MsgBoxTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            }
+        }
+
+        /// <summary>
+        /// 結果ファイルの TabPage を閉じる。最後のページを閉じたら既定ページに戻す。
+        /// </summary>
+        public void TextTab_vCloseTabPage(string strFileFullPath)
+        {
+            try
+            {
+                int iIndex = TextTab_iFindFileFullPath(strFileFullPath);
+                if (iIndex != -1)
+                {
+                    this.tabMain.TabPages[iIndex].Dispose();
+                }
+                if (this.tabMain.TabCount == 0)
+                {
+                    TextTab_vOpenTabPageDefault();
+                }
+            }
+            catch
+            {
+                MessageBox.Show(msgTxt.MSG_ERROR_659, FormMain.MsgBoxTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            }
+        }
+
+        /// <summary>
+        /// スロット iSlot のファイルのグリッドをフレーム iFrame の値で埋め、次数 iOrder の行を選ぶ
+        /// </summary>
+        public void TextTab_vSetGridData(int iSlot, int iFrame, int iOrder)
+        {
+            try
+            {
+                int iIndex = TextTab_iFindFileFullPath(FormMain.aFileName[iSlot]);
+                if (iIndex != -1)
+                {
+                    ((TextGrid)this.tabMain.TabPages[iIndex].Controls[0]).TextGrid_vSetGridData(iSlot, iFrame);
+                    this.iHarmOrder = iOrder;
+                    TextTab_vSetGridScroll(false);
+                }
+            }
+            catch
+            {
+                MessageBox.Show(msgTxt.MSG_ERROR_660, FormMain.MsgBoxTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             }
         }
 
@@ -1002,14 +1055,15 @@ namespace HaFileAnalyzer3
 
                 stRepeatabilityData.iCurrentIndex = iCurrentIndex;
 
-                sendcount = Marshal.AllocCoTaskMem(
-                    Marshal.SizeOf(stRepeatabilityData));
-                Marshal.StructureToPtr(stRepeatabilityData, sendcount, false);
+                // The record's string tables cannot be marshalled (Mono), so the receiver in this
+                // process gets the record itself through a GC handle.
+                GCHandle hRecord = GCHandle.Alloc(stRepeatabilityData);
+                sendcount = GCHandle.ToIntPtr(hRecord);
 
                 SendMessage(inpHandleRepeatabilityDown, WM_USER_UPDATE_REPEATABILITYDATA,
                     this.Handle, sendcount);
 
-                Marshal.FreeCoTaskMem(sendcount);
+                hRecord.Free();
             }
             catch
             {

@@ -646,6 +646,8 @@ namespace HarmoCapture3
 						MsgText.APPARENT_POWER,
 						MsgText.REACTIVE_POWER,
 						MsgText.POWER_FACTOR};
+            MeasHa = col_Ha;
+            MeasVf = col_Vf;
             //
             if (g_bBusy)
             {

@@ -674,6 +674,7 @@ namespace HarmoCapture3
             if (toolBarNotMon.Checked == true)
             {//このイベントで前回保存チェックは不要
                 kha.DriverOperation.InvalidateAllAttributes();
+                g_bAlreadyGetKha = false;
                 g_bGotSetting_Ha32 = false;
                 g_bGotSetting_Ha32ClassABD = false;
                 g_bGotSetting_Ha32ClassC = false;

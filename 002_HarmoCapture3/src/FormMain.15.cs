@@ -343,6 +343,7 @@ namespace HarmoCapture3
             this.toolBarMon = new System.Windows.Forms.ToolStripButton();
             this.toolBarNotMon = new System.Windows.Forms.ToolStripButton();
             this.toolStripSeparator9 = new System.Windows.Forms.ToolStripSeparator();
+            this.toolBarView = new System.Windows.Forms.ToolStripButton();
             this.toolBarScaling = new System.Windows.Forms.ToolStripButton();
             this.toolStripSeparator7 = new System.Windows.Forms.ToolStripSeparator();
             this.toolBarDcOffset = new System.Windows.Forms.ToolStripButton();

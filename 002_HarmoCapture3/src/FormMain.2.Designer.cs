@@ -577,6 +577,7 @@ namespace HarmoCapture3
             this.toolBarMon,
             this.toolBarNotMon,
             this.toolStripSeparator9,
+            this.toolBarView,
             this.toolBarScaling,
             this.toolStripSeparator7,
             this.toolBarDcOffset,
@@ -626,6 +627,10 @@ namespace HarmoCapture3
             this.toolBarNotMon.Click += new System.EventHandler(this.toolBarNotMon_Click);
             resources.ApplyResources(this.toolStripSeparator9, "toolStripSeparator9");
             this.toolStripSeparator9.Name = "toolStripSeparator9";
+            resources.ApplyResources(this.toolBarView, "toolBarView");
+            this.toolBarView.Image = global::HarmoCapture3.Properties.Resources.toolView;
+            this.toolBarView.Name = "toolBarView";
+            this.toolBarView.Click += new System.EventHandler(this.toolBarView_Click);
             resources.ApplyResources(this.toolBarScaling, "toolBarScaling");
             this.toolBarScaling.Image = global::HarmoCapture3.Properties.Resources.Scaling;
             this.toolBarScaling.Name = "toolBarScaling";

@@ -214,7 +214,8 @@ namespace HarmoCapture3
         /// Builds the quick-start summary, the twin of getQuickResultView for the start of a
         /// test: the selected standard, class and wiring, which values are specified (with the
         /// analyser's settings as text) and the instantaneous power, power factor and current of
-        /// the last monitor reading. Index 3 of the instant arrays is the total. Returns how many
+        /// the last monitor reading, in plain W and A with no prefix since FormResultInfo parses
+        /// them back. Index 3 of the instant arrays is the total. Returns how many
         /// specified values there are, the rows FormResultInfo shows.
         /// </summary>
         public int getQuickStartView()
@@ -239,9 +240,9 @@ namespace HarmoCapture3
             for (int ch = 0; ch <= 3; ch++)
             {
                 bool bTotal = (ch == 3);
-                this.quickStartView.InstantPower[ch] = this.getStrMeas(bTotal ? this.stMeas.dTotalPowReal : this.stMeas.dPowReal[ch], 2, "W  ");
-                this.quickStartView.InstantPF[ch] = this.getStrMeas(bTotal ? this.stMeas.dTotalPowPF : this.stMeas.dPowPF[ch], 4, "   ");
-                this.quickStartView.InstantCurrent[ch] = this.getStrMeas(bTotal ? this.stMeas.dTotalCurrAC : this.stMeas.dCurrAC[ch], 4, "A  ");
+                this.quickStartView.InstantPower[ch] = string.Format("{0:0.00} W", bTotal ? this.stMeas.dTotalPowReal : this.stMeas.dPowReal[ch]);
+                this.quickStartView.InstantPF[ch] = string.Format("{0:0.0000}", bTotal ? this.stMeas.dTotalPowPF : this.stMeas.dPowPF[ch]);
+                this.quickStartView.InstantCurrent[ch] = string.Format("{0:0.0000} A", bTotal ? this.stMeas.dTotalCurrAC : this.stMeas.dCurrAC[ch]);
             }
             return new[] { this.quickStartView.bSpecPow, this.quickStartView.bSpecPf, this.quickStartView.bSpecFundCurr, this.quickStartView.bSpecIequ, this.quickStartView.bSpecI1, this.quickStartView.bSpecIref }.Count(b => b);
         }

@@ -665,6 +665,7 @@ namespace HarmoCapture3
 		private System.Windows.Forms.ToolStripSeparator toolStripMenuItem9;
 		private System.Windows.Forms.ToolStripMenuItem menuHelp_AboutSD006KHA;
 
+		private ToolStripButton toolBarView;
 		private ToolStripButton toolBarScaling;
 		private ToolStripSeparator toolStripSeparator7;
 

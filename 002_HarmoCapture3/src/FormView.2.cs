@@ -80,16 +80,15 @@ namespace HarmoCapture3
 			gridHaViewArea2MeasList.Rows.Clear();
 			gridHaViewArea3MeasList.Rows.Clear();
 			gridHaViewArea4MeasList.Rows.Clear();
-			// Rows.Add(15) adds fifteen rows, but the loop below writes sixteen. The grid must
-			// therefore still hold one row after Clear. FormMain.MeasHa must have at least 16
-			// entries, or the indexer throws.
+			// Rows.Add(15) adds fifteen rows to the new-row line; the loop below writes one row per
+			// FormMain.MeasHa entry (the monitor grid's item names).
 			gridHaViewArea1MeasList.Rows.Add(15);
 			gridHaViewArea2MeasList.Rows.Add(15);
 			gridHaViewArea3MeasList.Rows.Add(15);
 			gridHaViewArea4MeasList.Rows.Add(15);
 			// Every measurement item starts checked. Column 0 is the check box and column 1 the
 			// item name.
-			for( i=0; i<16; i++ ) {
+			for( i=0; i<FormMain.MeasHa.Length; i++ ) {
 				gridHaViewArea1MeasList.Rows[i].Cells[0].Value = true;
 				gridHaViewArea1MeasList.Rows[i].Cells[1].Value = FormMain.MeasHa[i];
 				gridHaViewArea2MeasList.Rows[i].Cells[0].Value = true;
@@ -125,13 +124,13 @@ namespace HarmoCapture3
 			gridVfViewArea2MeasList.Rows.Clear();
 			gridVfViewArea3MeasList.Rows.Clear();
 			gridVfViewArea4MeasList.Rows.Clear();
-			// Rows.Add(11) adds eleven rows, and twelve are written below, so one row must remain
-			// after Clear. FormMain.MeasVf must have at least 12 entries.
+			// Rows.Add(11) adds eleven rows to the new-row line; one row is written per
+			// FormMain.MeasVf entry.
 			gridVfViewArea1MeasList.Rows.Add(11);
 			gridVfViewArea2MeasList.Rows.Add(11);
 			gridVfViewArea3MeasList.Rows.Add(11);
 			gridVfViewArea4MeasList.Rows.Add(11);
-			for( i=0; i<12; i++ ) {
+			for( i=0; i<FormMain.MeasVf.Length; i++ ) {
 				gridVfViewArea1MeasList.Rows[i].Cells[0].Value = true;
 				gridVfViewArea1MeasList.Rows[i].Cells[1].Value = FormMain.MeasVf[i];
 				gridVfViewArea2MeasList.Rows[i].Cells[0].Value = true;

@@ -67,7 +67,7 @@ namespace Kikusui.KikusuiKha3.Interop
 		KHADATACONV_MEASCOND MeasCond()
 		{
 			KHADATACONV_MEASCOND m = new KHADATACONV_MEASCOND { ch = new KHADATACONV_MEASCOND_CH[3] };
-			m.head.aVoltInfo.iTotalPoint = 2; m.head.aCurrInfo.iTotalPoint = 4; m.head.aPowInfo.iTotalPoint = 1;
+			m.head.aVoltInfo.iTotalPoint = 2; m.head.aCurrInfo.iTotalPoint = 4; m.head.aPowInfo.iTotalPoint = 2;
 			m.head.sTotalVoltUnit = "V"; m.head.sTotalCurrUnit = "A"; m.head.sTotalRealPowUnit = "W"; m.head.sTotalAprntPowUnit = "VA"; m.head.sTotalReactPowUnit = "var";
 			m.head.iPllSource = (int)conf.PllSource;
 			double[] ptr = new double[3], vcf = new double[3], ctr = new double[3], icf = new double[3], ecsr = new double[3], padj = new double[3];
@@ -79,7 +79,7 @@ namespace Kikusui.KikusuiKha3.Interop
 				KHADATACONV_MEASCOND_CH ch = m.ch[c];
 				ch.aVoltInfo = new KHADATACONV_MEAS_POINTINFO { iTotalPoint = 2, iRmsPoint = 2, iPeakPoint = 1, iPoint = 2 };
 				ch.aCurrInfo = new KHADATACONV_MEAS_POINTINFO { iTotalPoint = 4, iRmsPoint = 4, iPeakPoint = 3, iPoint = 4 };
-				ch.aPowInfo = new KHADATACONV_MEAS_POINTINFO { iTotalPoint = 1, iRmsPoint = 1, iPeakPoint = 1, iPoint = 1 };
+				ch.aPowInfo = new KHADATACONV_MEAS_POINTINFO { iTotalPoint = 2, iRmsPoint = 2, iPeakPoint = 2, iPoint = 2 };
 				ch.dVoltRange = conf.vRange[c]; ch.dCurrRange = conf.iRange[c];
 				ch.dPtRatio = ptr[c]; ch.dVoltCf = vcf[c]; ch.dCtRatio = ctr[c]; ch.dCurrCf = icf[c]; ch.dExtCsRatio = ecsr[c]; ch.dViPhase = padj[c];
 				ch.sVoltUnit = "V"; ch.sCurrUnit = "A"; ch.sRealPowUnit = "W"; ch.sAprntPowUnit = "VA"; ch.sReactPowUnit = "var"; ch.sVoltPeakUnit = "V"; ch.sCurrPeakUnit = "A";
