@@ -66,7 +66,7 @@ namespace Tests
             using (FormMain f = Start(Ref, Other))
             {
                 Dialogs.Call(f, "menuRepeatability_Click", null, EventArgs.Empty);
-                Assert.Equal(new[] { "The files must have the same limit standard." }, Dialogs.Seen);
+                Assert.Equal("The files must have the same limit standard.", Dialogs.Seen.Single().Trim());
                 Assert.Equal(2, Dialogs.Field<TabControl>(Dialogs.Field<TextTab>(f, "textTab"), "tabMain").TabCount);
             }
         }

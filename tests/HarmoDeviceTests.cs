@@ -12,7 +12,7 @@ using FormMain = HarmoCapture3.FormMain;
 
 namespace Tests
 {
-    public class HarmoDeviceTests
+    public class HarmoDeviceTests : IDisposable
     {
         const string Key = @"Software\Kikusui\HarmoCapture3", Analyser = "USB0::0x0000::0x0001::KHA-SIM::INSTR", Supply = "USB0::0x0000::0x0002::PCR-SIM::INSTR";
 
@@ -34,6 +34,13 @@ namespace Tests
             f.Show();
             Dialogs.Seen.Clear();
             return f;
+        }
+
+        // Leaves the remote setting and the analyser's standard as the other tests expect them.
+        public void Dispose()
+        {
+            Registry.CurrentUser.DeleteSubKeyTree(Key + @"\RefImpedance", false);
+            FormMain.kha.Harm32.LimitationStandard = "IEC 61000-3-2 Ed3.0A2";
         }
 
         static T C<T>(object form, string name) { return Dialogs.Field<T>(form, name); }
@@ -171,6 +178,7 @@ namespace Tests
             using (FormMain f = Start())
             {
                 Remote(f);
+                Click(f, "radioHaJis32RefImpeBypass");
                 foreach (byte input in new byte[] { 0x0D, 0x08, 0xC9 })
                 {
                     Cdio.Input = input;
@@ -254,12 +262,13 @@ namespace Tests
         {
             FormMain f = Start(pcr: true);
             Remote(f);
+            Click(f, "radioHaJis32RefImpeBypass");
             f.pcrOut(true);
             FormMain.g_bTesting = true;
             try { Dialogs.Call(f, "menuFile_Exit_Click", null, EventArgs.Empty); }
             finally { FormMain.g_bTesting = false; }
             Assert.Equal(2, Dialogs.Seen.Count);
-            Assert.Equal(0, Cdio.Output[0] & 0x40);
+            Assert.Equal(0x80, Cdio.Output[0]);
             Assert.False(FormMain.kha.Initialized);
             using (RegistryKey k = Registry.CurrentUser.OpenSubKey(Key + @"\RefImpedance"))
                 Assert.Equal("Remote", k.GetValue("Control"));

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Reflection;
 using System.Text;
@@ -14,14 +15,16 @@ namespace Tests
     public class HarmoReportTests
     {
         static readonly string Settings = FormSelectComment.sRegReportSettings;
+        static readonly List<string> shown = new List<string>();
 
         // As Program builds it: the opening form connects to the (simulated) analyser, then the main form.
         static FormMain Start()
         {
-            using (RegistryKey k = Registry.CurrentUser.CreateSubKey(@"Software\Kikusui\HarmoCapture3"))
+            using (RegistryKey k = Registry.CurrentUser.CreateSubKey(FormMain.g_sRegKey))
                 k.SetValue("KhaVisaAdrs", "USB0::0x0000::0x0001::KHA-SIM::INSTR");
             Registry.CurrentUser.DeleteSubKeyTree(Settings, false);
             Dialogs.AnswerAll();
+            shown.Clear();
             Application.Run(new FormOpening());
             FormMain f = new FormMain();
             f.Show();
@@ -49,7 +52,7 @@ namespace Tests
             {
                 if (d is FormSelectComment) { comments?.Invoke(d); Dialogs.Field<Button>(d, "btnOK").PerformClick(); }
                 else if (d is FormPdfOverWrite) d.DialogResult = overwrite;
-                else if (d is FormDialog) d.Close();
+                else if (d is FormDialog) { shown.Add(Dialogs.Field<string>(d, "sMsg")); d.Close(); }
                 else
                 {
                     FileDialog dlg = Dialogs.Field<FileDialog>(f, "openFileDialogReport");
@@ -92,7 +95,7 @@ namespace Tests
             {
                 Answer(f, null);
                 Dialogs.Call(f, "menuFile_PrintReport_Click", null, EventArgs.Empty);
-                Assert.Equal(new[] { "HarmoCapture3" }, Dialogs.Seen);
+                Assert.Equal(new[] { typeof(FormMain).Assembly.GetType("HarmoCapture3.MsgText").GetProperty("WARN_NO_RESULT_NAME", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null) }, shown);
 
                 // The save job keeps the saved file's path; a flicker result in flicker mode.
                 f.g_sPathFinalVfResultFile = NewFile("vf-report-last.vr3");

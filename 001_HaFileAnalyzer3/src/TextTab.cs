@@ -740,6 +740,11 @@ namespace HaFileAnalyzer3
                 int iIndex = TextTab_iFindFileFullPath(strFileFullPath);
                 if (iIndex != -1)
                 {
+                    // 選択中のページは、先に隣のページを選んでから閉じる
+                    if (iIndex == this.tabMain.SelectedIndex && this.tabMain.TabCount > 1)
+                    {
+                        this.tabMain.SelectedIndex = iIndex == 0 ? 1 : iIndex - 1;
+                    }
                     this.tabMain.TabPages[iIndex].Dispose();
                 }
                 if (this.tabMain.TabCount == 0)

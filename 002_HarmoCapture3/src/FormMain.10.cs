@@ -1181,6 +1181,38 @@ namespace HarmoCapture3
         //==========================================================================================================
         private void cmbVoltRangeL1_SelectedIndexChanged(object sender, EventArgs e)
         {
+            if (g_bLoading || g_bGetKhaSetting || independ.Linkage)
+            {
+                return;
+            }
+            string sRange = cmbVoltRangeL1.Text;
+            // As for the L1 current range: single-phase wiring sets the global range.
+            if (tbMenuTest_Wiring[(int)enWiringMethod.Single].Checked)
+            {
+                conf.VoltageRangeAuto = (sRange == DEFINE.AUTO_STRING);
+                if (sRange != DEFINE.AUTO_STRING)
+                {
+                    conf.VoltageRange = getStrToDbl(sRange);
+                }
+            }
+            else
+            {
+                bool onLim1 = true, onLim2 = true, onLim3 = true;
+                double dbLim1 = 600, dbLim2 = 600, dbLim3 = 600;
+                independ.GetVoltageRangeAuto(ref onLim1, ref onLim2, ref onLim3);
+                independ.GetVoltageRange(ref dbLim1, ref dbLim2, ref dbLim3);
+                if (sRange == DEFINE.AUTO_STRING)
+                {
+                    independ.SetVoltageRangeAuto(true, onLim2, onLim3);
+                }
+                else
+                {
+                    independ.SetVoltageRange(getStrToDbl(sRange), dbLim2, dbLim3);
+                    independ.SetVoltageRangeAuto(false, onLim2, onLim3);
+                }
+            }
+            getChLink();
+            g_nDoneTestCnt = 0;
         }
         //==========================================================================================================
         //		VoltRange - L2

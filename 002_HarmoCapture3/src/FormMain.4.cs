@@ -592,9 +592,9 @@ namespace HarmoCapture3
 					}
 					if (this.haCond[i].sItem == "Voltage Range L1")
 					{
-						// The channel-link setting is read from vfCond row 43, not from this file.
-						// It is applied before the L1 ranges so that the "all" combo matches L1.
-						this.tglMenuChLink(this.vfCond[43].nData);
+						// The channel-link setting is row 43, the 44th line of the file. It is
+						// applied before the L1 ranges so that the "all" combo matches L1.
+						this.tglMenuChLink(this.haCond[43].nData);
 						this.menuTest_ChLink_CheckedChanged(null, null);
 						// The file stores range indexes into sVoltageRange and sCurrentRange, not
 						// range text.

@@ -422,7 +422,7 @@ namespace HarmoCapture3
             resources.GetString("cmbVoltRangeL1.Items3")});
             this.cmbVoltRangeL1.Name = "cmbVoltRangeL1";
             this.toolTipRefImpe.SetToolTip(this.cmbVoltRangeL1, resources.GetString("cmbVoltRangeL1.ToolTip"));
-            this.cmbVoltRangeL1.SelectedIndexChanged += new System.EventHandler(this.cmbVoltRangeL2_SelectedIndexChanged);
+            this.cmbVoltRangeL1.SelectedIndexChanged += new System.EventHandler(this.cmbVoltRangeL1_SelectedIndexChanged);
             //
             // grpCurrRange
             //
