@@ -58,7 +58,11 @@ namespace Tests
             File.Delete(path);
             using (FormMain f = Start())
             {
+                using (RegistryKey k = Registry.CurrentUser.CreateSubKey(FormMain.REGNAME_APPSUBKEY))
+                    k.SetValue("SaveOpt_bSaveFileOpen", true);    // the default: the saved file is opened
+                Dialogs.Seen.Clear();
                 string text = Save(f, "fileSaveTextAsAFileToolStripMenuItem_Click", path, DialogResult.Yes);
+                Assert.Equal(new[] { "Save Text of File A As", " Vf File Analyzer" }, Dialogs.Seen);    // the saved-file message only
                 Assert.Contains("Number of Measured Segments, 2", text);
                 Assert.Contains("Model Name, Model 3.5", text);
                 Assert.Contains("Nominal Voltage, 230V", text);

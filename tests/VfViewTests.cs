@@ -171,11 +171,12 @@ namespace Tests
         [Fact]
         public void CloseAThenAllFromTheToolbar()
         {
-            using (FormMain f = Start(A, B))
+            using (FormMain f = Start(B, A))
             {
                 Click(f, "toolCloseAFileStripMenuItem");
                 Assert.False(f.IsFileLoaded(FA));
                 Assert.True(f.IsFileLoaded(FB) && F<RadioButton>(f, "radioResultListB").Checked);
+                Assert.Equal(3, F<ComboBox>(f, "comboFocusedSeg").Items.Count);    // All Seg. and the open file's 2
                 Assert.Empty(Dialogs.Seen);
                 F<ToolStripSplitButton>(f, "toolFileCloseButton").PerformButtonClick();
                 Assert.False(f.IsFileLoaded(FB));
@@ -335,9 +336,15 @@ namespace Tests
             using (FormMain f = Start())
             {
                 string about = null;
-                Dialogs.Answer = d => { about = Dialogs.Field<Label>(d, "labelVersion").Text; d.Close(); };
+                Dialogs.Answer = d =>
+                {
+                    about = Dialogs.Field<Label>(d, "labelVersion").Text;
+                    try { Dialogs.Call(d, "linkLabel_LinkClicked", null, null); }    // no browser here: the window stays
+                    catch (TargetInvocationException e) { about = e.InnerException.Message; }
+                    d.Close();
+                };
                 Click(f, "aboutAppToolStripMenuItem");
-                Assert.StartsWith("VfFileAnalyzer3  Ver ", about);
+                Assert.Equal("VfFileAnalyzer3  Ver 1.0.0", about);
                 Click(f, "menuHelp_UsersManual_e");
                 Assert.Equal("The manual VfFileAnalyzer3_E*.pdf was not found in " + Application.StartupPath + ".     ", Dialogs.Seen.Last());
             }

@@ -24,7 +24,8 @@ namespace VfFileAnalyzer3
 
         private void linkLabel_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            Process.Start("http://www.dorvatix.example");
+            try { Process.Start("http://www.dorvatix.example"); }
+            catch (System.ComponentModel.Win32Exception) { }
         }
 
         private void timerAbout_Tick(object sender, EventArgs e)

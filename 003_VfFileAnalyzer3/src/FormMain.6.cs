@@ -95,18 +95,15 @@ namespace VfFileAnalyzer3
 			for(int cmdIndex = 1; cmdIndex < cmdArg.Length; ++cmdIndex)
 			{
 				string path = cmdArg[cmdIndex];
-				// As with the other ways of opening, only a file that opened joins the recent list
-				// and its box.
+				AddContextFileList(
+					this.txtBoxFileA,
+					this.contextMenuFileA,
+					this.arrayFileListA,
+					path);
+				this.toolTipFile.SetToolTip(this.txtBoxFileA, path);
+
 				string fullPath = path;
-				if (OpenVrFile(fullPath, FormMain.GraphFileType.FileA, false))
-				{
-					AddContextFileList(
-						this.txtBoxFileA,
-						this.contextMenuFileA,
-						this.arrayFileListA,
-						path);
-					this.toolTipFile.SetToolTip(this.txtBoxFileA, path);
-				}
+				OpenVrFile(fullPath, FormMain.GraphFileType.FileA, false);
 			}
 
 			// This runs after all command-line files are opened, so scrolling sees their data.
@@ -785,7 +782,7 @@ namespace VfFileAnalyzer3
 			this.UpdateResultListPane(type);
 
 			//フォーカスコンボボックスの区間リストの作成
-			InitComboFocusedSegment(this.hdTrA.lNumSegment, this.hdTrB.lNumSegment);
+			InitComboFocusedSegment(IsFileLoaded(FormMain.GraphFileType.FileA) ? this.hdTrA.lNumSegment : 0, IsFileLoaded(FormMain.GraphFileType.FileB) ? this.hdTrB.lNumSegment : 0);
 
 			//ロード時による描画時の初期化
 			if(IsFileLoaded(FormMain.GraphFileType.FileA) && IsFileLoaded(FormMain.GraphFileType.FileB))
@@ -803,7 +800,7 @@ namespace VfFileAnalyzer3
 
 		/// <summary>
 		/// Any type other than FileA clears slot B. The panes are then redrawn and the combo
-		/// rebuilt from both headers.
+		/// rebuilt from the headers of the files still open.
 		/// </summary>
 		public void CloseVrFile(FormMain.GraphFileType type)
 		{
@@ -833,7 +830,7 @@ namespace VfFileAnalyzer3
 			this.UpdateResultListPane(type);
 
 			//フォーカスコンボボックスの区間リストの作成
-			InitComboFocusedSegment(this.hdTrA.lNumSegment, this.hdTrB.lNumSegment);
+			InitComboFocusedSegment(IsFileLoaded(FormMain.GraphFileType.FileA) ? this.hdTrA.lNumSegment : 0, IsFileLoaded(FormMain.GraphFileType.FileB) ? this.hdTrB.lNumSegment : 0);
 		} 
 	}
 }

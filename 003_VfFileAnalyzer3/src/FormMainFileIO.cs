@@ -1375,7 +1375,8 @@ namespace VfFileAnalyzer3
 				{
 					// Starting a file path opens it with the program Windows associates with its
 					// extension.
-					System.Diagnostics.Process gl = System.Diagnostics.Process.Start(strPathName);
+					try { System.Diagnostics.Process gl = System.Diagnostics.Process.Start(strPathName); }
+					catch (System.ComponentModel.Win32Exception) { }
 				}
 
 			}
