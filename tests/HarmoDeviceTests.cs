@@ -251,9 +251,18 @@ namespace Tests
                 try { Dialogs.Call(f, "menuHelp_UsersManual_e_Click", null, EventArgs.Empty); }
                 finally { File.Delete(pdf); }
                 string version = null;
-                Dialogs.Answer = d => { version = C<Label>(d, "lblVersion").Text; d.Close(); };
+                Exception link = null;
+                Dialogs.Answer = d =>
+                {
+                    version = C<Label>(d, "lblVersion").Text;
+                    try { Dialogs.Call(d, "linkLabel_LinkClicked", null, null); }
+                    catch (Exception e) { link = e; }
+                    d.Close();
+                };
                 Dialogs.Call(f, "menuHelp_About_Click", null, EventArgs.Empty);
                 Assert.StartsWith("HarmoCapture3  Ver", version);
+                // No program takes the web link here: the About window stays.
+                Assert.Null(link);
             }
         }
 

@@ -22,6 +22,8 @@ namespace Tests
             FormMain.kha.Vfl33.LimitationStandard = "IEC 61000-3-3(Pst Auto)";
             FormMain.kha.Harm32.Class = KikusuiKha3_ClassEnum.KikusuiKha3_ClassEnum_A;
             FormMain.kha.Harm32.PowerDefinition = KikusuiKha3_PowerDefinitionEnum.KikusuiKha3_PowerDefinitionEnum_Meas;
+            FormMain.kha.Harm32.PowerLevel = 1000;
+            FormMain.kha.Harm32.NominalVoltage = 230;
             FormMain.kha.Configuration.Function = KikusuiKha3_FunctionEnum.KikusuiKha3_FunctionEnum_Ha;
             FormMain.kha.Configuration.VoltageRangeAuto = true;
             IMessage m = (IMessage)new ResourceManagerClass().Open("USB0::0x0000::0x0001::KHA-SIM::INSTR", AccessMode.NO_LOCK, 0, "");
@@ -103,6 +105,8 @@ namespace Tests
                 Click(f, "largeBtnHa_Click");
                 Choose(f, "radioHaStd_Iec61000_3_12_2011");
                 Assert.Equal("IEC 61000-3-12 2011", FormMain.kha.Harm312.LimitationStandard);
+                Choose(f, "radioHaStd_Jis61000_3_2_2011");
+                Assert.Equal("JIS 61000-3-2 2011", FormMain.kha.Harm32.LimitationStandard);
                 Click(f, "toolBarNotMon_Click");
                 FormMain.kha.Harm32.LimitationStandard = "JIS 61000-3-2 2011";
                 Click(f, "toolBarMon_Click");
@@ -128,8 +132,12 @@ namespace Tests
                 Assert.False(Dialogs.Field<Timer>(f, "timerMon").Enabled);
                 DataGridView grid = Dialogs.Field<DataGridView>(f, "gridMon");
                 grid.Rows[0].Cells[1].Value = "";
+                // The simulated supply follows the nominal voltage set in the window.
+                Choose(f, "radioHa3_2_NomVoltSpec");
+                Dialogs.Field<ComboBox>(f, "cmbHa3_2_NomVolt").Text = "120";
+                Click(f, "cmbHa3_2_NomVolt_Leave");
                 Click(f, "toolBarMon_Click");
-                Until(() => "230.00 V".Equals(grid.Rows[0].Cells[1].Value?.ToString().Trim()));
+                Until(() => "120.00 V".Equals(grid.Rows[0].Cells[1].Value?.ToString().Trim()));
             }
         }
 
@@ -164,28 +172,35 @@ namespace Tests
         public void HarmonicsTestRunsToItsJudgementAndIsSaved()
         {
             string path = Tmp("ha-test.hr3");
+            double start;
             using (FormMain f = Start())
             {
                 Click(f, "largeBtnHa_Click");
                 Choose(f, "radioHaStd_Iec61000_3_2_Ed30A2");
                 Choose(f, "radioHa3_2_ClassD");
                 Choose(f, "radioHa3_2_DefiPowSpec");
+                Dialogs.Field<ComboBox>(f, "cmbHa3_2_SpecDefiPow").Text = "800";
+                Click(f, "cmbHa3_2_DefiPowSpec_Leave");
                 Time(f, "cmbHa3_2_MeasTime", "0", "5", 1, 600);
                 Answer(f, "saveFileDialogResult", path, m => m.Contains("Save the result") ? DialogResult.Yes : DialogResult.OK);
                 Click(f, "menuTest_StartTest_Click");
                 Until(() => File.Exists(path) && !f.g_bResultLoading);
                 Assert.Contains(Dialogs.Seen, m => m.Contains("Result: Pass"));
-                // The specified 1000 W against the measured power, at the start and in the result.
-                Assert.Equal(new[] { "Difference 0.0%", "Difference -2.9%" }, Dialogs.Seen.Where(m => m.StartsWith("Difference")));
+                start = f.stMeas.dTotalPowReal;
             }
             IKha k = new KhaClassFactoryClass().OpenByFile(path);
             KHADATACONV_COMMON_HEAD h = default(KHADATACONV_COMMON_HEAD);
             k.GetHead(ref h);
             KHADATACONV_HR_TESTCOND_IEC32 c = default(KHADATACONV_HR_TESTCOND_IEC32);
             ((IKhaHarm32)k).GetTestCond(ref c);
+            KHADATACONV_HR_TESTRESULT_IEC32 r = default(KHADATACONV_HR_TESTRESULT_IEC32);
+            ((IKhaHarm32)k).GetTestResult(ref r);
             Assert.Equal(4, h.iLmtStdType);
             Assert.Equal(5, c.iMeasTime);
-            Assert.Equal(1000, c.dPowerLevel);
+            Assert.Equal(800, c.dPowerLevel);
+            // The specified 800 W against the measured power (the reading at the start, the result's maximum), in % of the measured.
+            Func<double, string> diff = w => "Difference " + ((800 - w) / w * 100).ToString("f1") + "%";
+            Assert.Equal(new[] { diff(start), diff(r.head.dTotalPowMax) }, Dialogs.Seen.Where(m => m.StartsWith("Difference")));
         }
 
         [Fact]
@@ -197,7 +212,15 @@ namespace Tests
                 Click(f, "largeBtnVf_Click");
                 Choose(f, "radioVfStd_Iec61000_3_3_Manu");
                 Time(f, "cmbVf3_3_dMeasTime", "0", "30", 30, 180);
-                FormMain.kha.Vfl33.DCount = 3;
+                // Each listed d count is taken (a refused one snaps back), then 3 typed in.
+                ComboBox count = Dialogs.Field<ComboBox>(f, "cmbVf3_3_dMeasCnt");
+                foreach (string n in count.Items)
+                {
+                    count.SelectedItem = n;
+                    Assert.Equal(n, count.Text);
+                }
+                count.Text = "3";
+                Click(f, "cmbVf3_3_dMeasCnt_Leave");
                 int retries = 1;
                 Answer(f, "saveFileDialogResult", path, m => m == "next" ? (retries-- > 0 ? DialogResult.Retry : DialogResult.OK) : m.Contains("Save the result") ? DialogResult.Yes : DialogResult.OK);
                 Click(f, "menuTest_StartTest_Click");

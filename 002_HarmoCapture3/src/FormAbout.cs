@@ -112,7 +112,8 @@ namespace HarmoCapture3
 
         private void linkLabel_LinkClicked(object sender, System.Windows.Forms.LinkLabelLinkClickedEventArgs e)
         {
-            System.Diagnostics.Process.Start("http://www.instrument-maker.example");
+            try { System.Diagnostics.Process.Start("http://www.instrument-maker.example"); }
+            catch (System.ComponentModel.Win32Exception) { }
         }
 
         private void timerAbout_Tick(object sender, System.EventArgs e)

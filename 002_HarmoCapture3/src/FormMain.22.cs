@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using System.Collections.Generic;
-using System.Linq;
 using System.Windows.Forms;
 using KHADATACONV3Lib;
 
@@ -820,31 +819,33 @@ namespace HarmoCapture3
 				return;
 			}
 			try {
-				Action<string> w = s => { sw.Write(s); nPos += s.Length; };
-				Action<string[]> wAll = a => { for (int i = 0; a[i] != null; i++) w(a[i]); };
-				Action<int, int> wPage = (nObj, nPage) => {
-					int nLen = drawHaReportPage(nPage);
-					w(nObj + " 0 obj\r<< /Length " + nLen + " >>\rstream\r");
-					for (int i = 0; i < nsRow && sWork[i] != null; i++) w(sWork[i]);
-					w("endstream\rendobj\r");
-				};
-				wAll(pdfHead);
-				fpos.Add(nPos); wAll(pdfPage);
-				fpos.Add(nPos); wPage(2, 1);
-				foreach (string[] a in new[] { pdfResource, pdfBaseFont, pdfDescendentFont, pdffontMetric, pdfInfoObject, pdfFontHelvetica, pdfFontCourier }) {
-					fpos.Add(nPos); wAll(a);
+				writePdfHaAll(sw, pdfHead, ref nPos);
+				fpos.Add(nPos);
+				writePdfHaAll(sw, pdfPage, ref nPos);
+				fpos.Add(nPos);
+				writePdfHaPage(sw, 2, 1, ref nPos);
+				foreach (string[] a in new string[][] { pdfResource, pdfBaseFont, pdfDescendentFont, pdffontMetric, pdfInfoObject, pdfFontHelvetica, pdfFontCourier }) {
+					fpos.Add(nPos);
+					writePdfHaAll(sw, a, ref nPos);
 				}
 				fpos.Add(nPos);
-				w("10 0 obj\r<< \r/Type /Pages \r/Kids [\r 1 0 R \r");
-				for (int p = 2; p <= g_nTotalPage; p++) w((2 * p + 8) + " 0 R \r");
-				w("] \r/Count " + g_nTotalPage + " \r/MediaBox [0 0 595 842 ] \r>> \rendobj\r");
-				fpos.Add(nPos); wAll(pdfCatalogObject);
+				writePdfHa(sw, "10 0 obj\r<< \r/Type /Pages \r/Kids [\r 1 0 R \r", ref nPos);
 				for (int p = 2; p <= g_nTotalPage; p++) {
-					fpos.Add(nPos); wAll(pageObj[p - 2]);
-					fpos.Add(nPos); wPage(2 * p + 9, p);
+					writePdfHa(sw, (2 * p + 8) + " 0 R \r", ref nPos);
+				}
+				writePdfHa(sw, "] \r/Count " + g_nTotalPage + " \r/MediaBox [0 0 595 842 ] \r>> \rendobj\r", ref nPos);
+				fpos.Add(nPos);
+				writePdfHaAll(sw, pdfCatalogObject, ref nPos);
+				for (int p = 2; p <= g_nTotalPage; p++) {
+					fpos.Add(nPos);
+					writePdfHaAll(sw, pageObj[p - 2], ref nPos);
+					fpos.Add(nPos);
+					writePdfHaPage(sw, 2 * p + 9, p, ref nPos);
 				}
 				sw.Write("xref\r0 " + (fpos.Count + 1) + " \r0000000000 65535 f\r\n");
-				foreach (int n in fpos) sw.Write(String.Format("{0:d10} 00000 n\r\n", n));
+				foreach (int n in fpos) {
+					sw.Write(String.Format("{0:d10} 00000 n\r\n", n));
+				}
 				sw.Write("trailer\r<<\r/Size " + (fpos.Count + 1) + " \r/Info 7 0 R \r/Root 11 0 R \r>>\rstartxref\r" + nPos + "\r%%EOF\r");
 			}
 			catch {
@@ -855,6 +856,31 @@ namespace HarmoCapture3
 			}
 		}
 
+		// Writes s to the harmonics report and counts it into nPos, the position of the next object.
+		private void writePdfHa(StreamWriter sw, string s, ref int nPos)
+		{
+			sw.Write(s);
+			nPos += s.Length;
+		}
+
+		private void writePdfHaAll(StreamWriter sw, string[] a, ref int nPos)
+		{
+			for (int i = 0; a[i] != null; i++) {
+				writePdfHa(sw, a[i], ref nPos);
+			}
+		}
+
+		// Page nPage's content stream as object nObj.
+		private void writePdfHaPage(StreamWriter sw, int nObj, int nPage, ref int nPos)
+		{
+			int nLen = drawHaReportPage(nPage);
+			writePdfHa(sw, nObj + " 0 obj\r<< /Length " + nLen + " >>\rstream\r", ref nPos);
+			for (int i = 0; i < nsRow && sWork[i] != null; i++) {
+				writePdfHa(sw, sWork[i], ref nPos);
+			}
+			writePdfHa(sw, "endstream\rendobj\r", ref nPos);
+		}
+
 		/// <summary>
 		/// Builds the content of harmonics report page nPage into sWork and returns its length.
 		/// Page 1 is the summary, then one list page per chosen channel, then the chosen 2D graphs,
@@ -863,9 +889,16 @@ namespace HarmoCapture3
 		private int drawHaReportPage(int nPage)
 		{
 			int row = 0, cnt = 0;
-			int[] nList = nReportPageDetail.Where(n => n < 3).ToArray();
-			int[] nGraph = nReportPageDetail.Where(n => n >= 3 && n < 9).ToArray();
-			int nSheet = nPage - 2 - nList.Length;
+			List<int> nList = new List<int>();
+			List<int> nGraph = new List<int>();
+			foreach (int n in nReportPageDetail) {
+				if (n < 3) {
+					nList.Add(n);
+				} else if (n < 9) {
+					nGraph.Add(n);
+				}
+			}
+			int nSheet = nPage - 2 - nList.Count;
 			sWork = new String[pdfWorkMax];
 			writeToWork(sPdfgsave, ref row, ref cnt);
 			writeToWork(" 1 0 0 1 88 60 cm\r", ref row, ref cnt);
@@ -890,7 +923,7 @@ namespace HarmoCapture3
 			drawHaFooter(nPage, ref row, ref cnt);
 			writeToWork(sPdfET, ref row, ref cnt);
 			writeToWork(sPdfgrestore, ref row, ref cnt);
-			for (int i = nSheet * 2; nSheet >= 0 && i < nGraph.Length && i < nSheet * 2 + 2; i++) {
+			for (int i = nSheet * 2; nSheet >= 0 && i < nGraph.Count && i < nSheet * 2 + 2; i++) {
 				writeToWork(sPdfgsave, ref row, ref cnt);
 				writeToWork(i % 2 == 0 ? "1 0 0 1 117 465 cm\r" : "1 0 0 1 117  80 cm\r", ref row, ref cnt);
 				draw2dHarmonics(nGraph[i] - 3, ref row, ref cnt);

@@ -1,6 +1,5 @@
 using System;
 using System.Data;
-using System.Linq;
 using System.Windows.Forms;
 using HarmoCapture3.Properties;
 using KHADATACONV3Lib;
@@ -244,7 +243,15 @@ namespace HarmoCapture3
                 this.quickStartView.InstantPF[ch] = string.Format("{0:0.0000}", bTotal ? this.stMeas.dTotalPowPF : this.stMeas.dPowPF[ch]);
                 this.quickStartView.InstantCurrent[ch] = string.Format("{0:0.0000} A", bTotal ? this.stMeas.dTotalCurrAC : this.stMeas.dCurrAC[ch]);
             }
-            return new[] { this.quickStartView.bSpecPow, this.quickStartView.bSpecPf, this.quickStartView.bSpecFundCurr, this.quickStartView.bSpecIequ, this.quickStartView.bSpecI1, this.quickStartView.bSpecIref }.Count(b => b);
+            int num = 0;
+            foreach (bool bSpec in new bool[] { this.quickStartView.bSpecPow, this.quickStartView.bSpecPf, this.quickStartView.bSpecFundCurr, this.quickStartView.bSpecIequ, this.quickStartView.bSpecI1, this.quickStartView.bSpecIref })
+            {
+                if (bSpec)
+                {
+                    num++;
+                }
+            }
+            return num;
         }
 
         /// <summary>

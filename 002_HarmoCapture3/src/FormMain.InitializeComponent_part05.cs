@@ -171,6 +171,7 @@ namespace HarmoCapture3
             // radioHaStd_Iec61000_3_12_2011
             //
             resources.ApplyResources(this.radioHaStd_Iec61000_3_12_2011, "radioHaStd_Iec61000_3_12_2011");
+            this.radioHaStd_Iec61000_3_12_2011.AutoCheck = false;
             this.radioHaStd_Iec61000_3_12_2011.Name = "radioHaStd_Iec61000_3_12_2011";
             this.toolTipRefImpe.SetToolTip(this.radioHaStd_Iec61000_3_12_2011, resources.GetString("radioHaStd_Iec61000_3_12_2011.ToolTip"));
             this.radioHaStd_Iec61000_3_12_2011.CheckedChanged += new System.EventHandler(this.radioHaStd_CheckedChanged);
@@ -179,6 +180,7 @@ namespace HarmoCapture3
             // radioHaStd_Jis61000_3_2_2011
             //
             resources.ApplyResources(this.radioHaStd_Jis61000_3_2_2011, "radioHaStd_Jis61000_3_2_2011");
+            this.radioHaStd_Jis61000_3_2_2011.AutoCheck = false;
             this.radioHaStd_Jis61000_3_2_2011.Name = "radioHaStd_Jis61000_3_2_2011";
             this.toolTipRefImpe.SetToolTip(this.radioHaStd_Jis61000_3_2_2011, resources.GetString("radioHaStd_Jis61000_3_2_2011.ToolTip"));
             this.radioHaStd_Jis61000_3_2_2011.UseVisualStyleBackColor = true;

@@ -202,8 +202,6 @@ namespace HarmoCapture3
             resources.ApplyResources(this.cmbVf3_3_dMeasCnt, "cmbVf3_3_dMeasCnt");
             this.cmbVf3_3_dMeasCnt.FormattingEnabled = true;
             this.cmbVf3_3_dMeasCnt.Items.AddRange(new object[] {
-            resources.GetString("cmbVf3_3_dMeasCnt.Items"),
-            resources.GetString("cmbVf3_3_dMeasCnt.Items1"),
             resources.GetString("cmbVf3_3_dMeasCnt.Items2"),
             resources.GetString("cmbVf3_3_dMeasCnt.Items3"),
             resources.GetString("cmbVf3_3_dMeasCnt.Items4"),

@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using System.Diagnostics;
 using System.IO;
-using System.Linq;
 
 namespace HarmoCapture3
 {
@@ -18,13 +17,24 @@ namespace HarmoCapture3
             string exe = typeof(Program).Assembly.Location;
             // Under Mono the other copies are listed as mono-sgen: those naming this exe on their
             // command line with this very file loaded.
-            Process [] procs = Process.GetProcessesByName(thisProc.ProcessName).Concat(Process.GetProcessesByName("mono-sgen").Where(p => {
-                try { return File.ReadAllText("/proc/" + p.Id + "/cmdline").Split('\0').Any(a => Path.GetFileName(a) == Path.GetFileName(exe)) && File.ReadAllText("/proc/" + p.Id + "/maps").Contains(exe); }
-                catch { return false; } })).ToArray();
+            Process [] procs = Process.GetProcessesByName(thisProc.ProcessName);
+            int nMonoProcs = 0;
+            foreach (Process p in Process.GetProcessesByName("mono-sgen")) {
+                try {
+                    foreach (string a in File.ReadAllText("/proc/" + p.Id + "/cmdline").Split('\0')) {
+                        if (Path.GetFileName(a) == Path.GetFileName(exe) && File.ReadAllText("/proc/" + p.Id + "/maps").Contains(exe)) {
+                            nMonoProcs++;
+                            break;
+                        }
+                    }
+                }
+                catch {
+                }
+            }
 
             // The list includes this process, so more than one means another copy is already
             // running.
-            if (procs.Length > 1) {
+            if (procs.Length + nMonoProcs > 1) {
                 MessageBox.Show(MsgText.WARN_MULTICAST_PROHIBITION+ "     ", " HarmoCapture3", MessageBoxButtons.OK, MessageBoxIcon.Stop);
                 return;
             }

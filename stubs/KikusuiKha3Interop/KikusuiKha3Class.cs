@@ -71,8 +71,22 @@ namespace Kikusui.KikusuiKha3.Interop
 		public IKikusuiKha3Harm312 Harm312 { get { return h312; } }
 		public IKikusuiKha3Vfl33 Vfl33 { get { return v33; } }
 		public IKikusuiKha3Vfl311 Vfl311 { get { return v311; } }
-		string IIviDriverIdentity.InstrumentModel { get { Check(); return model; } }
-		string IIviDriverIdentity.InstrumentFirmwareRevision { get { Check(); return firmware; } }
+		string IIviDriverIdentity.InstrumentModel
+		{
+			get
+			{
+				Check();
+				return model;
+			}
+		}
+		string IIviDriverIdentity.InstrumentFirmwareRevision
+		{
+			get
+			{
+				Check();
+				return firmware;
+			}
+		}
 
 		// Nothing is cached on this side, so there is nothing to invalidate.
 		void IIviDriverOperation.InvalidateAllAttributes() { Check(); }
@@ -85,7 +99,11 @@ namespace Kikusui.KikusuiKha3.Interop
 
 		// Settings written to the analyser's own SCPI port (reference impedance) are read from the instrument.
 		internal bool RimpOn(string sys) { return inst != null && inst[sys + ":RIMP:STAT"] == "ON"; }
-		internal int RimpValue(string sys) { int v; return inst != null && int.TryParse(inst[sys + ":RIMP:VAL"], out v) ? v : 0; }
+		internal int RimpValue(string sys)
+		{
+			int v;
+			return inst != null && int.TryParse(inst[sys + ":RIMP:VAL"], out v) ? v : 0;
+		}
 
 		internal bool Is312 { get { return haStandard.Contains("3-12"); } }
 		internal int Phases { get { return conf.WiringMethod == KikusuiKha3_WiringMethodEnum.WIRING_1P2W ? 1 : conf.WiringMethod == KikusuiKha3_WiringMethodEnum.WIRING_1P3W ? 2 : 3; } }
@@ -226,10 +244,21 @@ namespace Kikusui.KikusuiKha3.Interop
 			Check();
 			double v, f;
 			Supply(out v, out f);
-			d.dVoltAC = new double[3]; d.dVoltPk_P = new double[3]; d.dVoltPk_N = new double[3];
-			d.dCurrAC = new double[3]; d.dCurrPk_P = new double[3]; d.dCurrPk_N = new double[3]; d.dFreq = new double[3];
-			d.dPowReal = new double[3]; d.dPowApp = new double[3]; d.dPowReac = new double[3]; d.dPowPF = new double[3];
-			d.dTHC = new double[3]; d.dOPHC = new double[3]; d.dTHD = new double[3]; d.dRsce = new double[3];
+			d.dVoltAC = new double[3];
+			d.dVoltPk_P = new double[3];
+			d.dVoltPk_N = new double[3];
+			d.dCurrAC = new double[3];
+			d.dCurrPk_P = new double[3];
+			d.dCurrPk_N = new double[3];
+			d.dFreq = new double[3];
+			d.dPowReal = new double[3];
+			d.dPowApp = new double[3];
+			d.dPowReac = new double[3];
+			d.dPowPF = new double[3];
+			d.dTHC = new double[3];
+			d.dOPHC = new double[3];
+			d.dTHD = new double[3];
+			d.dRsce = new double[3];
 			int n = Phases;
 			for (int c = 0; c < n; c++)
 			{
@@ -241,8 +270,14 @@ namespace Kikusui.KikusuiKha3.Interop
 				d.dCurrPk_P[c] = l.IWave.Max();
 				d.dCurrPk_N[c] = l.IWave.Min();
 				d.dFreq[c] = v < 1 ? 0 : f;
-				d.dPowReal[c] = l.P; d.dPowApp[c] = l.S; d.dPowReac[c] = l.Q; d.dPowPF[c] = l.PF;
-				d.dTHC[c] = l.THC; d.dOPHC[c] = l.POHC; d.dTHD[c] = l.THD; d.dRsce[c] = h312.JudgeRSCE;
+				d.dPowReal[c] = l.P;
+				d.dPowApp[c] = l.S;
+				d.dPowReac[c] = l.Q;
+				d.dPowPF[c] = l.PF;
+				d.dTHC[c] = l.THC;
+				d.dOPHC[c] = l.POHC;
+				d.dTHD[c] = l.THD;
+				d.dRsce[c] = h312.JudgeRSCE;
 			}
 			d.dTotalVoltAC = d.dVoltAC.Take(n).Average();
 			d.dTotalCurrAC = d.dCurrAC.Take(n).Average();
@@ -270,13 +305,39 @@ namespace Kikusui.KikusuiKha3.Interop
 			public KikusuiKha3_WiringMethodEnum WiringMethod { get; set; }
 			public KikusuiKha3_PllSourceEnum PllSource { get; set; }
 			public bool Linkage { get; set; } = true;
-			public double VoltageRange { get { return vRange[0]; } set { Set(vRange, value, value, value); } }
-			public bool VoltageRangeAuto { get { return vAuto[0]; } set { Set(vAuto, value, value, value); } }
-			public double CurrentRange { get { return iRange[0]; } set { Set(iRange, value, value, value); } }
-			public bool CurrentRangeAuto { get { return iAuto[0]; } set { Set(iAuto, value, value, value); } }
+			public double VoltageRange
+			{
+				get { return vRange[0]; }
+				set { Set(vRange, value, value, value); }
+			}
+			public bool VoltageRangeAuto
+			{
+				get { return vAuto[0]; }
+				set { Set(vAuto, value, value, value); }
+			}
+			public double CurrentRange
+			{
+				get { return iRange[0]; }
+				set { Set(iRange, value, value, value); }
+			}
+			public bool CurrentRangeAuto
+			{
+				get { return iAuto[0]; }
+				set { Set(iAuto, value, value, value); }
+			}
 
-			static void Set<T>(T[] a, T l1, T l2, T l3) { a[0] = l1; a[1] = l2; a[2] = l3; }
-			static void Get<T>(T[] a, out T l1, out T l2, out T l3) { l1 = a[0]; l2 = a[1]; l3 = a[2]; }
+			static void Set<T>(T[] a, T l1, T l2, T l3)
+			{
+				a[0] = l1;
+				a[1] = l2;
+				a[2] = l3;
+			}
+			static void Get<T>(T[] a, out T l1, out T l2, out T l3)
+			{
+				l1 = a[0];
+				l2 = a[1];
+				l3 = a[2];
+			}
 
 			public void GetVoltageRange(ref double L1, ref double L2, ref double L3) { Get(vRange, out L1, out L2, out L3); }
 			public void SetVoltageRange(double L1, double L2, double L3) { Set(vRange, L1, L2, L3); }
@@ -315,7 +376,11 @@ namespace Kikusui.KikusuiKha3.Interop
 			internal Meas(KikusuiKha3Class k) { this.k = k; }
 			public bool QueryState(KikusuiKha3_StateEnum State) { return k.State(State); }
 			public void ReadAllBinary(ref REMOTE_MEASDATA_OTHER Data) { k.Read(ref Data); }
-			public int GetTraceSize() { k.Check(); return k.trace.Length; }
+			public int GetTraceSize()
+			{
+				k.Check();
+				return k.trace.Length;
+			}
 
 			public Array TraceRawData(int MaxTime, int Offset, int Count)
 			{
@@ -342,7 +407,11 @@ namespace Kikusui.KikusuiKha3.Interop
 		{
 			readonly KikusuiKha3Class k;
 			internal H32(KikusuiKha3Class k) { this.k = k; }
-			public string LimitationStandard { get { return k.haStandard; } set { k.haStandard = value; } }
+			public string LimitationStandard
+			{
+				get { return k.haStandard; }
+				set { k.haStandard = value; }
+			}
 			public string LimitationStandardAlias { get; set; } = "";
 			public string MeasurementStandard { get; set; } = "IEC 61000-4-7 Ed2.0A1";
 			public string MeasurementStandardAlias { get; set; } = "";
@@ -364,14 +433,22 @@ namespace Kikusui.KikusuiKha3.Interop
 			public void Initiate() { k.Start(Test.Harm32); }
 			public void Abort() { k.Abort(Test.Harm32); }
 			public KikusuiKha3_JudgeResultEnum Judge() { return k.Judge(Test.Harm32); }
-			public KikusuiKha3_JudgeResultEnum ACPwrJisConfirm() { k.Check(); return k.AcPowerConfirm().head.bFinalJudge == 0 ? KikusuiKha3_JudgeResultEnum.KikusuiKha3_JudgeResult_Pass : KikusuiKha3_JudgeResultEnum.KikusuiKha3_JudgeResult_Fail; }
+			public KikusuiKha3_JudgeResultEnum ACPwrJisConfirm()
+			{
+				k.Check();
+				return k.AcPowerConfirm().head.bFinalJudge == 0 ? KikusuiKha3_JudgeResultEnum.KikusuiKha3_JudgeResult_Pass : KikusuiKha3_JudgeResultEnum.KikusuiKha3_JudgeResult_Fail;
+			}
 		}
 
 		sealed class H312 : IKikusuiKha3Harm312
 		{
 			readonly KikusuiKha3Class k;
 			internal H312(KikusuiKha3Class k) { this.k = k; }
-			public string LimitationStandard { get { return k.haStandard; } set { k.haStandard = value; } }
+			public string LimitationStandard
+			{
+				get { return k.haStandard; }
+				set { k.haStandard = value; }
+			}
 			public string LimitationStandardAlias { get; set; } = "";
 			public string MeasurementStandard { get; set; } = "IEC 61000-4-7 Ed2.0A1";
 			public string MeasurementStandardAlias { get; set; } = "";
@@ -396,7 +473,11 @@ namespace Kikusui.KikusuiKha3.Interop
 		{
 			protected readonly KikusuiKha3Class k;
 			protected Vf(KikusuiKha3Class k) { this.k = k; }
-			public string LimitationStandard { get { return k.vfStandard; } set { k.vfStandard = value; } }
+			public string LimitationStandard
+			{
+				get { return k.vfStandard; }
+				set { k.vfStandard = value; }
+			}
 			public string LimitationStandardAlias { get; set; } = "";
 			public string MeasurementStandardAlias { get; set; } = "";
 			public int NominalVoltage { get; set; } = 230;
@@ -431,7 +512,13 @@ namespace Kikusui.KikusuiKha3.Interop
 			internal double[] imp = { 0.24, 0.15, 0.16, 0.10 };
 			internal V311(KikusuiKha3Class k) : base(k) { }
 			public KikusuiKha3_TestImpedanceDefinitionEnum TestImpedanceDefinition { get; set; }
-			public void GetTestImpedance(ref double Ra, ref double Xa, ref double Rn, ref double Xn) { Ra = imp[0]; Xa = imp[1]; Rn = imp[2]; Xn = imp[3]; }
+			public void GetTestImpedance(ref double Ra, ref double Xa, ref double Rn, ref double Xn)
+			{
+				Ra = imp[0];
+				Xa = imp[1];
+				Rn = imp[2];
+				Xn = imp[3];
+			}
 			public void SetTestImpedance(double Ra, double Xa, double Rn, double Xn) { imp = new[] { Ra, Xa, Rn, Xn }; }
 			public void Initiate() { k.Start(Test.Vfl311); }
 			public void Abort() { k.Abort(Test.Vfl311); }

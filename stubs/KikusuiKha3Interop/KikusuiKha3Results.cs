@@ -67,22 +67,43 @@ namespace Kikusui.KikusuiKha3.Interop
 		KHADATACONV_MEASCOND MeasCond()
 		{
 			KHADATACONV_MEASCOND m = new KHADATACONV_MEASCOND { ch = new KHADATACONV_MEASCOND_CH[3] };
-			m.head.aVoltInfo.iTotalPoint = 2; m.head.aCurrInfo.iTotalPoint = 4; m.head.aPowInfo.iTotalPoint = 2;
-			m.head.sTotalVoltUnit = "V"; m.head.sTotalCurrUnit = "A"; m.head.sTotalRealPowUnit = "W"; m.head.sTotalAprntPowUnit = "VA"; m.head.sTotalReactPowUnit = "var";
+			m.head.aVoltInfo.iTotalPoint = 2;
+			m.head.aCurrInfo.iTotalPoint = 4;
+			m.head.aPowInfo.iTotalPoint = 2;
+			m.head.sTotalVoltUnit = "V";
+			m.head.sTotalCurrUnit = "A";
+			m.head.sTotalRealPowUnit = "W";
+			m.head.sTotalAprntPowUnit = "VA";
+			m.head.sTotalReactPowUnit = "var";
 			m.head.iPllSource = (int)conf.PllSource;
 			double[] ptr = new double[3], vcf = new double[3], ctr = new double[3], icf = new double[3], ecsr = new double[3], padj = new double[3];
-			conf.GetVoltageScalingPTR(out ptr[0], out ptr[1], out ptr[2]); conf.GetVoltageScalingCF(out vcf[0], out vcf[1], out vcf[2]);
-			conf.GetCurrentScalingCTR(out ctr[0], out ctr[1], out ctr[2]); conf.GetCurrentScalingCF(out icf[0], out icf[1], out icf[2]);
-			conf.GetCurrentScalingECSR(out ecsr[0], out ecsr[1], out ecsr[2]); conf.GetCurrentScalingPADJ(out padj[0], out padj[1], out padj[2]);
+			conf.GetVoltageScalingPTR(out ptr[0], out ptr[1], out ptr[2]);
+			conf.GetVoltageScalingCF(out vcf[0], out vcf[1], out vcf[2]);
+			conf.GetCurrentScalingCTR(out ctr[0], out ctr[1], out ctr[2]);
+			conf.GetCurrentScalingCF(out icf[0], out icf[1], out icf[2]);
+			conf.GetCurrentScalingECSR(out ecsr[0], out ecsr[1], out ecsr[2]);
+			conf.GetCurrentScalingPADJ(out padj[0], out padj[1], out padj[2]);
 			for (int c = 0; c < 3; c++)
 			{
 				KHADATACONV_MEASCOND_CH ch = m.ch[c];
 				ch.aVoltInfo = new KHADATACONV_MEAS_POINTINFO { iTotalPoint = 2, iRmsPoint = 2, iPeakPoint = 1, iPoint = 2 };
 				ch.aCurrInfo = new KHADATACONV_MEAS_POINTINFO { iTotalPoint = 4, iRmsPoint = 4, iPeakPoint = 3, iPoint = 4 };
 				ch.aPowInfo = new KHADATACONV_MEAS_POINTINFO { iTotalPoint = 2, iRmsPoint = 2, iPeakPoint = 2, iPoint = 2 };
-				ch.dVoltRange = conf.vRange[c]; ch.dCurrRange = conf.iRange[c];
-				ch.dPtRatio = ptr[c]; ch.dVoltCf = vcf[c]; ch.dCtRatio = ctr[c]; ch.dCurrCf = icf[c]; ch.dExtCsRatio = ecsr[c]; ch.dViPhase = padj[c];
-				ch.sVoltUnit = "V"; ch.sCurrUnit = "A"; ch.sRealPowUnit = "W"; ch.sAprntPowUnit = "VA"; ch.sReactPowUnit = "var"; ch.sVoltPeakUnit = "V"; ch.sCurrPeakUnit = "A";
+				ch.dVoltRange = conf.vRange[c];
+				ch.dCurrRange = conf.iRange[c];
+				ch.dPtRatio = ptr[c];
+				ch.dVoltCf = vcf[c];
+				ch.dCtRatio = ctr[c];
+				ch.dCurrCf = icf[c];
+				ch.dExtCsRatio = ecsr[c];
+				ch.dViPhase = padj[c];
+				ch.sVoltUnit = "V";
+				ch.sCurrUnit = "A";
+				ch.sRealPowUnit = "W";
+				ch.sAprntPowUnit = "VA";
+				ch.sReactPowUnit = "var";
+				ch.sVoltPeakUnit = "V";
+				ch.sCurrPeakUnit = "A";
 				m.ch[c] = ch;
 			}
 			return m;
@@ -187,10 +208,20 @@ namespace Kikusui.KikusuiKha3.Interop
 							ch.aHarm[o] = new KHADATACONV_HR_TESTRESULT_IEC32_HARM { dMax = max[o], dAve = ave[o], dLimit1 = lim, dLimit2 = 1.5 * lim, eOdrJudge = e, sLimit1 = lim > 0 ? F3(lim) : "---", sLimit2 = lim > 0 ? F3(1.5 * lim) : "---", sEd30LimitOver = "" };
 							ch.eChJudge = Worst(ch.eChJudge, e);
 						}
-						ch.dVoltMax = fr.Max(x => x.V); ch.dCurrRmsMax = fr.Max(x => x.I); ch.dPowerMax = fr.Max(x => x.P); ch.dPFMax = fr.Max(x => x.PF);
-						ch.dFundCurrMax = max[1]; ch.dTHCMax = fr.Max(x => x.THC); ch.dPOHCMax = fr.Max(x => x.POHC); ch.dPOHCLimit = pohcLim;
-						ch.dVAMax = fr.Max(x => x.S); ch.dVARMax = fr.Max(x => x.Q); ch.bEd30Judge = 1;
-						ch.sPFMax = F3(ch.dPFMax); ch.sPOHCLimit = F3(pohcLim); ch.sTHDMaxVal = F3(fr.Max(x => x.THD));
+						ch.dVoltMax = fr.Max(x => x.V);
+						ch.dCurrRmsMax = fr.Max(x => x.I);
+						ch.dPowerMax = fr.Max(x => x.P);
+						ch.dPFMax = fr.Max(x => x.PF);
+						ch.dFundCurrMax = max[1];
+						ch.dTHCMax = fr.Max(x => x.THC);
+						ch.dPOHCMax = fr.Max(x => x.POHC);
+						ch.dPOHCLimit = pohcLim;
+						ch.dVAMax = fr.Max(x => x.S);
+						ch.dVARMax = fr.Max(x => x.Q);
+						ch.bEd30Judge = 1;
+						ch.sPFMax = F3(ch.dPFMax);
+						ch.sPOHCLimit = F3(pohcLim);
+						ch.sTHDMaxVal = F3(fr.Max(x => x.THD));
 						ch.sClassCLimitRatioVal = new[] { F3(Limit32(3, l0) / l0.I1 * 100), F3(Limit32(5, l0) / l0.I1 * 100) };
 						ch.sClassCAveRatioVal = new[] { F3(ave[3] / ave[1] * 100), F3(ave[5] / ave[1] * 100) };
 						fin = Worst(fin, ch.eChJudge);
@@ -236,12 +267,36 @@ namespace Kikusui.KikusuiKha3.Interop
 						}
 						double thd = Math.Sqrt(Enumerable.Range(2, 39).Sum(o => max[o] * max[o])) / iref * 100, thdAve = Math.Sqrt(Enumerable.Range(2, 39).Sum(o => ave[o] * ave[o])) / iref * 100;
 						double pwhd = Math.Sqrt(Enumerable.Range(14, 27).Sum(o => o * max[o] * max[o])) / iref * 100, pwhdAve = Math.Sqrt(Enumerable.Range(14, 27).Sum(o => o * ave[o] * ave[o])) / iref * 100;
-						ch.dVoltMax = fr.Max(x => x.V); ch.dCurrRmsMax = fr.Max(x => x.I); ch.dFundCurrMax = max[1]; ch.dIequMax = iequ; ch.dSequMax = sequ; ch.dSscMax = ssc;
-						ch.dZMax = ssc > 0 ? h312.RatedVoltage * (double)h312.RatedVoltage / ssc : 0; ch.dRsceMin = h312.JudgeRSCE; ch.iRsceOver = 0;
-						ch.dTHDMax = thd; ch.dTHDAve = thdAve; ch.eTHDJudge = Judge(true, thdAve, 23 * m); ch.dPWHDMax = pwhd; ch.dPWHDAve = pwhdAve; ch.ePWHDJudge = Judge(true, pwhdAve, 23 * m);
-						ch.sVoltMax = F3(ch.dVoltMax); ch.sCurrRmsMax = F3(ch.dCurrRmsMax); ch.sIequMax = F3(iequ); ch.sSequMax = F3(sequ); ch.sSscMax = F3(ssc); ch.sZMax = F3(ch.dZMax);
-						ch.sRsceMin = ch.dRsceMin.ToString(CultureInfo.InvariantCulture); ch.sTHDMax = F3(thd); ch.sTHDAve = F3(thdAve); ch.sTHDLimit1 = F3(23); ch.sTHDLimit2 = F3(34.5);
-						ch.sPWHDMax = F3(pwhd); ch.sPWHDAve = F3(pwhdAve); ch.sPWHDLimit = F3(23); ch.sPWHDLimit2 = F3(34.5);
+						ch.dVoltMax = fr.Max(x => x.V);
+						ch.dCurrRmsMax = fr.Max(x => x.I);
+						ch.dFundCurrMax = max[1];
+						ch.dIequMax = iequ;
+						ch.dSequMax = sequ;
+						ch.dSscMax = ssc;
+						ch.dZMax = ssc > 0 ? h312.RatedVoltage * (double)h312.RatedVoltage / ssc : 0;
+						ch.dRsceMin = h312.JudgeRSCE;
+						ch.iRsceOver = 0;
+						ch.dTHDMax = thd;
+						ch.dTHDAve = thdAve;
+						ch.eTHDJudge = Judge(true, thdAve, 23 * m);
+						ch.dPWHDMax = pwhd;
+						ch.dPWHDAve = pwhdAve;
+						ch.ePWHDJudge = Judge(true, pwhdAve, 23 * m);
+						ch.sVoltMax = F3(ch.dVoltMax);
+						ch.sCurrRmsMax = F3(ch.dCurrRmsMax);
+						ch.sIequMax = F3(iequ);
+						ch.sSequMax = F3(sequ);
+						ch.sSscMax = F3(ssc);
+						ch.sZMax = F3(ch.dZMax);
+						ch.sRsceMin = ch.dRsceMin.ToString(CultureInfo.InvariantCulture);
+						ch.sTHDMax = F3(thd);
+						ch.sTHDAve = F3(thdAve);
+						ch.sTHDLimit1 = F3(23);
+						ch.sTHDLimit2 = F3(34.5);
+						ch.sPWHDMax = F3(pwhd);
+						ch.sPWHDAve = F3(pwhdAve);
+						ch.sPWHDLimit = F3(23);
+						ch.sPWHDLimit2 = F3(34.5);
 						ch.eChJudge = Worst(ch.eChJudge, Worst(ch.eTHDJudge, ch.ePWHDJudge));
 						fin = Worst(fin, ch.eChJudge);
 					}
@@ -271,8 +326,15 @@ namespace Kikusui.KikusuiKha3.Interop
 				for (int c = 0; c < n; c++)
 				{
 					double[] b = new double[14];
-					b[1] = l.V; b[2] = l.I; b[3] = l.VWave.Max(); b[4] = l.VWave.Min(); b[5] = l.IWave.Max(); b[6] = l.IWave.Min();
-					b[9] = -120 * c; b[10] = -120 * c - l.Phi * 180 / Math.PI; b[13] = l.F;
+					b[1] = l.V;
+					b[2] = l.I;
+					b[3] = l.VWave.Max();
+					b[4] = l.VWave.Min();
+					b[5] = l.IWave.Max();
+					b[6] = l.IWave.Min();
+					b[9] = -120 * c;
+					b[10] = -120 * c - l.Phi * 180 / Math.PI;
+					b[13] = l.F;
 					int[] ph = new int[6];
 					for (int p = 0; p < 3; p++)
 					{
@@ -317,7 +379,10 @@ namespace Kikusui.KikusuiKha3.Interop
 			int pts = Math.Max(10, Math.Min(segSec * 100, 6000));
 			double dt = (double)segSec / pts, un = Math.Max(v, 1);
 			double fm = s.FlickerMargin / 100.0, dm = s.DMargin / 100.0;
-			double z = 1000 * Math.Sqrt(v311.imp[0] * v311.imp[0] + v311.imp[1] * v311.imp[1]); // mΩ, as result files hold impedances
+			// The test impedance the program set: Ztest (0.15 + j0.15 a phase, 0.10 + j0.10 the neutral) or the values it specified.
+			bool ztest = v311.TestImpedanceDefinition == KikusuiKha3_TestImpedanceDefinitionEnum.KikusuiKha3_TestImpedanceDefinition_JpRefImp170AB || v311.TestImpedanceDefinition == KikusuiKha3_TestImpedanceDefinitionEnum.KikusuiKha3_TestImpedanceDefinition_JpRefImp170AB48;
+			double[] imp = ztest ? new[] { 0.15, 0.15, 0.10, 0.10 } : v311.imp;
+			double z = Math.Sqrt(imp[0] * imp[0] + imp[1] * imp[1]); // ohm, as result files hold segment impedances (the channel ones in mΩ)
 			bool usePst = !manual && s.JudgeFactorPst, usePlt = !manual && s.JudgeFactorPlt;
 			KhaFileWriter w = new KhaFileWriter();
 			w.SetHead(Head("VR3", 0x0103, is311 ? 2 : manual ? 1 : 0, Array.IndexOf(VfMeasStandards, v33.MeasurementStandard)));
@@ -393,9 +458,14 @@ namespace Kikusui.KikusuiKha3.Interop
 					Array.Copy(rs, ch.aResultSeg, 24);
 					ch.dPlt = manual ? 0 : Math.Pow(used.Average(x => Math.Pow(x.dPst, 3)), 1 / 3.0);
 					ch.ePltJudge = Judge(usePlt, ch.dPlt, 0.65 * fm);
-					ch.dDmaxMax = used.Max(x => x.dDmax); ch.dDmaxAve = used.Average(x => x.dDmax); ch.dDcMax = used.Max(x => x.dDc); ch.lDtMax = used.Max(x => x.lDt);
-					ch.dZsys1Min = used.Min(x => x.dZsys1); ch.dZsys2Min = used.Min(x => x.dZsys2); ch.dZsys3Min = used.Min(x => x.dZsys3);
-					ch.dZsys4 = ch.dPlt > 0 ? z * Math.Pow(0.65 / ch.dPlt, 1.5) : 9.9E+37;
+					ch.dDmaxMax = used.Max(x => x.dDmax);
+					ch.dDmaxAve = used.Average(x => x.dDmax);
+					ch.dDcMax = used.Max(x => x.dDc);
+					ch.lDtMax = used.Max(x => x.lDt);
+					ch.dZsys1Min = 1000 * used.Min(x => x.dZsys1);
+					ch.dZsys2Min = 1000 * used.Min(x => x.dZsys2);
+					ch.dZsys3Min = 1000 * used.Min(x => x.dZsys3);
+					ch.dZsys4 = ch.dPlt > 0 ? 1000 * z * Math.Pow(0.65 / ch.dPlt, 1.5) : 9.9E+37;
 					ch.dZMax = Math.Min(Math.Min(ch.dZsys1Min, ch.dZsys2Min), Math.Min(ch.dZsys3Min, ch.dZsys4));
 					ch.eChJudge = used.Select(x => x.eSegJudge).Aggregate(Worst(PASS, ch.ePltJudge), Worst);
 					r.head.eFinalJudge = Worst(r.head.eFinalJudge, ch.eChJudge);
@@ -408,8 +478,8 @@ namespace Kikusui.KikusuiKha3.Interop
 				iDMeasTime = v33.DTime, iDMeasCnt = v33.DCount, eDmaxLimit = (KhaDataConv_VfDmaxLimitEnum)(s.DmaxLimit == 7 ? 2 : s.DmaxLimit == 6 ? 1 : 0),
 				iFlkMargin = s.FlickerMargin, iDMargin = s.DMargin,
 				iJudgeItems = (s.JudgeFactorPst ? 1 : 0) | (s.JudgeFactorPlt ? 2 : 0) | (s.JudgeFactorDC ? 4 : 0) | (s.JudgeFactorDmax ? 8 : 0) | (s.JudgeFactorDt33 ? 16 : 0),
-				eTestImpType = n == 1 ? KhaDataConv_VfTestImpTypeEnum.VF_TESTIMP_M1 : KhaDataConv_VfTestImpTypeEnum.VF_TESTIMP_M2,
-				dTestImpRA = v311.imp[0], dTestImpXA = v311.imp[1], dTestImpRN = v311.imp[2], dTestImpXN = v311.imp[3],
+				eTestImpType = (KhaDataConv_VfTestImpTypeEnum)((ztest ? 0 : 2) + (n == 1 ? 0 : 1)),
+				dTestImpRA = imp[0], dTestImpXA = imp[1], dTestImpRN = imp[2], dTestImpXN = imp[3],
 				iRefImpedance = RimpOn("VFL") ? 1 : 0, iRefImpedanceValue = RimpValue("VFL")
 			});
 			w.SetTestResult(r);
