@@ -207,6 +207,7 @@ namespace Tests
         public void ManualSwitchingWaitsBetweenSegmentsAndSavesTheFlickerResult()
         {
             string path = Tmp("vf-manual.vr3");
+            Registry.CurrentUser.DeleteSubKeyTree(FormMain.g_sRegKey + @"\Vf33_dMeasCnt", false);    // the list as the window offers it
             using (FormMain f = Start())
             {
                 Click(f, "largeBtnVf_Click");
