@@ -54,7 +54,12 @@ namespace HaFileAnalyzer3
             bool b312 = G_hd[n].iLmtStdType == 3 || G_hd[n].iLmtStdType == 6;
             string sSep = new[] { ",", ", ", ";", "; ", "\t" }[opt.nSaveSeparator];
             bool[] bCh = { opt.bSaveL1, opt.bSaveL2, opt.bSaveL3 };
-            List<int> lstCh = new List<int>(new[] { 0, 1, 2 }).FindAll(c => bCh[c]);
+            List<int> lstCh = new List<int>();
+            for (int c = 0; c < 3; c++)
+            {
+                if (bCh[c])
+                    lstCh.Add(c);
+            }
             string[] sJudge = { "N/A", "Pass", "Fail", "Warning", "Abort" };
             HaResultIO har = new HaResultIO();
             try
@@ -66,52 +71,48 @@ namespace HaFileAnalyzer3
                 fi.GetACPowerConfirm(ref ac);
                 using (StreamWriter sw = new StreamWriter(sPath, false, opt.nCharacterCode == 0 ? Encoding.UTF8 : Encoding.GetEncoding(932)))
                 {
-                    // 1 行: 項目名と値、選んだチャネルごとの見出し・値
-                    Action<string, object[]> line = (s, v) => sw.WriteLine(s + sSep + string.Join(sSep, v));
-                    Func<string, string[]> head = s => lstCh.ConvertAll(c => "L" + (c + 1) + " " + s).ToArray();
-                    Func<Func<int, object>, object[]> chs = f => lstCh.ConvertAll(c => f(c)).ToArray();
                     if (opt.bSaveBasicItems)
                     {
                         sw.WriteLine("// Basic items and Result judgment");
-                        line("File Name", new[] { SelectedFileName });
-                        line("File Version", new object[] { string.Format("{0}.{1:00}", wVer >> 8, wVer & 0xff) });
-                        line("KHA3000 Version", new object[] { string.Format("{0}.{1:00}", G_hd[n].uiKhaVersion >> 8, G_hd[n].uiKhaVersion & 0xff) });
-                        line("Limitation Standard", new[] { b312 ? G_hr312[n].head.sLmtStdDefName : G_hr32[n].head.sLmtStdDefName });
-                        line("Measurement Standard", new[] { b312 ? G_hr312[n].head.sMeasStdDefName : G_hr32[n].head.sMeasStdDefName });
-                        line("Date of Test", new object[] { G_hd[n].dtTestDate });
-                        line("Final Test Result", new[] { sJudge[(int)(b312 ? G_hr312[n].head.eFinalJudge : G_hr32[n].head.eFinalJudge) + 1] });
+                        line(sw, sSep, "File Name", new[] { SelectedFileName });
+                        line(sw, sSep, "File Version", new object[] { string.Format("{0}.{1:00}", wVer >> 8, wVer & 0xff) });
+                        line(sw, sSep, "KHA3000 Version", new object[] { string.Format("{0}.{1:00}", G_hd[n].uiKhaVersion >> 8, G_hd[n].uiKhaVersion & 0xff) });
+                        line(sw, sSep, "Limitation Standard", new[] { b312 ? G_hr312[n].head.sLmtStdDefName : G_hr32[n].head.sLmtStdDefName });
+                        line(sw, sSep, "Measurement Standard", new[] { b312 ? G_hr312[n].head.sMeasStdDefName : G_hr32[n].head.sMeasStdDefName });
+                        line(sw, sSep, "Date of Test", new object[] { G_hd[n].dtTestDate });
+                        line(sw, sSep, "Final Test Result", new[] { sJudge[(int)(b312 ? G_hr312[n].head.eFinalJudge : G_hr32[n].head.eFinalJudge) + 1] });
                         foreach (int c in lstCh)
-                            line("L" + (c + 1) + " Test Result", new[] { sJudge[(int)(b312 ? G_hr312[n].ch[c].eChJudge : G_hr32[n].ch[c].eChJudge) + 1] });
-                        line("Number of Frames", new object[] { G_iDrowDataMax[n] });
+                            line(sw, sSep, "L" + (c + 1) + " Test Result", new[] { sJudge[(int)(b312 ? G_hr312[n].ch[c].eChJudge : G_hr32[n].ch[c].eChJudge) + 1] });
+                        line(sw, sSep, "Number of Frames", new object[] { G_iDrowDataMax[n] });
                         sw.WriteLine("");
                     }
                     if (opt.bSaveComment)
                     {
                         sw.WriteLine("// Comments");
-                        line("Memo", new[] { cmt.sCommentMemo });
-                        line("Model Name", new[] { cmt.sCommentModelName });
-                        line("Type", new[] { cmt.sCommentType });
-                        line("Serial No", new[] { cmt.sCommentSerial });
-                        line("Company", new[] { cmt.sCommentCompany });
-                        line("Test Engineer", new[] { cmt.sCommentTestEngineer });
-                        line("Operating Mode", new[] { cmt.sCommentOperatingMode });
-                        line("Climatic Condition", new[] { cmt.sCommentClimaticCondition });
-                        line("Supply Source", new[] { cmt.sCommentSupplySource });
-                        line("Reference Impedance", new[] { cmt.sCommentReferenceImpedance });
+                        line(sw, sSep, "Memo", new[] { cmt.sCommentMemo });
+                        line(sw, sSep, "Model Name", new[] { cmt.sCommentModelName });
+                        line(sw, sSep, "Type", new[] { cmt.sCommentType });
+                        line(sw, sSep, "Serial No", new[] { cmt.sCommentSerial });
+                        line(sw, sSep, "Company", new[] { cmt.sCommentCompany });
+                        line(sw, sSep, "Test Engineer", new[] { cmt.sCommentTestEngineer });
+                        line(sw, sSep, "Operating Mode", new[] { cmt.sCommentOperatingMode });
+                        line(sw, sSep, "Climatic Condition", new[] { cmt.sCommentClimaticCondition });
+                        line(sw, sSep, "Supply Source", new[] { cmt.sCommentSupplySource });
+                        line(sw, sSep, "Reference Impedance", new[] { cmt.sCommentReferenceImpedance });
                         sw.WriteLine("");
                     }
                     if (opt.bSaveTestCond)
                     {
                         sw.WriteLine("// Test Conditions");
-                        line("Wiring Method", new[] { new[] { "1P2W", "1P3W", "3P3W", "3P4W" }[(int)G_hd[n].eWiringMethod] });
+                        line(sw, sSep, "Wiring Method", new[] { new[] { "1P2W", "1P3W", "3P3W", "3P4W" }[(int)G_hd[n].eWiringMethod] });
                         if (b312)
-                            line("Rated Current", new object[] { string.Format("{0} A", G_hs312[n].dRatedCurrent) });
+                            line(sw, sSep, "Rated Current", new object[] { string.Format("{0} A", G_hs312[n].dRatedCurrent) });
                         else
-                            line("Class", new[] { "ABCD".Substring((int)G_hs32[n].eClass, 1) });
-                        line("Nominal Voltage", new object[] { string.Format("{0:0.0} V", b312 ? G_hs312[n].dNominalVoltage : G_hs32[n].dNominalVoltage) });
-                        line("Nominal Frequency", new object[] { string.Format("{0:0.0} Hz", b312 ? G_hs312[n].dNominalFrequency : G_hs32[n].dNominalFrequency) });
-                        line("Measurement Time", new object[] { string.Format("{0} min {1:00} s", G_iMeasTime[n] / 60, G_iMeasTime[n] % 60) });
-                        line("Margin", new object[] { string.Format("{0} %", G_iMargin[n]) });
+                            line(sw, sSep, "Class", new[] { "ABCD".Substring((int)G_hs32[n].eClass, 1) });
+                        line(sw, sSep, "Nominal Voltage", new object[] { string.Format("{0:0.0} V", b312 ? G_hs312[n].dNominalVoltage : G_hs32[n].dNominalVoltage) });
+                        line(sw, sSep, "Nominal Frequency", new object[] { string.Format("{0:0.0} Hz", b312 ? G_hs312[n].dNominalFrequency : G_hs32[n].dNominalFrequency) });
+                        line(sw, sSep, "Measurement Time", new object[] { string.Format("{0} min {1:00} s", G_iMeasTime[n] / 60, G_iMeasTime[n] % 60) });
+                        line(sw, sSep, "Margin", new object[] { string.Format("{0} %", G_iMargin[n]) });
                         sw.WriteLine("");
                     }
                     if (opt.bSaveResultList)
@@ -121,10 +122,15 @@ namespace HaFileAnalyzer3
                         List<string> lstHead = new List<string>();
                         foreach (int c in lstCh)
                             lstHead.AddRange(new[] { "Ave L" + (c + 1), "Max L" + (c + 1), "Limit L" + (c + 1), "Over L" + (c + 1) + " [%]", "Judge L" + (c + 1) });
-                        line("Order", lstHead.ToArray());
-                        List<double[][]> lstVal3 = lstCh.ConvertAll(c => new[] { har.HaResultIO_dGetHarmonicsAve(c), har.HaResultIO_dGetHarmonicsMax(c),
-                            har.HaResultIO_dGet100Percent(c), har.HaResultIO_dGetOverMarginPer(c) });
-                        List<string[,]> lstJudge = lstCh.ConvertAll(c => har.sGetHarmJudge(c));
+                        line(sw, sSep, "Order", lstHead.ToArray());
+                        List<double[][]> lstVal3 = new List<double[][]>();
+                        List<string[,]> lstJudge = new List<string[,]>();
+                        foreach (int c in lstCh)
+                        {
+                            lstVal3.Add(new[] { har.HaResultIO_dGetHarmonicsAve(c), har.HaResultIO_dGetHarmonicsMax(c),
+                                har.HaResultIO_dGet100Percent(c), har.HaResultIO_dGetOverMarginPer(c) });
+                            lstJudge.Add(har.sGetHarmJudge(c));
+                        }
                         for (int o = 1; o < 41; o++)
                         {
                             List<string> lstVal = new List<string>();
@@ -134,19 +140,24 @@ namespace HaFileAnalyzer3
                                 lstVal.AddRange(new[] { convFormat(d[0][o], 4, 3, wVer), convFormat(d[1][o], 4, 3, wVer),
                                     d[2][o] > 0 ? convFormat(d[2][o], 4, 3, wVer) : "---", d[2][o] > 0 ? d[3][o].ToString("F1") : "---", lstJudge[i][0, o] });
                             }
-                            line(o.ToString(), lstVal.ToArray());
+                            line(sw, sSep, o.ToString(), lstVal.ToArray());
                         }
                         sw.WriteLine("");
                     }
                     if (opt.bSaveAcPower)
                     {
                         sw.WriteLine("// AC Power Source");
-                        line("Item", chs(c => "L" + (c + 1)));
-                        line("Voltage Max [V]", chs(c => ac.ch[c].dVoltRmsMax));
-                        line("Voltage Min [V]", chs(c => ac.ch[c].dVoltRmsMin));
-                        line("Frequency Max [Hz]", chs(c => ac.ch[c].dVoltFreqMax));
-                        line("Frequency Min [Hz]", chs(c => ac.ch[c].dVoltFreqMin));
-                        line("Current Max [A]", chs(c => ac.ch[c].dCurrRmsMax));
+                        string[] sAcItem = { "Item", "Voltage Max [V]", "Voltage Min [V]", "Frequency Max [Hz]", "Frequency Min [Hz]", "Current Max [A]" };
+                        for (int r = 0; r < sAcItem.Length; r++)
+                        {
+                            List<object> lstVal = new List<object>();
+                            foreach (int c in lstCh)
+                            {
+                                object[] oAc = { "L" + (c + 1), ac.ch[c].dVoltRmsMax, ac.ch[c].dVoltRmsMin, ac.ch[c].dVoltFreqMax, ac.ch[c].dVoltFreqMin, ac.ch[c].dCurrRmsMax };
+                                lstVal.Add(oAc[r]);
+                            }
+                            line(sw, sSep, sAcItem[r], lstVal.ToArray());
+                        }
                         sw.WriteLine("");
                     }
                     if (opt.bSaveViWaveform)
@@ -159,17 +170,17 @@ namespace HaFileAnalyzer3
                         }
                         else
                         {
-                            line("Frame", new object[] { opt.nSaveViFrame });
+                            line(sw, sSep, "Frame", new object[] { opt.nSaveViFrame });
                             List<string> lstHead = new List<string>();
                             foreach (int c in lstCh)
                                 lstHead.AddRange(new[] { "L" + (c + 1) + " Volt [V]", "L" + (c + 1) + " Curr [A]" });
-                            line("Point", lstHead.ToArray());
+                            line(sw, sSep, "Point", lstHead.ToArray());
                             for (int i = 0; i < 256; i++)
                             {
                                 List<string> lstVal = new List<string>();
                                 foreach (int c in lstCh)
                                     lstVal.AddRange(new[] { fStream[n, iFrame].ch[c].adVoltWave[i].ToString("F3"), fStream[n, iFrame].ch[c].adCurrWave[i].ToString("F5") });
-                                line((i + 1).ToString(), lstVal.ToArray());
+                                line(sw, sSep, (i + 1).ToString(), lstVal.ToArray());
                             }
                         }
                         sw.WriteLine("");
@@ -190,14 +201,15 @@ namespace HaFileAnalyzer3
                         double[][,] dHarm = { har.HaResultIO_dGetHarmonics1000Frame(0), har.HaResultIO_dGetHarmonics1000Frame(1), har.HaResultIO_dGetHarmonics1000Frame(2) };
                         List<string> lstHead = new List<string>();
                         foreach (int o in lstOrder)
-                            lstHead.AddRange(head("H" + o + " [A]"));
-                        line("Frame", lstHead.ToArray());
+                            lstHead.AddRange(head(lstCh, "H" + o + " [A]"));
+                        line(sw, sSep, "Frame", lstHead.ToArray());
                         for (int f = 0; f < G_iDrowDataMax[n]; f++)
                         {
                             List<object> lstVal = new List<object>();
                             foreach (int o in lstOrder)
-                                lstVal.AddRange(chs(c => convFormat(dHarm[c][f, o], 4, 3, wVer)));
-                            line((f + 1).ToString(), lstVal.ToArray());
+                                foreach (int c in lstCh)
+                                    lstVal.Add(convFormat(dHarm[c][f, o], 4, 3, wVer));
+                            line(sw, sSep, (f + 1).ToString(), lstVal.ToArray());
                         }
                         sw.WriteLine("");
                     }
@@ -206,9 +218,14 @@ namespace HaFileAnalyzer3
                         if (!new[] { opt.bSaveCurrTrend, opt.bSaveThcTrend }[k])
                             continue;
                         sw.WriteLine(new[] { "// Current Trend", "// THC Trend" }[k]);
-                        line("Frame", head(new[] { "Irms [A]", "THC [A]" }[k]));
+                        line(sw, sSep, "Frame", head(lstCh, new[] { "Irms [A]", "THC [A]" }[k]));
                         for (int f = 0; f < G_iDrowDataMax[n]; f++)
-                            line((f + 1).ToString(), chs(c => convFormat(k == 0 ? fStream[n, f].ch[c].adBasicMeasItems[(int)Common.meas_BasicMeasItems.basicMeasItems_IRMS] : fStream[n, f].ch[c].dTHC, 4, 3, wVer)));
+                        {
+                            List<object> lstVal = new List<object>();
+                            foreach (int c in lstCh)
+                                lstVal.Add(convFormat(k == 0 ? fStream[n, f].ch[c].adBasicMeasItems[(int)Common.meas_BasicMeasItems.basicMeasItems_IRMS] : fStream[n, f].ch[c].dTHC, 4, 3, wVer));
+                            line(sw, sSep, (f + 1).ToString(), lstVal.ToArray());
+                        }
                         sw.WriteLine("");
                     }
                 }
@@ -234,6 +251,21 @@ namespace HaFileAnalyzer3
                 {
                 }
             }
+        }
+
+        // 1 行: 項目名と値を区切り記号で
+        static void line(StreamWriter sw, string sSep, string s, object[] v)
+        {
+            sw.WriteLine(s + sSep + string.Join(sSep, v));
+        }
+
+        // 選んだチャネルごとの見出し
+        static string[] head(List<int> lstCh, string s)
+        {
+            List<string> lstHead = new List<string>();
+            foreach (int c in lstCh)
+                lstHead.Add("L" + (c + 1) + " " + s);
+            return lstHead.ToArray();
         }
     }
 }

@@ -236,21 +236,21 @@ namespace HaFileAnalyzer3
             try
             {
                 bSaveBasicItems = Convert.ToBoolean(regKey.GetValue("SaveOpt_bSaveBasicItems", "True"));
-                bSaveComment = Convert.ToBoolean(regKey.GetValue("SaveOpt_bSaveComment", "True"));
-                bSaveTestCond = Convert.ToBoolean(regKey.GetValue("SaveOpt_bSaveTestCond", "True"));
+                bSaveComment = Convert.ToBoolean(regKey.GetValue(RegistryIO.regName_SaveOpt_bComment, "True"));
+                bSaveTestCond = Convert.ToBoolean(regKey.GetValue(RegistryIO.regName_SaveOpt_bTestCond, "True"));
                 bSaveL1 = Convert.ToBoolean(regKey.GetValue("SaveOpt_bSaveL1", "True"));
                 bSaveL2 = Convert.ToBoolean(regKey.GetValue("SaveOpt_bSaveL2", "True"));
                 bSaveL3 = Convert.ToBoolean(regKey.GetValue("SaveOpt_bSaveL3", "True"));
                 bSaveResultList = Convert.ToBoolean(regKey.GetValue("SaveOpt_bSaveResultList", "True"));
-                bSaveViWaveform = Convert.ToBoolean(regKey.GetValue("SaveOpt_bSaveViWaveform", "False"));
+                bSaveViWaveform = Convert.ToBoolean(regKey.GetValue(RegistryIO.regName_SaveOpt_bViWaveForm, "False"));
                 bSaveHarmTrend = Convert.ToBoolean(regKey.GetValue("SaveOpt_bSaveHarmTrend", "False"));
                 bSaveCurrTrend = Convert.ToBoolean(regKey.GetValue("SaveOpt_bSaveCurrTrend", "False"));
                 bSaveThcTrend = Convert.ToBoolean(regKey.GetValue("SaveOpt_bSaveThcTrend", "False"));
                 bSaveAcPower = Convert.ToBoolean(regKey.GetValue("SaveOpt_bSaveAcPower", "False"));
-                nSaveViFrame = Convert.ToInt32(regKey.GetValue("SaveOpt_nSaveViFrame", "1"));
+                nSaveViFrame = Convert.ToInt32(regKey.GetValue(RegistryIO.regName_SaveOpt_iFrame, "1"));
                 sSaveHaTrendOdr = (string)regKey.GetValue("SaveOpt_sSaveHaTrendOdr", "3 5 7");
-                nSaveSeparator = Convert.ToInt32(regKey.GetValue("SaveOpt_nSaveSeparator", "1"));
-                nCharacterCode = Convert.ToInt32(regKey.GetValue("SaveOpt_nCharacterCode", "0"));
+                nSaveSeparator = Convert.ToInt32(regKey.GetValue(RegistryIO.regName_SaveOpt_nSeparator, "1"));
+                nCharacterCode = Convert.ToBoolean(regKey.GetValue(RegistryIO.regName_SaveOpt_bShiftJis, "False")) ? 1 : 0;
                 bSaveFileOpen = Convert.ToBoolean(regKey.GetValue("SaveOpt_bSaveFileOpen", "False"));
             }
             catch
@@ -265,12 +265,15 @@ namespace HaFileAnalyzer3
         {
             RegistryKey regKey = Registry.CurrentUser.CreateSubKey(FormMain.RegKey);
             object[] oVal = { bSaveBasicItems, bSaveComment, bSaveTestCond, bSaveL1, bSaveL2, bSaveL3, bSaveResultList, bSaveViWaveform,
-                bSaveHarmTrend, bSaveCurrTrend, bSaveThcTrend, bSaveAcPower, nSaveViFrame, sSaveHaTrendOdr, nSaveSeparator, nCharacterCode, bSaveFileOpen };
-            string[] sName = { "bSaveBasicItems", "bSaveComment", "bSaveTestCond", "bSaveL1", "bSaveL2", "bSaveL3", "bSaveResultList", "bSaveViWaveform",
-                "bSaveHarmTrend", "bSaveCurrTrend", "bSaveThcTrend", "bSaveAcPower", "nSaveViFrame", "sSaveHaTrendOdr", "nSaveSeparator", "nCharacterCode", "bSaveFileOpen" };
+                bSaveHarmTrend, bSaveCurrTrend, bSaveThcTrend, bSaveAcPower, nSaveViFrame, sSaveHaTrendOdr, nSaveSeparator, nCharacterCode == 0, nCharacterCode == 1, bSaveFileOpen };
+            // RegistryIO の名前がある項目はその名前で (文字コードは bUniCode / bShiftJis の組)
+            string[] sName = { "SaveOpt_bSaveBasicItems", RegistryIO.regName_SaveOpt_bComment, RegistryIO.regName_SaveOpt_bTestCond, "SaveOpt_bSaveL1", "SaveOpt_bSaveL2",
+                "SaveOpt_bSaveL3", "SaveOpt_bSaveResultList", RegistryIO.regName_SaveOpt_bViWaveForm, "SaveOpt_bSaveHarmTrend", "SaveOpt_bSaveCurrTrend", "SaveOpt_bSaveThcTrend",
+                "SaveOpt_bSaveAcPower", RegistryIO.regName_SaveOpt_iFrame, "SaveOpt_sSaveHaTrendOdr", RegistryIO.regName_SaveOpt_nSeparator, RegistryIO.regName_SaveOpt_bUniCode,
+                RegistryIO.regName_SaveOpt_bShiftJis, "SaveOpt_bSaveFileOpen" };
             for (int i = 0; i < sName.Length; i++)
             {
-                regKey.SetValue("SaveOpt_" + sName[i], oVal[i].ToString());
+                regKey.SetValue(sName[i], oVal[i].ToString());
             }
         }
 

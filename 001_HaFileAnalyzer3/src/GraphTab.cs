@@ -123,7 +123,7 @@ namespace HaFileAnalyzer3
 		public const int CH2 = 1;
 		public const int CH3 = 2;
 
-		static IntPtr SendMessage(IntPtr hWnd, int msg, IntPtr wp, IntPtr lp) => Utils.SendMessage(hWnd, msg, wp, lp);
+		static IntPtr SendMessage(IntPtr hWnd, int msg, IntPtr wp, IntPtr lp) { return Utils.SendMessage(hWnd, msg, wp, lp); }
 
 		private System.ComponentModel.IContainer components;
 
@@ -1755,12 +1755,14 @@ namespace HaFileAnalyzer3
 		#endregion
 
 		/// <summary>
-		/// Mono's Refresh repaints the direct children only; the graph of the selected tab sits two
-		/// levels down (tabGraph, page), so it is refreshed as well, as Windows does.
+		/// Mono's Refresh repaints the direct children only; the selected page (the lists build their
+		/// contents in its Paint) and its graph sit below tabGraph, so they are refreshed as well, as Windows does.
 		/// </summary>
 		public override void Refresh()
 		{
 			base.Refresh();
+			if (tabGraph.SelectedTab != null)
+				tabGraph.SelectedTab.Refresh();
 			if (tabGraph.SelectedTab != null && tabGraph.SelectedTab.Controls.Count > 0)
 				tabGraph.SelectedTab.Controls[0].Refresh();
 		}

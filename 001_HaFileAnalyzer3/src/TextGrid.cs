@@ -37,7 +37,7 @@ namespace HaFileAnalyzer3
         public const Int32 CH3 = 2;
 
 
-        static IntPtr SendMessage(IntPtr hWnd, int msg, IntPtr wp, IntPtr lp) => Utils.SendMessage(hWnd, msg, wp, lp);
+        static IntPtr SendMessage(IntPtr hWnd, int msg, IntPtr wp, IntPtr lp) { return Utils.SendMessage(hWnd, msg, wp, lp); }
 
         public static IntPtr inpHandleFormMain = new System.IntPtr();
         KhaClassFactory cf                          = new KhaClassFactory();

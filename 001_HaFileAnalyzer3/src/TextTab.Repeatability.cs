@@ -76,13 +76,19 @@ namespace HaFileAnalyzer3
                 this.tabMain.TabPages.Add(tabPage);
                 this.tabMain.SelectTab(tabPage);
                 grdUp.CurrentCell = grdUp.Rows[stRepeatabilityData.iSelectedRow].Cells[0];
-                grdUp.SelectionChanged += (sender, e) => TextTab_vSendRepeatabilityIndex(grdUp.CurrentCell == null ? 0 : grdUp.CurrentCell.RowIndex);
+                grdUp.SelectionChanged += new EventHandler(this.TextTab_vRepeatabilitySelectionChanged);
                 TextTab_vSendRepeatabilityIndex(stRepeatabilityData.iSelectedRow);
             }
             catch
             {
                 MessageBox.Show(msgTxt.MSG_ERROR_662, FormMain.MsgBoxTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             }
+        }
+
+        private void TextTab_vRepeatabilitySelectionChanged(object sender, EventArgs e)
+        {
+            DataGridView grdUp = (DataGridView)sender;
+            TextTab_vSendRepeatabilityIndex(grdUp.CurrentCell == null ? 0 : grdUp.CurrentCell.RowIndex);
         }
 
         /// <summary>

@@ -16,7 +16,7 @@ namespace HaFileAnalyzer3
             int msg,   // メッセージ
             nint wp,   // メッセージのWパラメータ
             nint lp    // メッセージのLパラメータ
-        ) => Utils.SendMessage(hWnd, msg, wp, lp);
+        ) { return Utils.SendMessage(hWnd, msg, wp, lp); }
 
         private AppPreference m_appPref = new AppPreference();
 
