@@ -40,10 +40,11 @@ namespace Tests
         [Fact]
         public void RepeatabilityComparesEachFileWithTheReferenceOrderByOrder()
         {
-            using (FormMain f = Start(Ref, Near, Far))
+            using (FormMain f = Start(Other, Ref, Near, Far))
             {
-                // The dialog as a user answers it: the third file as the measured one, then OK.
-                Dialogs.Answer = d => { ((FormSelectRepeatability)d).radioFile[2].Checked = true; Dialogs.Field<Button>(d, "btnOK").PerformClick(); };
+                // The first-opened file closed, then the dialog as a user answers it: the last file as the measured one, then OK.
+                f.FormMain_vCloseFile(0);
+                Dialogs.Answer = d => { ((FormSelectRepeatability)d).radioFile[3].Checked = true; Dialogs.Field<Button>(d, "btnOK").PerformClick(); };
                 Dialogs.Call(f, "menuRepeatability_Click", null, EventArgs.Empty);
                 TabPage page = Dialogs.Field<TabControl>(Dialogs.Field<TextTab>(f, "textTab"), "tabMain").SelectedTab;
                 DataGridView up = (DataGridView)page.Controls[0], down = Dialogs.Field<RepeatableDetail>(f, "repeatableDetail").GridRepeatableDetail;
@@ -63,8 +64,9 @@ namespace Tests
         [Fact]
         public void FilesOfAnotherStandardAreRejectedWithAWarning()
         {
-            using (FormMain f = Start(Ref, Other))
+            using (FormMain f = Start(Near, Ref, Other))
             {
+                f.FormMain_vCloseFile(0);
                 Dialogs.Call(f, "menuRepeatability_Click", null, EventArgs.Empty);
                 Assert.Equal("The files must have the same limit standard.", Dialogs.Seen.Single().Trim());
                 Assert.Equal(2, Dialogs.Field<TabControl>(Dialogs.Field<TextTab>(f, "textTab"), "tabMain").TabCount);

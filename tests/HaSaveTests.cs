@@ -99,7 +99,10 @@ namespace Tests
                 Dialogs.Call(f, "menuSaveOption_Click", null, EventArgs.Empty);
                 f.Close();
             }
-            Assert.Equal("True", Registry.CurrentUser.OpenSubKey(FormMain.RegKey).GetValue(RegistryIO.regName_SaveOpt_NotDispOvWrite));
+            // stored under the names RegistryIO gives them
+            RegistryKey key = Registry.CurrentUser.OpenSubKey(FormMain.RegKey);
+            Assert.Equal(new[] { "True", "4", "False" }, new[] { key.GetValue(RegistryIO.regName_SaveOpt_NotDispOvWrite), key.GetValue(RegistryIO.regName_SaveOpt_nSeparator),
+                key.GetValue(RegistryIO.regName_SaveOpt_bComment) });
             using (FormMain f = Start(false))
             {
                 string[] seen = Save(f, path, d => { }, DialogResult.No);

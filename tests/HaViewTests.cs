@@ -67,9 +67,15 @@ namespace Tests
         {
             using (FormMain f = Start(A, B))
             {
+                // the measured values of the right pane, built when its page paints
+                Ctl<GraphTab>(f, "graphTabRight").TabSelectedIndex = GraphTab.TAB_MEAS_LIST;
+                DataGridView meas = Ctl<DataGridView>(Ctl<GraphTab>(f, "graphTabRight"), "gridMeasList");
+                Application.DoEvents();
+                Assert.Equal("25 A", meas.Rows[3].Cells[1].Value);
                 Tabs(f).SelectedIndex = 0;
-                Assert.Equal(new object[] { 0, A, 20m, "8.0000" },
-                    new object[] { FormMain.nHdlDataTab, FormMain.SelectedFileName, Ctl<NumericUpDown>(f, "numFrame").Maximum, Row(Grid(f), 2, 4, 1)[0] });
+                Application.DoEvents();
+                Assert.Equal(new object[] { 0, A, 20m, "8.0000", "8 A" }, new object[] { FormMain.nHdlDataTab, FormMain.SelectedFileName,
+                    Ctl<NumericUpDown>(f, "numFrame").Maximum, Row(Grid(f), 2, 4, 1)[0], meas.Rows[3].Cells[1].Value });
             }
         }
 

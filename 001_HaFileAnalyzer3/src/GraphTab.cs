@@ -1755,14 +1755,15 @@ namespace HaFileAnalyzer3
 		#endregion
 
 		/// <summary>
-		/// Mono's Refresh repaints the direct children only; the selected page (the lists build their
-		/// contents in its Paint) and its graph sit below tabGraph, so they are refreshed as well, as Windows does.
+		/// Mono's Refresh repaints the direct children only; the graph of the selected tab sits two
+		/// levels down (tabGraph, page), so it is refreshed as well, as Windows does, and the page is
+		/// invalidated, since the lists build their contents in the page's Paint.
 		/// </summary>
 		public override void Refresh()
 		{
 			base.Refresh();
 			if (tabGraph.SelectedTab != null)
-				tabGraph.SelectedTab.Refresh();
+				tabGraph.SelectedTab.Invalidate();
 			if (tabGraph.SelectedTab != null && tabGraph.SelectedTab.Controls.Count > 0)
 				tabGraph.SelectedTab.Controls[0].Refresh();
 		}
