@@ -123,7 +123,7 @@ namespace HaFileAnalyzer3
 		public const int CH2 = 1;
 		public const int CH3 = 2;
 
-		static IntPtr SendMessage(IntPtr hWnd, int msg, IntPtr wp, IntPtr lp) => Utils.SendMessage(hWnd, msg, wp, lp);
+		static IntPtr SendMessage(IntPtr hWnd, int msg, IntPtr wp, IntPtr lp) { return Utils.SendMessage(hWnd, msg, wp, lp); }
 
 		private System.ComponentModel.IContainer components;
 
@@ -1756,11 +1756,14 @@ namespace HaFileAnalyzer3
 
 		/// <summary>
 		/// Mono's Refresh repaints the direct children only; the graph of the selected tab sits two
-		/// levels down (tabGraph, page), so it is refreshed as well, as Windows does.
+		/// levels down (tabGraph, page), so it is refreshed as well, as Windows does, and the page is
+		/// invalidated, since the lists build their contents in the page's Paint.
 		/// </summary>
 		public override void Refresh()
 		{
 			base.Refresh();
+			if (tabGraph.SelectedTab != null)
+				tabGraph.SelectedTab.Invalidate();
 			if (tabGraph.SelectedTab != null && tabGraph.SelectedTab.Controls.Count > 0)
 				tabGraph.SelectedTab.Controls[0].Refresh();
 		}
