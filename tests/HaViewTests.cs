@@ -121,7 +121,11 @@ namespace Tests
                 Assert.Equal(FormMain.aFileName[FormMain.nHdlDataTab], FormMain.SelectedFileName);
                 Assert.NotNull(FormMain.SelectedFileName);
 
+                GraphTab left = Ctl<GraphTab>(f, "graphTabLeft");
+                left.TabSelectedIndex = GraphTab.TAB_HARMONICS_TRD;
                 Dialogs.Call(f, "menuFileCloseAll_Click", null, EventArgs.Empty);
+                // The pointer then entering the graph pane (Mono sends message 0x401 for it) shows no error.
+                Dialogs.Call(left, "WndProc", Message.Create(left.Handle, 0x401, IntPtr.Zero, IntPtr.Zero));
                 Assert.Equal(" ------ ", Tabs(f).SelectedTab.Text);
                 Assert.Equal(1, Tabs(f).TabCount);
                 Assert.All(FormMain.aFileName, Assert.Null);

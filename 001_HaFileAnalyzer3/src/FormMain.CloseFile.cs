@@ -34,6 +34,7 @@ namespace HaFileAnalyzer3
             G_iDrowDataMax[iSlot] = G_iMeasTime[iSlot] = G_iMargin[iSlot] = 0;
             Array.Clear(fStream, iSlot * HaResultIO.MAX_FRAME_NUM, HaResultIO.MAX_FRAME_NUM);
             Array.Clear(G_dLimit1, iSlot * 3 * 41, 3 * 41);
+            bOpen = false;
             textTab.TextTab_vCloseTabPage(sPath);
 
             int iNext = Array.IndexOf(aFileName, textTab.getFileNameSelected());
@@ -44,7 +45,6 @@ namespace HaFileAnalyzer3
             }
             nHdlDataTab = TextTab.m_tabIndex = 0;
             SelectedFileName = "";
-            bOpen = false;
             Array.Clear(g_reDraw, 0, g_reDraw.Length);
             vRedrawGraphs();
         }
