@@ -122,14 +122,20 @@ namespace Tests
                 Assert.NotNull(FormMain.SelectedFileName);
 
                 GraphTab left = Ctl<GraphTab>(f, "graphTabLeft");
+                // The pointer entering a graph pane (Mono sends message 0x401 for it) leaves its data.
+                Dialogs.Call(left, "WndProc", Message.Create(left.Handle, 0x401, IntPtr.Zero, IntPtr.Zero));
+                Assert.NotNull(left.usrWaveForm.dGraphBufferA);
                 left.TabSelectedIndex = GraphTab.TAB_HARMONICS_TRD;
                 Dialogs.Call(f, "menuFileCloseAll_Click", null, EventArgs.Empty);
-                // The pointer then entering the graph pane (Mono sends message 0x401 for it) shows no error.
-                Dialogs.Call(left, "WndProc", Message.Create(left.Handle, 0x401, IntPtr.Zero, IntPtr.Zero));
+                // The graphs told again to show no data find no file open: no error.
+                Utils.SendMessage(left.Handle, TextTab.WM_USER_UPDATE_GRAPHDATA_DEFAULT, IntPtr.Zero, IntPtr.Zero);
                 Assert.Equal(" ------ ", Tabs(f).SelectedTab.Text);
                 Assert.Equal(1, Tabs(f).TabCount);
                 Assert.All(FormMain.aFileName, Assert.Null);
                 Assert.Equal(new object[] { false, "", false }, new object[] { FormMain.bOpen, FormMain.SelectedFileName, close.Enabled });
+                // A file opened again replaces the empty page.
+                Assert.True(f.FormMain_bOpenFile(A));
+                Assert.Equal(new[] { "ha-view-a.hr3" }, Tabs(f).TabPages.Cast<TabPage>().Select(p => p.Text));
                 Assert.Empty(Dialogs.Seen);
             }
         }

@@ -2348,7 +2348,7 @@ namespace HaFileAnalyzer3
 					// 再描画
 					Refresh();
 				}
-				else if ( m.Msg == 1025 ) {	// 高調波時間用フレーム番号と波形描画データを受け取る
+				else if ( m.Msg == 1025 && Utils.bSending ) {	// 高調波時間用フレーム番号と波形描画データを受け取る
 					// 波形描画用
 					usrWaveForm.dGraphBufferA = fSTImage.dHaResultCurrent;
 					usrWaveForm.dGraphBufferV = fSTImage.dHaResultVoltage;

@@ -700,11 +700,6 @@ namespace HaFileAnalyzer3
                 TabPage tabPage = new TabPage();
                 TextGrid grdTextView = new TextGrid(inpHandleFormMain, harRes);
 
-                int iDefault = TextTab_iFind(TAB_DEFAULT_NAME);
-                if (iDefault != -1)
-                {
-                    this.tabMain.TabPages.RemoveAt(iDefault);
-                }
                 tabPage.SuspendLayout();
                 this.tabMain.Controls.Add(tabPage);
                 tabPage.Controls.Add(grdTextView);
@@ -722,6 +717,12 @@ namespace HaFileAnalyzer3
                 grdTextView.TextGrid_vSetGridDefault();
                 tabPage.ResumeLayout();
                 this.tabMain.SelectTab(tabPage);
+                // 既定ページは新しいページを選んでから除く (Mono は選択中の最後のページを除くと例外)
+                int iDefault = TextTab_iFind(TAB_DEFAULT_NAME);
+                if (iDefault != -1)
+                {
+                    this.tabMain.TabPages.RemoveAt(iDefault);
+                }
                 TextTab_vUpDateMenuState(MENUSTATE_OPERATION_OPEN);
             }
             catch

@@ -42,9 +42,21 @@ namespace HaFileAnalyzer3 {
 			Control c = Control.FromHandle(hWnd);
 			if (c == null) return IntPtr.Zero;
 			object[] args = { Message.Create(hWnd, msg, wp, lp) };
-			typeof(Control).GetMethod("WndProc", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(c, args);
+			bool bWas = bSending;
+			bSending = true;
+			try {
+				typeof(Control).GetMethod("WndProc", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(c, args);
+			} finally {
+				bSending = bWas;
+			}
 			return ((Message)args[0]).Result;
 		}
+
+		/// <summary>
+		/// True while SendMessage hands on one of the program's own messages: Mono itself sends
+		/// 1025 (WM_USER + 1) to a control whenever the pointer enters it.
+		/// </summary>
+		public static bool bSending;
 
 		/// <summary>
 		/// A value of exactly zero is shown as "----" instead of a number.
