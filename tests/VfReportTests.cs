@@ -138,6 +138,10 @@ namespace Tests
             string path = NewFile("vf-report-overwrite");
             string pdfPath = Path.ChangeExtension(path, ".pdf");
             Settings("vfPageL1", true, "vfPageL2", false, "vfPageL3", false, "ReportSet_bChkResultList", true, FormMain.REGNAME_HCITEM_NOTPDGOVERWRITE, false);
+            // Mono keeps the key without its closing backslash (as 001's code in this process names it) as
+            // a second copy in memory, which would write its older value back.
+            using (RegistryKey k = Registry.CurrentUser.CreateSubKey(FormMain.REGNAME_HARMOCAPTURE_REP.TrimEnd('\\')))
+                k.SetValue(FormMain.REGNAME_HCITEM_NOTPDGOVERWRITE, "False");
             using (FormMain f = Start(path))
             {
                 File.WriteAllText(pdfPath, "old");
