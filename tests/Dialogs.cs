@@ -3,8 +3,10 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using Xunit.Sdk;
 
 [assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+[assembly: Tests.Dialogs.Answered]
 
 namespace Tests
 {
@@ -27,12 +29,18 @@ namespace Tests
         public static readonly List<string> Seen = new List<string>();
         // How a test answers a dialog other than a message box (set it before the job runs).
         public static Action<Form> Answer;
+        // A Windows Forms timer ticks only on the thread that made it, and under Mono one whose Tick
+        // threw never ticks again; so each test's thread gets one before the test starts, and what
+        // goes wrong in a tick is kept for the test's end instead of leaving the timer.
         [ThreadStatic] static Timer timer;
+        static bool answering;
+        static Exception failure;
 
         public static void AnswerAll()
         {
             Seen.Clear();
             Answer = null;
+            answering = true;
             if (timer != null) return;
             timer = new Timer { Interval = 50 };
             timer.Tick += delegate
@@ -40,11 +48,38 @@ namespace Tests
                 foreach (Form f in Application.OpenForms.Cast<Form>().Where(x => x.Modal).ToList())
                 {
                     FieldInfo text = f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
-                    Seen.Add(text != null ? (string)text.GetValue(f) : f.Text);
-                    if (text == null && Answer != null) Answer(f); else f.Close();
+                    string shown = text != null ? (string)text.GetValue(f) : f.Text;
+                    Seen.Add(shown);
+                    try
+                    {
+                        if (!answering) throw new InvalidOperationException("Shown before the test answered its dialogs: " + shown);
+                        if (text == null && Answer != null) Answer(f); else f.Close();
+                    }
+                    catch (Exception e)
+                    {
+                        failure = failure ?? e;
+                        f.Close();
+                    }
                 }
             };
             timer.Start();
+        }
+
+        // Every test: dialogs shown before it calls AnswerAll are closed, and it fails with the first
+        // dialog that was shown too early or whose answer threw.
+        public class AnsweredAttribute : BeforeAfterTestAttribute
+        {
+            public override void Before(MethodInfo methodUnderTest)
+            {
+                AnswerAll();
+                answering = false;
+                failure = null;
+            }
+
+            public override void After(MethodInfo methodUnderTest)
+            {
+                if (failure != null) throw new Exception("A dialog was not answered", failure);
+            }
         }
     }
 }

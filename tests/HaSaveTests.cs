@@ -15,11 +15,12 @@ namespace Tests
 
         static HaSaveTests() { HaFiles.Write(Hr3, 0, 8, 20); }
 
-        // The program started afresh with the 3-2 file open; `clear` forgets the text save options.
+        // The program started afresh with the 3-2 file open; `clear` forgets the text save options
+        // (where no start has made the program's key yet, there are none).
         static FormMain Start(bool clear)
         {
-            using (RegistryKey k = Registry.CurrentUser.CreateSubKey(FormMain.RegKey))
-                foreach (string n in k.GetValueNames()) if (clear && (n.StartsWith("SaveOpt_") || n == "SaveFileExt")) k.DeleteValue(n);
+            using (RegistryKey k = Registry.CurrentUser.OpenSubKey(FormMain.RegKey, true))
+                if (k != null) foreach (string n in k.GetValueNames()) if (clear && (n.StartsWith("SaveOpt_") || n == "SaveFileExt")) k.DeleteValue(n);
             Array.Clear(FormMain.aFileName, 0, FormMain.aFileName.Length);
             Dialogs.AnswerAll();
             FormMain f = new FormMain();
