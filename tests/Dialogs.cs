@@ -30,9 +30,11 @@ namespace Tests
         // How a test answers a dialog other than a message box (set it before the job runs).
         public static Action<Form> Answer;
         // A Windows Forms timer ticks only on the thread that made it, and under Mono one whose Tick
-        // threw never ticks again; so each test's thread gets one before the test starts, and what
-        // goes wrong in a tick is kept for the test's end instead of leaving the timer.
-        [ThreadStatic] static Timer timer;
+        // threw never ticks again; one started on a thread that has no window yet waits in a shared
+        // list and goes to whichever thread next activates a window. So each test makes its own
+        // on its thread and stops it at its end, and what goes wrong in a tick is kept for the
+        // test's end instead of leaving the timer.
+        static Timer timer;
         static bool answering;
         static Exception failure;
 
@@ -41,28 +43,26 @@ namespace Tests
             Seen.Clear();
             Answer = null;
             answering = true;
-            if (timer != null) return;
-            timer = new Timer { Interval = 50 };
-            timer.Tick += delegate
+        }
+
+        static void Tick(object sender, EventArgs e)
+        {
+            foreach (Form f in Application.OpenForms.Cast<Form>().Where(x => x.Modal).ToList())
             {
-                foreach (Form f in Application.OpenForms.Cast<Form>().Where(x => x.Modal).ToList())
+                FieldInfo text = f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
+                string shown = text != null ? (string)text.GetValue(f) : f.Text;
+                Seen.Add(shown);
+                try
                 {
-                    FieldInfo text = f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
-                    string shown = text != null ? (string)text.GetValue(f) : f.Text;
-                    Seen.Add(shown);
-                    try
-                    {
-                        if (!answering) throw new InvalidOperationException("Shown before the test answered its dialogs: " + shown);
-                        if (text == null && Answer != null) Answer(f); else f.Close();
-                    }
-                    catch (Exception e)
-                    {
-                        failure = failure ?? e;
-                        f.Close();
-                    }
+                    if (!answering) throw new InvalidOperationException("Shown before the test answered its dialogs: " + shown);
+                    if (text == null && Answer != null) Answer(f); else f.Close();
                 }
-            };
-            timer.Start();
+                catch (Exception ex)
+                {
+                    failure = failure ?? ex;
+                    f.Close();
+                }
+            }
         }
 
         // Every test: dialogs shown before it calls AnswerAll are closed, and it fails with the first
@@ -74,10 +74,14 @@ namespace Tests
                 AnswerAll();
                 answering = false;
                 failure = null;
+                timer = new Timer { Interval = 50 };
+                timer.Tick += Tick;
+                timer.Start();
             }
 
             public override void After(MethodInfo methodUnderTest)
             {
+                timer.Dispose();
                 if (failure != null) throw new Exception("A dialog was not answered", failure);
             }
         }
