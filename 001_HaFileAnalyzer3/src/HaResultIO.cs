@@ -12,8 +12,7 @@ namespace HaFileAnalyzer3
     public class HaResultIO
     {
         //*** KHADATACONV3Lib ***//
-        private KHADATACONV3Lib.KhaClassFactory cf
-            = new KHADATACONV3Lib.KhaClassFactoryClass();
+        private KHADATACONV3Lib.KhaClassFactory cf;
         private KHADATACONV3Lib.KHADATACONV_HR_FRAME_STREAM[] fs
             = new KHADATACONV3Lib.KHADATACONV_HR_FRAME_STREAM[MAX_FRAME_NUM];
         private KHADATACONV3Lib.KHADATACONV_HR_FRAME_STREAM_CH[] fsCh
@@ -130,6 +129,7 @@ namespace HaFileAnalyzer3
         {
             try
             {
+                cf = new KHADATACONV3Lib.KhaClassFactoryClass();
                 //***DLLが起動できた時の処理***//
                 bDllStateFlag = true;
             }
