@@ -44,8 +44,12 @@ namespace Tests
                 Ctl<GraphTab>(f, "graphTabLeft").TabSelectedIndex = 4;
                 f.Close();
             }
+            // A value the key lacks (as from an older version) keeps its default.
+            using (RegistryKey k = Registry.CurrentUser.OpenSubKey(FormMain.RegKey, true))
+                k.DeleteValue("GraphTabIndexR");
             using (FormMain f = Start())
             {
+                Assert.Equal(1, Dialogs.Field<TabControl>(Ctl<GraphTab>(f, "graphTabRight"), "tabGraph").SelectedIndex);
                 Assert.False(FormMain.chkL2);
                 Assert.Equal(1.0, FormMain.m_dCurrScaleRightVal, 9);
                 Assert.Equal("4", Registry.CurrentUser.OpenSubKey(FormMain.RegKey).GetValue("GraphTabIndexL"));

@@ -117,8 +117,7 @@ namespace HaFileAnalyzer3
           this.regGetStr(RegistryIO.regName_SaveFilePath, ref this.sSaveFilePath);
           this.regGetStr(RegistryIO.regName_SaveFileExt, ref this.sSaveFileExt);
           this.regGetInt(RegistryIO.regName_DataFrame, ref this.nDataFrame);
-          // A stored frame outside 1..1000 (including the 0 produced by a missing value) falls
-          // back to 1.
+          // A stored frame outside 1..1000 falls back to 1.
           if (this.nDataFrame < 1 || this.nDataFrame > 1000)
             this.nDataFrame = 1;
           this.regGetInt(RegistryIO.regName_HarmOrder, ref this.nHarmOrder);
@@ -175,7 +174,7 @@ namespace HaFileAnalyzer3
 
     /// <summary>
     /// Writes the layout, scale, check and splitter settings back and closes the key. It must be
-    /// called last, because the key can't be written after Close. Culture, SaveFilePath,
+    /// called last, because the key can't be written after Close. SaveFilePath,
     /// OpenFilePath and SaveFileExt are not written here. The last two are written by their own
     /// setters. If regKey is null, Close throws and the error message is shown.
     /// </summary>
@@ -183,6 +182,7 @@ namespace HaFileAnalyzer3
     {
       try
       {
+        this.regSetStr(RegistryIO.regName_Culture, this.strCulture);
         this.regSetInt(RegistryIO.regName_FormLeft, this.nFormLeft);
         this.regSetInt(RegistryIO.regName_FormTop, this.nFormTop);
         this.regSetInt(RegistryIO.regName_FormWidth, this.nFormWidth);
@@ -500,14 +500,14 @@ namespace HaFileAnalyzer3
     }
 
     /// <summary>
-    /// A missing value reads as null, and Convert.ToInt32 turns null into 0 without throwing. So
+    /// A missing value reads as the current field value, so the default is kept. So
     /// only a non-string value or non-numeric text reaches the catch.
     /// </summary>
     private void regGetInt(string strName, ref int iValue)
     {
       try
       {
-        iValue = Convert.ToInt32((string) this.regKey.GetValue(strName));
+        iValue = Convert.ToInt32((string) this.regKey.GetValue(strName, (object) iValue.ToString()));
       }
       catch
       {
@@ -593,14 +593,14 @@ namespace HaFileAnalyzer3
     }
 
     /// <summary>
-    /// A missing value gives null, which StringToBool maps to false without throwing. The catch
+    /// A missing value reads as the current field value, so the default is kept. The catch
     /// runs only when the stored value isn't a string.
     /// </summary>
     private void regGetBool(string sName, ref bool bValue)
     {
       try
       {
-        string sVal = (string) this.regKey.GetValue(sName);
+        string sVal = (string) this.regKey.GetValue(sName, (object) bValue.ToString());
         bValue = this.StringToBool(sVal);
       }
       catch
