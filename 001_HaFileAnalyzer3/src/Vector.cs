@@ -693,7 +693,7 @@ namespace HaFileAnalyzer3
 				{
 					switch(iDegEx)
 					{
-						case	0:	rx=-dxEx;	ry=dyEx;	break;
+						case	0:	rx=-dxEx;	ry=-dyEx;	break;
 						case	-1:	rx=-dyEx;	ry=dxEx;	break;
 						case	-2:	rx=dxEx;	ry=dyEx;	break;
 						case	-3:	rx=dyEx;	ry=-dxEx;	break;
@@ -735,7 +735,7 @@ namespace HaFileAnalyzer3
 				{
 					switch(iDegEx)
 					{
-						case	0:	rx=-dxEx;	ry=dyEx;	break;
+						case	0:	rx=-dxEx;	ry=-dyEx;	break;
 						case	-1:	rx=-dyEx;	ry=dxEx;	break;
 						case	-2:	rx=dxEx;	ry=dyEx;	break;
 						case	-3:	rx=dyEx;	ry=-dxEx;	break;
