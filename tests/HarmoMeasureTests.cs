@@ -274,7 +274,7 @@ namespace Tests
             }
         }
 
-        // A start is refused for a flicker time under 30 s, with monitoring stopped, and with the PLL unlocked.
+        // A start is refused for a flicker time under 30 s or left empty, with monitoring stopped, and with the PLL unlocked.
         [Fact]
         public void StartChecksRefuseTheTest()
         {
@@ -286,6 +286,8 @@ namespace Tests
                 Dialogs.Field<ComboBox>(f, "cmbVf3_3_PstMeasTimeSec").Text = "20";
                 Answer(f, null, null, m => DialogResult.OK);
                 Click(f, "menuTest_StartTest_Click");
+                Dialogs.Field<ComboBox>(f, "cmbVf3_3_PstMeasTimeSec").Text = "";
+                Click(f, "menuTest_StartTest_Click");
                 Dialogs.Field<ComboBox>(f, "cmbVf3_3_PstMeasTimeSec").Text = "40";
                 Click(f, "toolBarNotMon_Click");
                 Click(f, "menuTest_StartTest_Click");
@@ -295,7 +297,7 @@ namespace Tests
                 finally { FormMain.kha.Source.Enabled = false; }
                 Assert.False(FormMain.meas.QueryState(KikusuiKha3_StateEnum.kkKha3StateTestOnPeriod));
                 string[] refused = { "out of range", "Monitoring is stopped", "PLL is not locked" };
-                Assert.Equal(refused, Dialogs.Seen.Select(m => refused.FirstOrDefault(m.Contains)).Where(m => m != null));
+                Assert.Equal(new[] { refused[0], refused[0], refused[1], refused[2] }, Dialogs.Seen.Select(m => refused.FirstOrDefault(m.Contains)).Where(m => m != null));
             }
         }
 

@@ -21,6 +21,7 @@ namespace HarmoCapture3
 			string sMin = "";
 			string sSec = "";
 			int seconds = 0;
+			int nMin, nSec;
 
 			msg = "";
 
@@ -63,10 +64,13 @@ namespace HarmoCapture3
 					sSec = cmbHa3_2_MeasTimeSec.Text;
 				}
 
-				// The minute and second texts must parse as integers, otherwise Convert.ToInt32
-				// throws. If no standard is checked, both stay empty and the conversion throws as
-				// well. For example, 2 min 30 s gives 150 seconds.
-				seconds = System.Convert.ToInt32(sMin)*60 + System.Convert.ToInt32(sSec);
+				// If either text does not parse as an integer, or no standard is checked so both
+				// stay empty, seconds stays 0 and the warning is shown. For example, 2 min 30 s
+				// gives 150 seconds.
+				if (int.TryParse(sMin, out nMin) && int.TryParse(sSec, out nSec))
+				{
+					seconds = nMin*60 + nSec;
+				}
 
                 // Harmonic tests accept any duration of at least one second.
                 if ((seconds < 1))
@@ -92,9 +96,12 @@ namespace HarmoCapture3
 					sSec = cmbVf3_11_MeasTimeSec.Text;
 				}
 
-				seconds = System.Convert.ToInt32(sMin)*60 + System.Convert.ToInt32(sSec);
+				if (int.TryParse(sMin, out nMin) && int.TryParse(sSec, out nSec))
+				{
+					seconds = nMin*60 + nSec;
+				}
 				// Flicker tests need at least 30 seconds, so 0 min 29 s is rejected while 0 min 30
-				// s passes.
+				// s passes. Text that is not a number leaves 0 and is rejected too.
 				if (seconds < 30)
 				{
 					msg = MsgText.warnMeasTime;
