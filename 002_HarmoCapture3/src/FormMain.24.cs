@@ -23,7 +23,7 @@ namespace HarmoCapture3
 
             // The end segment is clamped below g_nSegMax, and a start past the end becomes a
             // one-segment range. The loops below depend on both limits.
-            if (nEndSeg > g_nSegMax)
+            if (nEndSeg >= g_nSegMax)
                 nEndSeg = g_nSegMax - 1;
             else if (nStartSeg > nEndSeg)
                 nEndSeg = nStartSeg;

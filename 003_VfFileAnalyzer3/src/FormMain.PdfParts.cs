@@ -277,7 +277,7 @@ namespace VfFileAnalyzer3
 
             if (nStartSeg >= g_nSegMax)
                 nStartSeg = g_nSegMax - 1;
-            if (nEndSeg > g_nSegMax)
+            if (nEndSeg >= g_nSegMax)
                 nEndSeg = g_nSegMax - 1;
             else if (nStartSeg > nEndSeg)
                 nEndSeg = nStartSeg;
