@@ -515,6 +515,7 @@ namespace HarmoCapture3
             catch
             {
                 //読み込みに失敗してしまった場合には、エラーのまま放置しておきます。
+                g_bGetKhaSetting = false;
             }
         }
 
