@@ -26,6 +26,7 @@ namespace Tests
             FormMain.kha.Harm32.NominalVoltage = 230;
             FormMain.kha.Configuration.Function = KikusuiKha3_FunctionEnum.KikusuiKha3_FunctionEnum_Ha;
             FormMain.kha.Configuration.VoltageRangeAuto = true;
+            FormMain.kha.Configuration.PllSource = KikusuiKha3_PllSourceEnum.KikusuiKha3_PllSource_Volt1;
             IMessage m = (IMessage)new ResourceManagerClass().Open("USB0::0x0000::0x0001::KHA-SIM::INSTR", AccessMode.NO_LOCK, 0, "");
             foreach (string c in new[] { "HARM:IEC32:RIMP:STAT OFF", "HARM:IEC32:RIMP:VAL 0", "VFL:RIMP:STAT OFF", "VFL:RIMP:VAL 0" })
                 m.WriteString(c);
@@ -312,13 +313,16 @@ namespace Tests
                 Choose(f, "radioHaStd_Iec61000_3_2_Ed30A2");
                 Choose(f, "radioHa3_2_ClassD");
                 Click(f, "menuTest_ChLink_Independ_Click");
+                Click(f, "menuTest_PllSource_Ext_Click");
                 Answer(f, "saveFileDialogCond", hs, m => DialogResult.OK);
                 Click(f, "menuFile_SaveAs_Click");
                 Choose(f, "radioHaStd_Iec61000_3_12_2004");
                 Click(f, "menuTest_ChLink_Linkage_Click");
+                Click(f, "menuTest_PllSource_VoltageL1_Click");
                 Answer(f, "openFileDialogCond", hs, m => DialogResult.OK);
                 Click(f, "menuFile_Open_Click");
                 Assert.False(FormMain.independ.Linkage);
+                Assert.True(Dialogs.Field<ToolStripMenuItem>(f, "menuTest_PllSource_Ext").Checked);
                 Click(f, "menuTest_ChLink_Linkage_Click");
                 Assert.True(Dialogs.Field<RadioButton>(f, "radioHa3_2_ClassD").Checked);
                 Assert.Equal("IEC 61000-3-2 Ed3.0A2", FormMain.kha.Harm32.LimitationStandard);

@@ -144,7 +144,7 @@ namespace HarmoCapture3
                     // current spec selection.
                     getTestImpedanceVf311_Spec();
                     sw.WriteLine("Z test\t{0}", radioToInt(tbVfZtest));
-                    // Combo text is scaled by 100 and truncated, e.g. "0.24" gives 24; an empty
+                    // Combo text is scaled by 100 and rounded, e.g. "0.24" gives 24; an empty
                     // combo gives 0.
                     sw.WriteLine("Ra test\t{0}", ComboToIntMag(cmbVf3_11_ImpSpecRa, 100));
                     sw.WriteLine("Xa test\t{0}", ComboToIntMag(cmbVf3_11_ImpSpecXa, 100));
@@ -182,7 +182,7 @@ namespace HarmoCapture3
                 sw.WriteLine("Volt Scaling L1\t{0}", chkToInt(Scaling.chkVoltScalingL1));
                 sw.WriteLine("Volt Scaling L2\t{0}", chkToInt(Scaling.chkVoltScalingL2));
                 sw.WriteLine("Volt Scaling L3\t{0}", chkToInt(Scaling.chkVoltScalingL3));
-                // Ratios are scaled by 1000 and correction factors by 100 before truncation to
+                // Ratios are scaled by 1000 and correction factors by 100 before rounding to
                 // int.
                 sw.WriteLine("Pt Ratio L1\t{0}", ComboToIntMag(Scaling.comboPtRatioL1, 1000));
                 sw.WriteLine("Pt Ratio L2\t{0}", ComboToIntMag(Scaling.comboPtRatioL2, 1000));
@@ -477,7 +477,9 @@ namespace HarmoCapture3
 						Thread.Sleep(100);
 					}
 				}
-				catch {
+				catch ( Exception ex ) {
+					MessageBox.Show( ex.Message, MsgText.APP_NAME,
+						MessageBoxButtons.OK, MessageBoxIcon.Error );
 				}
 				finally {
 					formsaveresult.Close();
@@ -755,7 +757,7 @@ namespace HarmoCapture3
 				return (int)val;
 
 			val = double.Parse( cmb.Text ) * mag;
-			return (int)val;
+			return (int)Math.Round( val );
 		}
 
 		// MenuのCheckedToInt
@@ -763,7 +765,7 @@ namespace HarmoCapture3
 		{
 			int i, ret = -1;
 			try {
-				for ( i = 0; i < 4; i++ ) {
+				for ( i = 0; i < tbMenu.Length; i++ ) {
 					if ( tbMenu[i].Checked ) {
 						ret = i;
 						break;
