@@ -104,6 +104,11 @@ namespace Tests
                 string pdf = Pdf(f.g_sPathFinalVfResultFile);
                 Assert.Equal(1 + 2, Pages(pdf));
                 Assert.Contains("(Model 3.5) Tj", Page1(pdf));
+
+                // A manual flicker test of all 24 segments: its list ends with the maximum row.
+                VfFiles.Write(f.g_sPathFinalVfResultFile, 230, 3.5, 24, 100, 1);
+                Dialogs.Call(f, "menuFile_PrintReport_Click", null, EventArgs.Empty);
+                Assert.Contains("( Maximum) Tj", Pdf(f.g_sPathFinalVfResultFile));
             }
         }
 

@@ -783,8 +783,8 @@ namespace HarmoCapture3
             }
 
             //最大行
-            durCur = (vrSegPdf[Ch, i].lDcEndNdx * dInterval) -
-                                (vrSegPdf[Ch, i].lDcStartNdx * dInterval);
+            durCur = (vrSegPdf[Ch, Math.Max(i - 1, 0)].lDcEndNdx * dInterval) -
+                                (vrSegPdf[Ch, Math.Max(i - 1, 0)].lDcStartNdx * dInterval);
             strs[0] = " Maximum";
             strs[1] = String.Format("{0:0.000}", vrChPdf[Ch].dDmaxMax);
             if (bIsNonSteadyState)
