@@ -607,6 +607,8 @@ namespace HarmoCapture3
 							lm = hr32chPdf[nCh].aHarm[aa].dLimit1 * 1000000;
 							un = hr32chPdf[nCh].aHarm[aa].dLimit2 * 1000000;
 						}
+						lm *= dScaleRatio;
+						un *= dScaleRatio;
 						if (lm >= 1) {
 							lm = Math.Log10(lm) * MT - mp;
 						}
@@ -625,9 +627,9 @@ namespace HarmoCapture3
 							lm = hr32chPdf[nCh].aHarm[aa].dLimit1 * 1000 / deltaZ;
 							un = hr32chPdf[nCh].aHarm[aa].dLimit2 * 1000 / deltaZ;
 						}
+						lm *= dScaleRatio;
+						un *= dScaleRatio;
 					}
-					lm *= dScaleRatio;
-					un *= dScaleRatio;
 
 					if (aa > 1) {
 
@@ -694,6 +696,8 @@ namespace HarmoCapture3
 							lm = hr32chPdf[nCh].aHarm[aa].dLimit1 * 1000000;
 							un = hr32chPdf[nCh].aHarm[aa].dLimit2 * 1000000;
 						}
+						lm *= dScaleRatio;
+						un *= dScaleRatio;
 						if (nAveMax == 0) {
 							mw = lm * nMargin / 100;
 							mx = Math.Log10((double)mw) * MT - mp;
@@ -728,6 +732,8 @@ namespace HarmoCapture3
 							lm = hr32chPdf[nCh].aHarm[aa].dLimit1 * 1000 / deltaZ;
 							un = hr32chPdf[nCh].aHarm[aa].dLimit2 * 1000 / deltaZ;
 						}
+						lm *= dScaleRatio;
+						un *= dScaleRatio;
 						if (nAveMax == 0) {
 							mx = lm * nMargin / 100 ;
 							mv = lm ;
