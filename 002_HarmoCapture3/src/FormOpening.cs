@@ -128,10 +128,17 @@ namespace HarmoCapture3
                 }
                 else
                 {
-                    khaMsg = (Ivi.Visa.Interop.IMessage)msgRm.Open(visaAdrs, Ivi.Visa.Interop.AccessMode.NO_LOCK, 0, "");
-                    khaMsg.WriteString("*IDN?");
-                    // Reads at most 128 bytes of the identification reply.
-                    sIDN = khaMsg.ReadString(128);
+                    try
+                    {
+                        khaMsg = (Ivi.Visa.Interop.IMessage)msgRm.Open(visaAdrs, Ivi.Visa.Interop.AccessMode.NO_LOCK, 0, "");
+                        khaMsg.WriteString("*IDN?");
+                        // Reads at most 128 bytes of the identification reply.
+                        sIDN = khaMsg.ReadString(128);
+                    }
+                    catch
+                    {
+                        sIDN = "";
+                    }
                     if (sIDN.Contains("KHA3000"))
                     {
                         bOpen = true;
