@@ -133,6 +133,18 @@ namespace Tests
         }
 
         [Fact]
+        public void AFileBelow20PercentGetsItsGraphPageWithTheNote()
+        {
+            string path = NewFile("vf-report-low", 15);
+            Settings("vfPageL1", true, "vfPageL2", false, "vfPageL3", false, "ReportSet_bChkVfGraph", true, FormMain.REGNAME_HCITEM_NOTPDGOVERWRITE, true);
+            using (FormMain f = Start(path))
+            {
+                Dialogs.Answer = Answers();
+                Assert.Contains("(Graph is not drawn when maximum data is less than 20%.) Tj", Print(f, path));
+            }
+        }
+
+        [Fact]
         public void AnExistingPdfIsReplacedOnlyWhenAllowed()
         {
             string path = NewFile("vf-report-overwrite");

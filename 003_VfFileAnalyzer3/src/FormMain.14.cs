@@ -441,9 +441,9 @@ namespace VfFileAnalyzer3
             // 横目盛（時間）を算出する
             decimal dHh = 320.0M;
             // Half of the 320-unit height is divided by the range. A range of 16 gives 10 units
-            // per unit of value. When dGmax equals dGmin, the decimal division throws
-            // DivideByZeroException.
-            decimal dDw = dHh * 0.5M / (dGmax - dGmin);     // 一目盛時間
+            // per unit of value. When dGmax equals dGmin, the range is taken as 1, so the
+            // scale loops of drawVfGraph still move on.
+            decimal dDw = dHh * 0.5M / ((dGmax != dGmin) ? (dGmax - dGmin) : 1.0M);     // 一目盛時間
 
             // 個別のグラフを出力
             if (FormMain.bPdf_VfGraph)
