@@ -760,11 +760,10 @@ namespace VfFileAnalyzer3
                 }
             }
             // With both files loaded, whether a phase takes part in the combined range depends
-            // only on file A's Up to 20% flag and the phase check box. A phase flagged only in
-            // file B is computed above but left out here.
-            bL1 = (this.bUp20PerA[0] && chkL1);
-            bL2 = (this.bUp20PerA[1] && chkL2);
-            bL3 = (this.bUp20PerA[2] && chkL3);
+            // on either file's Up to 20% flag and the phase check box.
+            bL1 = ((this.bUp20PerA[0] || this.bUp20PerB[0]) && chkL1);
+            bL2 = ((this.bUp20PerA[1] || this.bUp20PerB[1]) && chkL2);
+            bL3 = ((this.bUp20PerA[2] || this.bUp20PerB[2]) && chkL3);
         }
         else if (this.IsFileLoaded(GraphFileType.FileA))
         {
