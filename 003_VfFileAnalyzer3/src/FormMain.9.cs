@@ -531,6 +531,7 @@ namespace VfFileAnalyzer3
 					{//SegAll用処理
 						this.g_bGridAutoSeg_CellClicked = true;
 						comboFocusedSeg.SelectedIndex = nCNT;
+						this.g_bGridAutoSeg_CellClicked = false;
 						return;
 					}
 				}
@@ -540,6 +541,7 @@ namespace VfFileAnalyzer3
 					// flag is left unset here, so the combo handler calls ChgFocusSegment.
 					comboFocusedSeg.SelectedIndex = this.gridAutoSeg.CurrentRow.Index;
 				}
+				this.g_bGridAutoSeg_CellClicked = false;
 			}
         }
 
@@ -560,6 +562,7 @@ namespace VfFileAnalyzer3
 					if (comboFocusedSeg.SelectedIndex == 0)
 					{//SegAll用処理
 						comboFocusedSeg.SelectedIndex = nCNT;
+						this.g_bGridManuSeg_CellClicked = false;
 						return;
 					}
 				}
@@ -567,6 +570,7 @@ namespace VfFileAnalyzer3
 				{
 					comboFocusedSeg.SelectedIndex = this.gridManuSeg.CurrentRow.Index;
 				}
+				this.g_bGridManuSeg_CellClicked = false;
 			}
 		}
 
