@@ -857,9 +857,11 @@ namespace VfFileAnalyzer3
 									str = string.Format("Ch{0}Total" + strSep + "dmax[%]" + strSep + "dc[%]" + strSep + "{1}", strSep, getStrTmax(hd, "", "[ms]"));
 									stream.WriteLine(str);
 
-									// str5 to str7 are reused from the last segment row. They are
-									// overwritten here only for enabled factors, so a disabled
-									// factor's cell keeps the last segment's text.
+									// str5 to str7 are cleared and then filled only for enabled
+									// factors, so a disabled factor's cell stays empty.
+									str5 = "";
+									str6 = "";
+									str7 = "";
 									if (judg.bDmax == true)
 										str5 = string.Format("{0:0.000}", dLimit_dmax);
 									if (judg.bDc == true)
