@@ -144,6 +144,28 @@ namespace Tests
             }
         }
 
+        // Replacement aliases chosen in the comment dialog but none ever typed in.
+        [Fact]
+        public void EmptyReplacementAliasesLeaveTheStandardNamesBlank()
+        {
+            string path = NewFile("vf-report-alias");
+            Settings("vfPageL1", true, "vfPageL2", false, "vfPageL3", false, "ReportSet_bChkResultList", true, FormMain.REGNAME_HCITEM_NOTPDGOVERWRITE, true);
+            foreach (string alias in new[] { "vfLimitStandardAlias", "vfMeasTechniqueAlias" })
+                Registry.CurrentUser.DeleteSubKeyTree(FormMain.REGNAME_HARMOCAPTURE_REP + alias, false);
+            using (FormMain f = Start(path))
+            {
+                Dialogs.Answer = d =>
+                {
+                    Dialogs.Field<CheckBox>(d, "chkUseAliasStd").Checked = true;
+                    Dialogs.Field<RadioButton>(d, "radioReplacementAlias").Checked = true;
+                    Answers()(d);
+                };
+                Assert.Equal(2, Pages(Print(f, path)));
+            }
+            using (RegistryKey k = Registry.CurrentUser.CreateSubKey(FormMain.REGNAME_APPSUBKEY))
+                k.SetValue("chkUseAliasStd", "False");
+        }
+
         [Fact]
         public void AnExistingPdfIsReplacedOnlyWhenAllowed()
         {

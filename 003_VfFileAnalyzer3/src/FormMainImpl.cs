@@ -170,11 +170,15 @@ namespace VfFileAnalyzer3
           Microsoft.Win32.RegistryKey keyCaptureCfg = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(sKeyCaptureCfg);
           if (keyCaptureCfg != null) {
             Microsoft.Win32.RegistryKey keyLimit = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(sKeyCaptureLimit);
-            sLmt = (string)keyLimit.GetValue("0", "");
-            keyLimit.Close();
+            if (keyLimit != null) {
+              sLmt = (string)keyLimit.GetValue("0", "");
+              keyLimit.Close();
+            }
             Microsoft.Win32.RegistryKey keyMeas = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(sKeyCaptureMeas);
-            sMeas = (string)keyMeas.GetValue("0", "");
-            keyMeas.Close();
+            if (keyMeas != null) {
+              sMeas = (string)keyMeas.GetValue("0", "");
+              keyMeas.Close();
+            }
             keyCaptureCfg.Close();
           }
           // 括弧に置き換え
