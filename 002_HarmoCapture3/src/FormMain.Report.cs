@@ -411,11 +411,11 @@ namespace HarmoCapture3
 
             int IdrawGunge = vrPdf.head.lNumSegment;
             // With more than 12 segments, the table is drawn as two side-by-side halves of
-            // lNumSegment / 2 rows each. For example, 24 segments give 12 rows.
+            // (lNumSegment + 1) / 2 rows each. For example, 24 segments give 12 rows and 13 give 7.
             bool bDrawg2 = (IdrawGunge > 12) ? true : false;
             if (bDrawg2)
             {
-                drawPdfPstGrid(sPstx, (sPstx + h), PstList_y, h2, (IdrawGunge / 2),
+                drawPdfPstGrid(sPstx, (sPstx + h), PstList_y, h2, ((IdrawGunge + 1) / 2),
                                 hdPdf.iLmtStdType, ref row, ref cnt);
 
                 // An 8 pt white line down the middle hides the grid between the two halves. Its x
@@ -423,7 +423,7 @@ namespace HarmoCapture3
                 writeToWork("8.0 w\r", ref row, ref cnt);
                 writeToWork("1.00 1.00 1.00 RG\r", ref row, ref cnt);
                 vtmp = sPstx + ((sPstx + h) / 2.0) + 15.0;
-                vtmp2 = PstList_y - (h2 * (IdrawGunge / 2)) - 7.0;
+                vtmp2 = PstList_y - (h2 * ((IdrawGunge + 1) / 2)) - 7.0;
                 writeToWork(String.Format("{0:0.0} {1:0.0} m\r{0:0.0} {2:0.0} l\r",
                 vtmp, PstList_y + 12.0, vtmp2), ref row, ref cnt);
                 writeToWork(sPdfStroke, ref row, ref cnt);

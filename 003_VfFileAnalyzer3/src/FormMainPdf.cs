@@ -436,11 +436,11 @@ namespace VfFileAnalyzer3
             ///セグメント数が多い場合は２列レイアウト
             int segMent = vrPdf.head.lNumSegment;
             // More than 12 segments are split into two side-by-side column sets. The grid gets
-            // segMent / 2 rows, integer division, so 13 segments give 6 rows.
+            // (segMent + 1) / 2 rows, rounded up, so 13 segments give 7 rows.
             bMoreRow = (segMent > 12);
             if (bMoreRow == true)
             {
-                drawPdfPstGrid(x0, x0 + wd, d5, dd, (segMent / 2), hdPdf.iLmtStdType, ref row, ref cnt);
+                drawPdfPstGrid(x0, x0 + wd, d5, dd, ((segMent + 1) / 2), hdPdf.iLmtStdType, ref row, ref cnt);
                 // An 8-point white stroke is drawn down the table centre. It separates the left
                 // and right column sets over the grid lines.
                 writeToWork("8.0 w\r", ref row, ref cnt);
@@ -448,7 +448,7 @@ namespace VfFileAnalyzer3
                 // x of that separator: -16 + 414 / 2 + 15 = 206.
                 w = x0 + (x0 + wd) / 2.0 + 15.0;
                 // The separator runs from above the heading row down to below the last half-row.
-                yPos = d5 - dd * (segMent / 2) - 7;
+                yPos = d5 - dd * ((segMent + 1) / 2) - 7;
 
                 writeToWork(string.Format("{0:0.0} {1:0.0} m\r{0:0.0} {2:0.0} l\r", w, (d5 + 12.0), yPos), ref row, ref cnt);
                 writeToWork(sPdfStroke, ref row, ref cnt);
