@@ -220,13 +220,13 @@ namespace VfFileAnalyzer3
 
                     // Defaults before getGraphMinMax, used for the flagY check if that call leaves
                     // them unchanged.
-                    Decimal min = (decimal)0.0;
-                    Decimal max = (decimal)1000.0;
-                    getGraphMinMax(Ch, ref min, ref max);
+                    Decimal max = (decimal)0.0;
+                    Decimal min = (decimal)1000.0;
+                    getGraphMinMax(Ch, ref max, ref min);
 
-                    // A graph minimum under 20 replaces every column of this row with "----". That
+                    // A graph maximum under 20 replaces every column of this row with "----". That
                     // includes the steady count, so it is tested before any data value.
-                    bool flagY = (min < (decimal)20.0f);
+                    bool flagY = (max < (decimal)20.0f);
 
                     strStr = String.Format("Seg.{0, 2}", idx + 1);
                     writeToWork(makeTmTjStr(x1, sy, strStr), ref row, ref cnt);

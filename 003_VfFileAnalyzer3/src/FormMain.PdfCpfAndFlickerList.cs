@@ -92,12 +92,12 @@ namespace VfFileAnalyzer3
             {
                 bIs1P3W = true;
             }
-            decimal imin = 0.0M;
-            decimal imax = 1000.0M;
-            // When the minimum returned here is below 20, the graph is left out and the note at
+            decimal imax = 0.0M;
+            decimal imin = 1000.0M;
+            // When the maximum returned here is below 20, the graph is left out and the note at
             // the bottom is shown instead.
-            getGraphMinMax(Ch, ref imin, ref imax);
-            bool NO_DRAW_GRAPH_FOR_SMALL = (imin < 20.0M) ? true : false;
+            getGraphMinMax(Ch, ref imax, ref imin);
+            bool NO_DRAW_GRAPH_FOR_SMALL = (imax < 20.0M) ? true : false;
 
             // Graph Draw
             if (bSegment_is_out_of_range == false && bIs1P2W == false && bIs1P3W == false && NO_DRAW_GRAPH_FOR_SMALL == false)
@@ -457,12 +457,12 @@ namespace VfFileAnalyzer3
                     }
                     xx = -(0.0 + m10);
                     axWo = axWo - 13.0;
-                    decimal imin = 0.0M;
-                    decimal imax = 1000.0M;
+                    decimal imax = 0.0M;
+                    decimal imin = 1000.0M;
                     // The small-data test gives the same answer for every row, so either every row
                     // shows dashes or none does.
-                    getGraphMinMax(Ch, ref imin, ref imax);
-                    bool NO_DRAW_GRAPH_FOR_SMALL = (imin < 20.0M) ? true : false;
+                    getGraphMinMax(Ch, ref imax, ref imin);
+                    bool NO_DRAW_GRAPH_FOR_SMALL = (imax < 20.0M) ? true : false;
                     strr = string.Format("Seg.{0, 2}", j + 1);
                     writeToWork(makeTmTjStr(xx, axWo, strr), ref row, ref cnt);
                     xx = xx + lpx;

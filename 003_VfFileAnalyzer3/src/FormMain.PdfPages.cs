@@ -266,11 +266,11 @@ namespace VfFileAnalyzer3
             // 3相Vf定義
             decimal dVal_L1 = 0.0M;
             // These start values are left in place if getGraphMinMax does not overwrite them.
-            decimal dValMax_L1 = 1000.0M;
+            decimal dValMin_L1 = 1000.0M;
             decimal dVal_L2 = 0.0M;
-            decimal dValMax_L2 = 1000.0M;
+            decimal dValMin_L2 = 1000.0M;
             decimal dVal_L3 = 0.0M;
-            decimal dValMax_L3 = 1000.0M;
+            decimal dValMin_L3 = 1000.0M;
 
             decimal dGmax = 0.0M;
             decimal dGmin = 0.0M;
@@ -318,9 +318,9 @@ namespace VfFileAnalyzer3
             // 下記グラフ出力処理で使用する値を算出
             //
             // 3相Vf最大値・最小値を求める
-            getGraphMinMax(0, ref dVal_L1, ref dValMax_L1);
-            getGraphMinMax(1, ref dVal_L2, ref dValMax_L2);
-            getGraphMinMax(2, ref dVal_L3, ref dValMax_L3);
+            getGraphMinMax(0, ref dVal_L1, ref dValMin_L1);
+            getGraphMinMax(1, ref dVal_L2, ref dValMin_L2);
+            getGraphMinMax(2, ref dVal_L3, ref dValMin_L3);
 
             // 配電方式の取得
             string strWiringMethod = "";
@@ -371,42 +371,42 @@ namespace VfFileAnalyzer3
 
             if (bValidL1 && bValidL2 && bValidL3)
             {
-                // dGmax is the largest of the dVal values and dGmin the smallest of the dValMax
+                // dGmax is the largest of the dVal values and dGmin the smallest of the dValMin
                 // values across the phases still valid.
                 dGmax = this.getMax(dVal_L1, dVal_L2, dVal_L3);
-                dGmin = this.getMin(dValMax_L1, dValMax_L2, dValMax_L3);
+                dGmin = this.getMin(dValMin_L1, dValMin_L2, dValMin_L3);
             }
             else if (bValidL1 && bValidL2)
             {
                 dGmax = this.getMax(dVal_L1, dVal_L2);
-                dGmin = this.getMin(dValMax_L1, dValMax_L2);
+                dGmin = this.getMin(dValMin_L1, dValMin_L2);
             }
             else if (bValidL1 && bValidL3)
             {
                 dGmax = this.getMax(dVal_L1, dVal_L3);
-                dGmin = this.getMin(dValMax_L1, dValMax_L3);
+                dGmin = this.getMin(dValMin_L1, dValMin_L3);
             }
             else if (bValidL2 && bValidL3)
             {
                 dGmax = this.getMax(dVal_L2, dVal_L3);
-                dGmin = this.getMin(dValMax_L2, dValMax_L3);
+                dGmin = this.getMin(dValMin_L2, dValMin_L3);
             }
             else
             {
                 if (bValidL1)
                 {
                     dGmax = dVal_L1;
-                    dGmin = dValMax_L1;
+                    dGmin = dValMin_L1;
                 }
                 else if (bValidL2)
                 {
                     dGmax = dVal_L2;
-                    dGmin = dValMax_L2;
+                    dGmin = dValMin_L2;
                 }
                 else if (bValidL3)
                 {
                     dGmax = dVal_L3;
-                    dGmin = dValMax_L3;
+                    dGmin = dValMin_L3;
                 }
             }
             // 三相Vf最大と最小の差
@@ -457,7 +457,7 @@ namespace VfFileAnalyzer3
                     // 電圧が小さい場合、カテゴリには該当せず、縦軸を拡大しグラフを描画
                     if (dVal_L1 < 20.0M)
                     {
-                        this.drawVfGraph(0, dHScaleMaxIndex, dDw, dVal_L1, dValMax_L1, ref row, ref cnt);
+                        this.drawVfGraph(0, dHScaleMaxIndex, dDw, dVal_L1, dValMin_L1, ref row, ref cnt);
                     }
                     else
                     {
@@ -474,7 +474,7 @@ namespace VfFileAnalyzer3
                 {
                     if (dVal_L2 < 20.0M)
                     {
-                        this.drawVfGraph(1, dHScaleMaxIndex, dDw, dVal_L2, dValMax_L2, ref row, ref cnt);
+                        this.drawVfGraph(1, dHScaleMaxIndex, dDw, dVal_L2, dValMin_L2, ref row, ref cnt);
                     }
                     else
                     {
@@ -491,7 +491,7 @@ namespace VfFileAnalyzer3
                 {
                     if (dVal_L3 < 20.0M)
                     {
-                        this.drawVfGraph(2, dHScaleMaxIndex, dDw, dVal_L3, dValMax_L3, ref row, ref cnt);
+                        this.drawVfGraph(2, dHScaleMaxIndex, dDw, dVal_L3, dValMin_L3, ref row, ref cnt);
                     }
                     else
                     {
@@ -514,7 +514,7 @@ namespace VfFileAnalyzer3
                     {
                         // The last number chooses the zoomed graph: 0 is the voltage drop, 1 the
                         // protection-coordination equivalent change, and 2 the delay time.
-                        this.drawVfDcGraph(0, dHScaleMaxIndex, dDw, dVal_L1, dValMax_L1, 0, ref row, ref cnt);
+                        this.drawVfDcGraph(0, dHScaleMaxIndex, dDw, dVal_L1, dValMin_L1, 0, ref row, ref cnt);
                     }
                     else
                     {
@@ -531,7 +531,7 @@ namespace VfFileAnalyzer3
                 {
                     if (dVal_L2 < 20.0M)
                     {
-                        this.drawVfDcGraph(1, dHScaleMaxIndex, dDw, dVal_L2, dValMax_L2, 0, ref row, ref cnt);
+                        this.drawVfDcGraph(1, dHScaleMaxIndex, dDw, dVal_L2, dValMin_L2, 0, ref row, ref cnt);
                     }
                     else
                     {
@@ -548,7 +548,7 @@ namespace VfFileAnalyzer3
                 {
                     if (dVal_L3 < 20.0M)
                     {
-                        this.drawVfDcGraph(2, dHScaleMaxIndex, dDw, dVal_L3, dValMax_L3, 0, ref row, ref cnt);
+                        this.drawVfDcGraph(2, dHScaleMaxIndex, dDw, dVal_L3, dValMin_L3, 0, ref row, ref cnt);
                     }
                     else
                     {
@@ -569,7 +569,7 @@ namespace VfFileAnalyzer3
                 {
                     if (dVal_L1 < 20.0M)
                     {
-                        this.drawVfDcGraph(0, dHScaleMaxIndex, dDw, dVal_L1, dValMax_L1, 1, ref row, ref cnt);
+                        this.drawVfDcGraph(0, dHScaleMaxIndex, dDw, dVal_L1, dValMin_L1, 1, ref row, ref cnt);
                     }
                     else
                     {
@@ -586,7 +586,7 @@ namespace VfFileAnalyzer3
                 {
                     if (dVal_L2 < 20.0M)
                     {
-                        this.drawVfDcGraph(1, dHScaleMaxIndex, dDw, dVal_L2, dValMax_L2, 1, ref row, ref cnt);
+                        this.drawVfDcGraph(1, dHScaleMaxIndex, dDw, dVal_L2, dValMin_L2, 1, ref row, ref cnt);
                     }
                     else
                     {
@@ -603,7 +603,7 @@ namespace VfFileAnalyzer3
                 {
                     if (dVal_L3 < 20.0M)
                     {
-                        this.drawVfDcGraph(2, dHScaleMaxIndex, dDw, dVal_L3, dValMax_L3, 1, ref row, ref cnt);
+                        this.drawVfDcGraph(2, dHScaleMaxIndex, dDw, dVal_L3, dValMin_L3, 1, ref row, ref cnt);
                     }
                     else
                     {
@@ -624,7 +624,7 @@ namespace VfFileAnalyzer3
                 {
                     if (dVal_L1 < 20.0M)
                     {
-                        this.drawVfDcGraph(0, dHScaleMaxIndex, dDw, dVal_L1, dValMax_L1, 2, ref row, ref cnt);
+                        this.drawVfDcGraph(0, dHScaleMaxIndex, dDw, dVal_L1, dValMin_L1, 2, ref row, ref cnt);
                     }
                     else
                     {
@@ -641,7 +641,7 @@ namespace VfFileAnalyzer3
                 {
                     if (dVal_L2 < 20.0M)
                     {
-                        this.drawVfDcGraph(1, dHScaleMaxIndex, dDw, dVal_L2, dValMax_L2, 2, ref row, ref cnt);
+                        this.drawVfDcGraph(1, dHScaleMaxIndex, dDw, dVal_L2, dValMin_L2, 2, ref row, ref cnt);
                     }
                     else
                     {
@@ -658,7 +658,7 @@ namespace VfFileAnalyzer3
                 {
                     if (dVal_L3 < 20.0M)
                     {
-                        this.drawVfDcGraph(2, dHScaleMaxIndex, dDw, dVal_L3, dValMax_L3, 2, ref row, ref cnt);
+                        this.drawVfDcGraph(2, dHScaleMaxIndex, dDw, dVal_L3, dValMin_L3, 2, ref row, ref cnt);
                     }
                     else
                     {

@@ -425,10 +425,10 @@ namespace VfFileAnalyzer3
 
 
 						// 最大最小値を取得
-						dMinValue = 0.0M;		dMaxValue = 1000.0M;
-						getGraphMinMax(chNo, ref dMinValue, ref dMaxValue);
+						dMaxValue = 0.0M;		dMinValue = 1000.0M;
+						getGraphMinMax(chNo, ref dMaxValue, ref dMinValue);
 				
-						if(dMinValue < 20.0M )
+						if(dMaxValue < 20.0M )
 						{
 							gridFlickerList.Rows[lineNo].Cells[1].Value = "----";
 							gridFlickerList.Rows[lineNo].Cells[2].Value = "----";
@@ -584,14 +584,14 @@ namespace VfFileAnalyzer3
 						}
 						else
 						{
-							dMinValue = 0.0M;		dMaxValue = 1000.0M;
-							getGraphMinMax(chNo, ref dMinValue, ref dMaxValue);
+							dMaxValue = 0.0M;		dMinValue = 1000.0M;
+							getGraphMinMax(chNo, ref dMaxValue, ref dMinValue);
 
 							// dTemp is the length of the dc window in seconds. For example, end
 							// index 12, start index 11 and a 0.05 s interval give 0.05 s, which is
 							// shown as "---" when iMeasStdType is above 0.
 							dTemp = resultDt.ch[chNo].aResultSeg[SegNo].lDcEndNdx * Tdiv - resultDt.ch[chNo].aResultSeg[SegNo].lDcStartNdx * Tdiv;
-							if(dMinValue < 20.0M )
+							if(dMaxValue < 20.0M )
 							{
 								gridSegmentInfo.Rows[lineNo].Cells[1].Value	= "---";
 								gridSegmentInfo.Rows[lineNo].Cells[2].Value	= "---";

@@ -845,13 +845,13 @@ namespace VfFileAnalyzer3
                 return;
             }
 
-            decimal max = 1000.0M ,min = 0.0M ;
-            getGraphMinMax(tabCh, ref min, ref max);
+            decimal min = 1000.0M ,max = 0.0M ;
+            getGraphMinMax(tabCh, ref max, ref min);
 
-            // getGraphMinMax hands the channel's maximum back first: the cumulative graph is not
-            // drawn when even the maximum is below 20 % of the nominal voltage.
+            // The cumulative graph is not drawn when even the maximum is below 20 % of the
+            // nominal voltage.
             // The wrapping of the notice text follows the tab width.
-            bool bLess20Per = (min < 20.0M);
+            bool bLess20Per = (max < 20.0M);
 
             if (bLess20Per == true)
             {
