@@ -208,7 +208,7 @@ namespace HaFileAnalyzer3
       }
       catch
       {
-        int num = (int) MessageBox.Show(msgTxt.MSG_ERROR_001, FormMain.MsgBoxTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+        MessageBox.Show(msgTxt.MSG_ERROR_001, FormMain.MsgBoxTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
       }
     }
 
@@ -223,7 +223,7 @@ namespace HaFileAnalyzer3
       }
       catch
       {
-        int num = (int) MessageBox.Show(msgTxt.MSG_ERROR_002, FormMain.MsgBoxTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+        MessageBox.Show(msgTxt.MSG_ERROR_002, FormMain.MsgBoxTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
       }
     }
 

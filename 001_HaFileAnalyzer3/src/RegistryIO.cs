@@ -207,7 +207,7 @@ namespace HaFileAnalyzer3
       }
       catch
       {
-        int num = (int) MessageBox.Show(msgTxt.MSG_ERROR_451, FormMain.MsgBoxTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+        MessageBox.Show(msgTxt.MSG_ERROR_451, FormMain.MsgBoxTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
       }
     }
 
@@ -479,11 +479,11 @@ namespace HaFileAnalyzer3
     {
       try
       {
-        this.regKey.SetValue(strName, (object) iValue.ToString());
+        this.regKey.SetValue(strName, iValue.ToString());
       }
       catch
       {
-        int num = (int) MessageBox.Show(msgTxt.MSG_ERROR_452, FormMain.MsgBoxTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+        MessageBox.Show(msgTxt.MSG_ERROR_452, FormMain.MsgBoxTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
       }
     }
 
@@ -491,11 +491,11 @@ namespace HaFileAnalyzer3
     {
       try
       {
-        this.regKey.SetValue(strName, (object) strValue);
+        this.regKey.SetValue(strName, strValue);
       }
       catch
       {
-        int num = (int) MessageBox.Show(msgTxt.MSG_ERROR_453, FormMain.MsgBoxTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+        MessageBox.Show(msgTxt.MSG_ERROR_453, FormMain.MsgBoxTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
       }
     }
 
@@ -507,7 +507,7 @@ namespace HaFileAnalyzer3
     {
       try
       {
-        iValue = Convert.ToInt32((string) this.regKey.GetValue(strName, (object) iValue.ToString()));
+        iValue = Convert.ToInt32((string) this.regKey.GetValue(strName, iValue.ToString()));
       }
       catch
       {
@@ -600,7 +600,7 @@ namespace HaFileAnalyzer3
     {
       try
       {
-        string sVal = (string) this.regKey.GetValue(sName, (object) bValue.ToString());
+        string sVal = (string) this.regKey.GetValue(sName, bValue.ToString());
         bValue = this.StringToBool(sVal);
       }
       catch
@@ -647,7 +647,7 @@ namespace HaFileAnalyzer3
       {
         // bool.ToString writes "True" or "False", which StringToBool reads back.
         string str = bValue.ToString();
-        this.regKey.SetValue(sName, (object) str);
+        this.regKey.SetValue(sName, str);
       }
       catch
       {
