@@ -14,61 +14,61 @@ namespace VfFileAnalyzer3
 		/// </summary>
 		private void drawVfGraph(int Ch, decimal dyPit, decimal pyStep, decimal dMax, decimal dMin, ref int row, ref int cnt)
 		{
-			int num = nPdf_StartSeg;
-			int num2 = nPdf_EndSeg;
-			bool flag = false;
-			bool flag2 = false;
+			int nStartSeg = nPdf_StartSeg;
+			int nEndSeg = nPdf_EndSeg;
+			bool bSegOut = false;
+			bool bVoltOut = false;
 			// Charts whose maximum is below 20.0 are not drawn; only the axes, title and a notice
 			// are written.
-			bool flag3 = dMax < new decimal(200, 0, 0, false, 1);
-			// num4 is the plot width and num5 the plot height; every x and y below is placed
+			bool bSmallVoltage = dMax < 20.0M;
+			// dxGraph is the plot width and dyGraph the plot height; every x and y below is placed
 			// against these two.
-			decimal num4 = new decimal(4300, 0, 0, false, 1);
-			decimal num5 = new decimal(3200, 0, 0, false, 1);
-			decimal num6;
-			decimal d;
+			decimal dxGraph = 430.0M;
+			decimal dyGraph = 320.0M;
+			decimal dTimeRange;
+			decimal yPos;
 			// Gridlines and scale labels closer than 0.5 to the bottom edge are skipped.
-			decimal num8 = new decimal(5, 0, 0, false, 1);
-			int num9 = 0;
+			decimal yMinPos = 0.5M;
+			int nSample = 0;
 			int segMarks = 0;
-			string text = "";
-			decimal num10 = new decimal(0, 0, 0, false, 1);
-			decimal num11 = new decimal(0, 0, 0, false, 1);
-			// Receives the pieces of a Tj string split on parentheses, so array[1] is the printed
+			string sText = "";
+			decimal xShift = 0.0M;
+			decimal xLabelShift = 0.0M;
+			// Receives the pieces of a Tj string split on parentheses, so sTjParts[1] is the printed
 			// number text.
-			string[] array = new string[4];
-			string text2 = "";
+			string[] sTjParts = new string[4];
+			string sWiring = "";
 			if (hdPdf.eWiringMethod == KhaDataConv_WiringMethodEnum.KhaDataConv_WiringMethod_1P2W)
 			{
-				text2 = "1P2W";
+				sWiring = "1P2W";
 			}
 			if (hdPdf.eWiringMethod == KhaDataConv_WiringMethodEnum.KhaDataConv_WiringMethod_1P3W)
 			{
-				text2 = "1P3W";
+				sWiring = "1P3W";
 			}
 			if (hdPdf.eWiringMethod == KhaDataConv_WiringMethodEnum.KhaDataConv_WiringMethod_3P3W)
 			{
-				text2 = "3P3W";
+				sWiring = "3P3W";
 			}
 			if (hdPdf.eWiringMethod == KhaDataConv_WiringMethodEnum.KhaDataConv_WiringMethod_3P4W)
 			{
-				text2 = "3P4W";
+				sWiring = "3P4W";
 			}
-			bool flag4 = false;
-			bool flag5 = false;
+			bool bNoCh1P2W = false;
+			bool bNoCh1P3W = false;
 			// Channels 1 and 2 on 1P2W and channel 2 on 1P3W get only a wiring notice instead of a
 			// chart.
-			if (Ch == 1 && text2.Contains("1P2W"))
+			if (Ch == 1 && sWiring.Contains("1P2W"))
 			{
-				flag4 = true;
+				bNoCh1P2W = true;
 			}
-			if (Ch == 2 && text2.Contains("1P2W"))
+			if (Ch == 2 && sWiring.Contains("1P2W"))
 			{
-				flag4 = true;
+				bNoCh1P2W = true;
 			}
-			if (Ch == 2 && text2.Contains("1P3W"))
+			if (Ch == 2 && sWiring.Contains("1P3W"))
 			{
-				flag5 = true;
+				bNoCh1P3W = true;
 			}
 			try
 			{
@@ -77,625 +77,625 @@ namespace VfFileAnalyzer3
 				// notice, yet data is still fetched.
 				if (bPdf_bVfGraphAllSeg)
 				{
-					num = 1;
-					num2 = g_nSegMax;
+					nStartSeg = 1;
+					nEndSeg = g_nSegMax;
 				}
 				else
 				{
-					num = nPdf_StartSeg;
-					num2 = nPdf_EndSeg;
-					if (num2 > g_nSegMax)
+					nStartSeg = nPdf_StartSeg;
+					nEndSeg = nPdf_EndSeg;
+					if (nEndSeg > g_nSegMax)
 					{
-						flag = true;
+						bSegOut = true;
 					}
-					else if (num > num2)
+					else if (nStartSeg > nEndSeg)
 					{
-						flag = true;
+						bSegOut = true;
 					}
 				}
-				num--;
-				num2--;
-				vfDraw[] array2 = getDrawValue(Ch, num, num2);
-				// Only array2[0] is read for the interval; getDrawValue keeps an out-of-range
-				// start within the file, so array2 is not empty.
-				array2 = OptiSize(array2);
-				num6 = array2.Length * array2[0].mInterval;
-				// num16 is the x step per sample: the whole width divided by the sample count. For
+				nStartSeg--;
+				nEndSeg--;
+				vfDraw[] waVfDraw = getDrawValue(Ch, nStartSeg, nEndSeg);
+				// Only waVfDraw[0] is read for the interval; getDrawValue keeps an out-of-range
+				// start within the file, so waVfDraw is not empty.
+				waVfDraw = OptiSize(waVfDraw);
+				dTimeRange = waVfDraw.Length * waVfDraw[0].mInterval;
+				// xStep is the x step per sample: the whole width divided by the sample count. For
 				// example 200 samples spread over 430.0 give 2.15 per sample.
-				decimal num16 = array2[0].mInterval * new decimal(4000, 0, 0, false, 1) / num6;
+				decimal xStep = waVfDraw[0].mInterval * 400.0M / dTimeRange;
 				// Rounds the limits outward to whole values, then widens them by half a division
 				// when dyPit exceeds 0.51.
-				int num17 = unchecked((int)(dMax + new decimal(0.5)));
-				int num18 = unchecked((int)(dMin - new decimal(0.5)));
-				if (dyPit > new decimal(0.51))
+				int nUpper = (int)(dMax + 0.5M);
+				int nLower = (int)(dMin - 0.5M);
+				if (dyPit > 0.51M)
 				{
-					num17 += (int)(dyPit / 2m + new decimal(0.51));
-					num18 -= (int)(dyPit / 2m + new decimal(0.51));
+					nUpper += (int)(dyPit / 2m + 0.51M);
+					nLower -= (int)(dyPit / 2m + 0.51M);
 				}
-				int num19 = unchecked((int)(dyPit + new decimal(0.51)));
-				if (num19 > 0)
+				int nDiv = (int)(dyPit + 0.51M);
+				if (nDiv > 0)
 				{
 					// Snaps the lower limit down and the upper limit up to multiples of the
 					// division. For example 47 and 103 with a division of 10 give 40 and 110.
-					num18 = num18 / num19 * num19;
-					num17 = (num17 + num19) / num19 * num19;
+					nLower = nLower / nDiv * nDiv;
+					nUpper = (nUpper + nDiv) / nDiv * nDiv;
 				}
 				else
 				{
-					num17 += num19;
+					nUpper += nDiv;
 				}
 				// Both limits at zero mean there is nothing to scale, so the chart is suppressed
 				// as out of range.
-				if (num18 == 0 && num17 == 0)
+				if (nLower == 0 && nUpper == 0)
 				{
-					flag2 = true;
+					bVoltOut = true;
 				}
-				if (pyStep > num5)
+				if (pyStep > dyGraph)
 				{
-					pyStep = num5;
+					pyStep = dyGraph;
 				}
 				// Starts the bottom of the scale 20% of the data span below dMin. For example dMin
 				// 95 and dMax 105 give 93.
-				decimal num20 = dMin - (dMax - dMin) * new decimal(200, 0, 0, false, 1) / new decimal(1000, 0, 0, false, 1);
-				decimal num21 = new decimal(0, 0, 0, false, 1);
-				decimal num22 = num20;
+				decimal dScaleBottom = dMin - (dMax - dMin) * 20.0M / 100.0M;
+				decimal dOverflowVal = 0.0M;
+				decimal xPos = dScaleBottom;
 				// Finds the first scale value whose height would pass the top of the plot. It
-				// stops only through flag2 or that overflow, so pyStep and dyPit must be positive.
+				// stops only through bVoltOut or that overflow, so pyStep and dyPit must be positive.
 				while (true)
 				{
-					if (flag2)
+					if (bVoltOut)
 					{
 						break;
 					}
-					d = pyStep * (num22 - num20);
-					if (!(d < num8) && d > num5)
+					yPos = pyStep * (xPos - dScaleBottom);
+					if (!(yPos < yMinPos) && yPos > dyGraph)
 					{
-						num21 = num22;
+						dOverflowVal = xPos;
 						break;
 					}
-					num22 += dyPit;
+					xPos += dyPit;
 				}
 				// When an overflow value was found, the bottom is re-centred so that the spare
 				// room is split evenly around the data.
-				if (num21 > new decimal(0, 0, 0, false, 1))
+				if (dOverflowVal > 0.0M)
 				{
-					decimal num23 = (num21 - dMax + (dMin - num20)) / new decimal(20, 0, 0, false, 1);
-					num20 = dMin - num23;
+					decimal dHalfSpare = (dOverflowVal - dMax + (dMin - dScaleBottom)) / 2.0M;
+					dScaleBottom = dMin - dHalfSpare;
 				}
 				// A negative bottom is clamped to zero; any other bottom is aligned by adjBottom.
-				num20 = ((!(num20 < new decimal(0, 0, 0, false, 1))) ? adjBottom(num20, dyPit) : new decimal(0, 0, 0, false, 1));
+				dScaleBottom = ((!(dScaleBottom < 0.0M)) ? adjBottom(dScaleBottom, dyPit) : 0.0M);
 				// A snapped lower limit above 150 is treated as an out-of-range voltage.
-				if (num18 > 150)
+				if (nLower > 150)
 				{
-					flag2 = true;
+					bVoltOut = true;
 				}
 				writeToWork("0.5 0.5 0.5 RG\r", ref row, ref cnt);
 				writeToWork("0.5 w\r", ref row, ref cnt);
-				mScale[] array3 = new mScale[64];
-				mScale[] array4 = new mScale[2];
-				int num25 = 0;
-				decimal num26 = num20;
+				mScale[] yScales = new mScale[64];
+				mScale[] xTicks = new mScale[2];
+				int nIdx = 0;
+				decimal dGridVal = dScaleBottom;
 				// Gray gridlines, one per division inside the plot. At most 64 are drawn, though
 				// only the first 32 get a label further down.
 				while (true)
 				{
-					if (flag2 || flag3 || flag4 || flag5)
+					if (bVoltOut || bSmallVoltage || bNoCh1P2W || bNoCh1P3W)
 					{
 						break;
 					}
-					d = pyStep * (num26 - num20);
-					if (!(d >= num8))
+					yPos = pyStep * (dGridVal - dScaleBottom);
+					if (!(yPos >= yMinPos))
 					{
-						num26 += dyPit;
+						dGridVal += dyPit;
 						continue;
 					}
-					if (d > num5)
+					if (yPos > dyGraph)
 					{
 						break;
 					}
-					array3[num25].mPos = d;
-					array3[num25].mVal = num26;
-					num25++;
-					writeToWork(makeMovetoLineto(new decimal(0, 0, 0, false, 1), d, num4, d), ref row, ref cnt);
-					if (num25 >= array3.Length)
+					yScales[nIdx].mPos = yPos;
+					yScales[nIdx].mVal = dGridVal;
+					nIdx++;
+					writeToWork(makeMovetoLineto(0.0M, yPos, dxGraph, yPos), ref row, ref cnt);
+					if (nIdx >= yScales.Length)
 					{
 						break;
 					}
-					num26 += dyPit;
+					dGridVal += dyPit;
 				}
 				writeToWork("s\r", ref row, ref cnt);
 				writeToWork("0.0 0.0 0.0 RG\r", ref row, ref cnt);
 				writeToWork("1.0 w\r", ref row, ref cnt);
 				// Axes: the x axis starts 0.5 left of the origin so it meets the y axis without a
 				// gap.
-				writeToWork(makeMovetoLineto(new decimal(5, 0, 0, true, 1), new decimal(0, 0, 0, false, 1), num4, new decimal(0, 0, 0, false, 1)), ref row, ref cnt);
-				writeToWork(makeMovetoLineto(new decimal(0, 0, 0, false, 1), new decimal(0, 0, 0, false, 1), new decimal(0, 0, 0, false, 1), num5), ref row, ref cnt);
+				writeToWork(makeMovetoLineto(-0.5M, 0.0M, dxGraph, 0.0M), ref row, ref cnt);
+				writeToWork(makeMovetoLineto(0.0M, 0.0M, 0.0M, dyGraph), ref row, ref cnt);
 				writeToWork("s\r", ref row, ref cnt);
-				if (!flag && !flag2 && !flag3 && !flag4 && !flag5)
+				if (!bSegOut && !bVoltOut && !bSmallVoltage && !bNoCh1P2W && !bNoCh1P3W)
 				{
 					writeToWork("0.0 0.0 0.5 RG\r", ref row, ref cnt);
 					writeToWork("1.0 w\r", ref row, ref cnt);
-					num22 = new decimal(0, 0, 0, false, 1);
-					d = pyStep * (array2[0].mVal - num20);
-					writeToWork(makeMoveto(num22, d), ref row, ref cnt);
-					decimal num27 = num22;
-					decimal num28 = d;
-					int num29 = array2.Length;
-					bool flag6 = true;
-					decimal num30 = pyStep * (dMax - num20);
-					decimal num31 = num30 + new decimal(50, 0, 0, false, 1);
-					decimal d2 = new decimal(120, 0, 0, true, 1);
-					decimal num32 = new decimal(10, 0, 0, false, 1);
-					decimal num33 = new decimal(0, 0, 0, false, 1);
+					xPos = 0.0M;
+					yPos = pyStep * (waVfDraw[0].mVal - dScaleBottom);
+					writeToWork(makeMoveto(xPos, yPos), ref row, ref cnt);
+					decimal xFrom = xPos;
+					decimal yFrom = yPos;
+					int nLen = waVfDraw.Length;
+					bool bNewSeg = true;
+					decimal yMax = pyStep * (dMax - dScaleBottom);
+					decimal yArrow = yMax + 5.0M;
+					decimal yTimeLabel = -12.0M;
+					decimal dLineWidth = 1.0M;
+					decimal dNewWidth = 0.0M;
 					// Trims the trailing samples whose elapsed time is still zero, so the curve
 					// and the end label stop at the last real sample.
-					num25 = array2.Length - 1;
-					for (; num25 > 0; num25--)
+					nIdx = waVfDraw.Length - 1;
+					for (; nIdx > 0; nIdx--)
 					{
-						decimal num34 = array2[num25].mElapse;
-						if (num34 > new decimal(0.1))
+						decimal dElapse = waVfDraw[nIdx].mElapse;
+						if (dElapse > 0.1M)
 						{
-							num29 = num25 + 1;
+							nLen = nIdx + 1;
 							break;
 						}
 					}
-					string text5 = "0.0";
+					string sFmt = "0.0";
 					// Elapsed labels drop the decimal once the run reaches 1000 s, to save width.
-					if (array2[num29 - 1].mElapse >= new decimal(1000, 0, 0, false, 1))
+					if (waVfDraw[nLen - 1].mElapse >= 100.0M)
 					{
-						text5 = "0";
+						sFmt = "0";
 					}
-					num9 = 0;
-					for (; num9 < num29; num9++)
+					nSample = 0;
+					for (; nSample < nLen; nSample++)
 					{
-						num22 = num16 * num9;
-						decimal num34 = array2[num9].mVal;
-						// A sample below 0.1 ends the main curve early; num22 and d then keep that
+						xPos = xStep * nSample;
+						decimal dVal = waVfDraw[nSample].mVal;
+						// A sample below 0.1 ends the main curve early; xPos and yPos then keep that
 						// sample's position for the end marker.
-						if (num34 < new decimal(0.1))
+						if (dVal < 0.1M)
 						{
 							break;
 						}
-						d = pyStep * (array2[num9].mVal - num20);
-						writeToWork(makeLineto(num22, d), ref row, ref cnt);
+						yPos = pyStep * (waVfDraw[nSample].mVal - dScaleBottom);
+						writeToWork(makeLineto(xPos, yPos), ref row, ref cnt);
 						// A change of segment number between neighbours starts a new marker. The
-						// first sample always gets one because flag6 begins true.
-						if (num9 > 0 && array2[num9 - 1].nSeg != array2[num9].nSeg)
+						// first sample always gets one because bNewSeg begins true.
+						if (nSample > 0 && waVfDraw[nSample - 1].nSeg != waVfDraw[nSample].nSeg)
 						{
-							flag6 = true;
+							bNewSeg = true;
 						}
 						// Interrupts the blue path to draw the segment marker, a label and a tick,
 						// then resumes the path at the same point.
-						if (flag6)
+						if (bNewSeg)
 						{
-							flag6 = false;
-							writeToWork(makeMoveto(num22, d), ref row, ref cnt);
+							bNewSeg = false;
+							writeToWork(makeMoveto(xPos, yPos), ref row, ref cnt);
 							writeToWork("s\r", ref row, ref cnt);
 							writeToWork("1.0 0.48 0.38 RG\r", ref row, ref cnt);
 							writeToWork("1.0 0.48 0.38 rg\r", ref row, ref cnt);
 							writeToWork("0.5 w\r", ref row, ref cnt);
-							if (num9 > 0)
+							if (nSample > 0)
 							{
-								writeToWork(makeMovetoLineto(num22, new decimal(0.5), num22, num5 - new decimal(0.5)), ref row, ref cnt);
-								num10 = new decimal(0, 0, 0, false, 1);
+								writeToWork(makeMovetoLineto(xPos, 0.5M, xPos, dyGraph - 0.5M), ref row, ref cnt);
+								xShift = 0.0M;
 							}
 							else
 							{
-								num10 = new decimal(0.51);
+								xShift = 0.51M;
 							}
-							num28 = num5 - new decimal(140, 0, 0, false, 1);
-							writeToWork(makeMovetoLineto(num22 + num10, num28, num22 + new decimal(120, 0, 0, false, 1), num28), ref row, ref cnt);
-							if (num9 > 0)
+							yFrom = dyGraph - 14.0M;
+							writeToWork(makeMovetoLineto(xPos + xShift, yFrom, xPos + 12.0M, yFrom), ref row, ref cnt);
+							if (nSample > 0)
 							{
 								writeToWork("s\r", ref row, ref cnt);
 								writeToWork("0.0 0.0 0.0 RG\r", ref row, ref cnt);
 								writeToWork("1.0 w\r", ref row, ref cnt);
-								writeToWork(makeMovetoLineto(num22, new decimal(30, 0, 0, false, 1), num22, new decimal(30, 0, 0, true, 1)), ref row, ref cnt);
+								writeToWork(makeMovetoLineto(xPos, 3.0M, xPos, -3.0M), ref row, ref cnt);
 								segMarks++;
 							}
 							writeToWork("s\r", ref row, ref cnt);
 							writeToWork("0.1 w\r", ref row, ref cnt);
-							writeToWork(makeMovetoLineto(num22 + new decimal(130, 0, 0, false, 1), num28, num22 + new decimal(80, 0, 0, false, 1), num28 + new decimal(20, 0, 0, false, 1)), ref row, ref cnt);
-							writeToWork(makeLineto(num22 + new decimal(80, 0, 0, false, 1), num28 - new decimal(20, 0, 0, false, 1)), ref row, ref cnt);
-							writeToWork(makeLineto(num22 + new decimal(130, 0, 0, false, 1), num28), ref row, ref cnt);
+							writeToWork(makeMovetoLineto(xPos + 13.0M, yFrom, xPos + 8.0M, yFrom + 2.0M), ref row, ref cnt);
+							writeToWork(makeLineto(xPos + 8.0M, yFrom - 2.0M), ref row, ref cnt);
+							writeToWork(makeLineto(xPos + 13.0M, yFrom), ref row, ref cnt);
 							writeToWork("f\r", ref row, ref cnt);
 							writeToWork("BT\r", ref row, ref cnt);
 							writeToWork("/F2 8 Tf\r", ref row, ref cnt);
 							writeToWork("1.0 0.48 0.38 rg\r", ref row, ref cnt);
-							text = makeTmTj(num22 + new decimal(15, 0, 0, false, 1), num5 - new decimal(100, 0, 0, false, 1), array2[num9].nSeg + 1, "00", "");
-							writeToWork(text, ref row, ref cnt);
+							sText = makeTmTj(xPos + 1.5M, dyGraph - 10.0M, waVfDraw[nSample].nSeg + 1, "00", "");
+							writeToWork(sText, ref row, ref cnt);
 							writeToWork("/F2 10 Tf\r", ref row, ref cnt);
 							writeToWork("0.0 0.0 0.0 rg\r", ref row, ref cnt);
-							if (num9 > 0)
+							if (nSample > 0)
 							{
 								// The previous segment's elapse is rounded to the nearest 10 s.
 								// For example 127.3 becomes 130.
-								int num35 = unchecked((int)(array2[num9 - 1].mElapse + new decimal(50, 0, 0, false, 1)) / 10 * 10);
-								text = makeTmTj(num22, new decimal(120, 0, 0, true, 1), num35, text5, "");
-								array = text.Split(new char[2]
+								int nSegElapse = (int)(waVfDraw[nSample - 1].mElapse + 5.0M) / 10 * 10;
+								sText = makeTmTj(xPos, -12.0M, nSegElapse, sFmt, "");
+								sTjParts = sText.Split(new char[2]
 								{
 									'(',
 									')'
 								});
 								// Estimates the label width as 2.7 per character so the number
 								// ends at the marker.
-								num10 = array[1].Length * new decimal(54, 0, 0, false, 1) / new decimal(20, 0, 0, false, 1);
-								d2 = new decimal(120, 0, 0, true, 1);
+								xShift = sTjParts[1].Length * 5.4M / 2.0M;
+								yTimeLabel = -12.0M;
 								// With more than 12 segments, labels alternate between two heights
 								// so that neighbours do not overlap.
 								if ((float)g_nSegMax > 12f)
 								{
-									d2 = ((array2[num9].nSeg + 1) % 2 >= 1) ? new decimal(120, 0, 0, true, 1) : new decimal(220, 0, 0, true, 1);
+									yTimeLabel = ((waVfDraw[nSample].nSeg + 1) % 2 >= 1) ? -12.0M : -22.0M;
 								}
-								text = makeTmTj(num22 - num10, d2, num35, text5, "");
-								writeToWork(text, ref row, ref cnt);
+								sText = makeTmTj(xPos - xShift, yTimeLabel, nSegElapse, sFmt, "");
+								writeToWork(sText, ref row, ref cnt);
 							}
 							else
 							{
-								num10 = ((text5 == "0") ? new decimal(30, 0, 0, false, 1) : new decimal(70, 0, 0, false, 1));
-								text = makeTmTj(num22 - num10, d2, new decimal(0, 0, 0, false, 1), text5, "");
-								writeToWork(text, ref row, ref cnt);
+								xShift = ((sFmt == "0") ? 3.0M : 7.0M);
+								sText = makeTmTj(xPos - xShift, yTimeLabel, 0.0M, sFmt, "");
+								writeToWork(sText, ref row, ref cnt);
 							}
 							writeToWork("ET\r", ref row, ref cnt);
 							writeToWork("s\r", ref row, ref cnt);
 							writeToWork("0.0 0.0 0.5 RG\r", ref row, ref cnt);
 							writeToWork("1.0 w\r", ref row, ref cnt);
-							writeToWork(makeMoveto(num22, d), ref row, ref cnt);
+							writeToWork(makeMoveto(xPos, yPos), ref row, ref cnt);
 						}
 					}
-					writeToWork(makeMoveto(num22, d), ref row, ref cnt);
+					writeToWork(makeMoveto(xPos, yPos), ref row, ref cnt);
 					writeToWork("s\r", ref row, ref cnt);
 					writeToWork("0.5 0.25 0.0 RG\r", ref row, ref cnt);
 					writeToWork("0.5 0.25 0.0 rg\r", ref row, ref cnt);
 					writeToWork("0.1 w\r", ref row, ref cnt);
-					writeToWork(makeMovetoLineto(num22, new decimal(0.5), num22, num5 - new decimal(0.5)), ref row, ref cnt);
+					writeToWork(makeMovetoLineto(xPos, 0.5M, xPos, dyGraph - 0.5M), ref row, ref cnt);
 					writeToWork("s\r", ref row, ref cnt);
-					num22 = new decimal(0, 0, 0, false, 1);
-					d = pyStep * (array2[0].mVal - num20);
+					xPos = 0.0M;
+					yPos = pyStep * (waVfDraw[0].mVal - dScaleBottom);
 					writeToWork("0.0 0.75 1.0 RG\r", ref row, ref cnt);
 					writeToWork("0.0 0.75 1.0 rg\r", ref row, ref cnt);
-					writeToWork(makeMoveto(num22, d), ref row, ref cnt);
+					writeToWork(makeMoveto(xPos, yPos), ref row, ref cnt);
 					// Three overlay passes follow: dc, dmax and the third measure. Each draws an
 					// arrow where its flag turns on and thickens the segments where the flag stays
 					// set. The widths depend on which other flags are also set, so overlapping
 					// stretches stay visible.
-					for (num9 = 0; num9 < num29; num9++)
+					for (nSample = 0; nSample < nLen; nSample++)
 					{
-						num22 = num16 * num9;
-						d = pyStep * (array2[num9].mVal - num20);
-						if (num9 > 0)
+						xPos = xStep * nSample;
+						yPos = pyStep * (waVfDraw[nSample].mVal - dScaleBottom);
+						if (nSample > 0)
 						{
 							// An arrow is drawn only on a rising edge of the flag, or at sample 0
 							// if it is already set there.
-							if (!array2[num9 - 1].bDc && array2[num9].bDc)
+							if (!waVfDraw[nSample - 1].bDc && waVfDraw[nSample].bDc)
 							{
-								num31 = num30 + new decimal(50, 0, 0, false, 1);
-								ArrowDc(num22, num31, ref row, ref cnt);
-								string s = string.Format("{0:0.0} w\r", num32);
-								writeToWork(s, ref row, ref cnt);
-								writeToWork(makeMoveto(num22, d), ref row, ref cnt);
+								yArrow = yMax + 5.0M;
+								ArrowDc(xPos, yArrow, ref row, ref cnt);
+								string sWidth = string.Format("{0:0.0} w\r", dLineWidth);
+								writeToWork(sWidth, ref row, ref cnt);
+								writeToWork(makeMoveto(xPos, yPos), ref row, ref cnt);
 							}
 						}
-						else if (array2[num9].bDc)
+						else if (waVfDraw[nSample].bDc)
 						{
-							num31 = num30 + new decimal(50, 0, 0, false, 1);
-							ArrowDc(num22, num31, ref row, ref cnt);
-							string s2 = string.Format("{0:0.0} w\r", num32);
-							writeToWork(s2, ref row, ref cnt);
-							writeToWork(makeMoveto(num22, d), ref row, ref cnt);
+							yArrow = yMax + 5.0M;
+							ArrowDc(xPos, yArrow, ref row, ref cnt);
+							string sWidth = string.Format("{0:0.0} w\r", dLineWidth);
+							writeToWork(sWidth, ref row, ref cnt);
+							writeToWork(makeMoveto(xPos, yPos), ref row, ref cnt);
 						}
-						if (array2[num9].bDc && num9 > 0)
+						if (waVfDraw[nSample].bDc && nSample > 0)
 						{
-							num33 = new decimal(10, 0, 0, false, 1);
-							if (array2[num9].bDmax && array2[num9].bDt)
+							dNewWidth = 1.0M;
+							if (waVfDraw[nSample].bDmax && waVfDraw[nSample].bDt)
 							{
-								num33 = new decimal(1.9f);
+								dNewWidth = 1.9M;
 							}
-							else if (array2[num9].bDmax || array2[num9].bDt)
+							else if (waVfDraw[nSample].bDmax || waVfDraw[nSample].bDt)
 							{
-								num33 = new decimal(1.2f);
+								dNewWidth = 1.2M;
 							}
-							num32 = num33;
-							string s3 = string.Format("{0:0.0} w\r", num32);
-							writeToWork(s3, ref row, ref cnt);
-							num27 = num16 * (num9 - 1);
-							num28 = pyStep * (array2[num9 - 1].mVal - num20);
-							writeToWork(makeMoveto(num27, num28), ref row, ref cnt);
-							writeToWork(makeLineto(num22, d), ref row, ref cnt);
+							dLineWidth = dNewWidth;
+							string sWidth = string.Format("{0:0.0} w\r", dLineWidth);
+							writeToWork(sWidth, ref row, ref cnt);
+							xFrom = xStep * (nSample - 1);
+							yFrom = pyStep * (waVfDraw[nSample - 1].mVal - dScaleBottom);
+							writeToWork(makeMoveto(xFrom, yFrom), ref row, ref cnt);
+							writeToWork(makeLineto(xPos, yPos), ref row, ref cnt);
 						}
 					}
-					writeToWork(makeMoveto(num22, d), ref row, ref cnt);
+					writeToWork(makeMoveto(xPos, yPos), ref row, ref cnt);
 					writeToWork("s\r", ref row, ref cnt);
-					num22 = new decimal(0, 0, 0, false, 1);
-					d = pyStep * (array2[0].mVal - num20);
+					xPos = 0.0M;
+					yPos = pyStep * (waVfDraw[0].mVal - dScaleBottom);
 					writeToWork("0.0 0.50 0.0 RG\r", ref row, ref cnt);
 					writeToWork("0.0 0.50 0.0 rg\r", ref row, ref cnt);
-					writeToWork(makeMoveto(num22, d), ref row, ref cnt);
-					for (num9 = 0; num9 < num29; num9++)
+					writeToWork(makeMoveto(xPos, yPos), ref row, ref cnt);
+					for (nSample = 0; nSample < nLen; nSample++)
 					{
-						num22 = num16 * num9;
-						d = pyStep * (array2[num9].mVal - num20);
-						if (num9 > 0)
+						xPos = xStep * nSample;
+						yPos = pyStep * (waVfDraw[nSample].mVal - dScaleBottom);
+						if (nSample > 0)
 						{
-							if (!array2[num9 - 1].bDmax && array2[num9].bDmax)
+							if (!waVfDraw[nSample - 1].bDmax && waVfDraw[nSample].bDmax)
 							{
-								num31 = num30 + new decimal(80, 0, 0, false, 1);
-								ArrowDc(num22, num31, ref row, ref cnt);
+								yArrow = yMax + 8.0M;
+								ArrowDc(xPos, yArrow, ref row, ref cnt);
 								writeToWork("1.0 w\r", ref row, ref cnt);
-								writeToWork(makeMoveto(num22, d), ref row, ref cnt);
+								writeToWork(makeMoveto(xPos, yPos), ref row, ref cnt);
 							}
 							else
 							{
-								num31 = num30 + new decimal(50, 0, 0, false, 1);
+								yArrow = yMax + 5.0M;
 							}
 						}
-						else if (array2[num9].bDmax)
+						else if (waVfDraw[nSample].bDmax)
 						{
-							num31 = num30 + new decimal(80, 0, 0, false, 1);
-							ArrowDc(num22, num31, ref row, ref cnt);
+							yArrow = yMax + 8.0M;
+							ArrowDc(xPos, yArrow, ref row, ref cnt);
 							writeToWork("1.0 w\r", ref row, ref cnt);
-							writeToWork(makeMoveto(num22, d), ref row, ref cnt);
+							writeToWork(makeMoveto(xPos, yPos), ref row, ref cnt);
 						}
 						else
 						{
-							num31 = num30 + new decimal(50, 0, 0, false, 1);
+							yArrow = yMax + 5.0M;
 						}
-						if (array2[num9].bDmax && num9 > 0)
+						if (waVfDraw[nSample].bDmax && nSample > 0)
 						{
-							num33 = new decimal(10, 0, 0, false, 1);
-							if (array2[num9].bDc && array2[num9].bDt)
+							dNewWidth = 1.0M;
+							if (waVfDraw[nSample].bDc && waVfDraw[nSample].bDt)
 							{
-								num33 = new decimal(1.2f);
+								dNewWidth = 1.2M;
 							}
-							else if (array2[num9].bDc)
+							else if (waVfDraw[nSample].bDc)
 							{
-								num33 = new decimal(0.5f);
+								dNewWidth = 0.5M;
 							}
-							num32 = num33;
-							string s4 = string.Format("{0:0.0} w\r", num32);
-							writeToWork(s4, ref row, ref cnt);
-							num27 = num16 * (num9 - 1);
-							num28 = pyStep * (array2[num9 - 1].mVal - num20);
-							writeToWork(makeMoveto(num27, num28), ref row, ref cnt);
-							writeToWork(makeLineto(num22, d), ref row, ref cnt);
+							dLineWidth = dNewWidth;
+							string sWidth = string.Format("{0:0.0} w\r", dLineWidth);
+							writeToWork(sWidth, ref row, ref cnt);
+							xFrom = xStep * (nSample - 1);
+							yFrom = pyStep * (waVfDraw[nSample - 1].mVal - dScaleBottom);
+							writeToWork(makeMoveto(xFrom, yFrom), ref row, ref cnt);
+							writeToWork(makeLineto(xPos, yPos), ref row, ref cnt);
 						}
 					}
-					writeToWork(makeMoveto(num22, d), ref row, ref cnt);
+					writeToWork(makeMoveto(xPos, yPos), ref row, ref cnt);
 					writeToWork("s\r", ref row, ref cnt);
-					num22 = new decimal(0, 0, 0, false, 1);
-					d = pyStep * (array2[0].mVal - num20);
+					xPos = 0.0M;
+					yPos = pyStep * (waVfDraw[0].mVal - dScaleBottom);
 					writeToWork("0.85 0.65 0.13 RG\r", ref row, ref cnt);
 					writeToWork("0.85 0.65 0.13 rg\r", ref row, ref cnt);
-					writeToWork(makeMoveto(num22, d), ref row, ref cnt);
-					for (num9 = 0; num9 < num29; num9++)
+					writeToWork(makeMoveto(xPos, yPos), ref row, ref cnt);
+					for (nSample = 0; nSample < nLen; nSample++)
 					{
-						num22 = num16 * num9;
-						d = pyStep * (array2[num9].mVal - num20);
-						if (num9 > 0)
+						xPos = xStep * nSample;
+						yPos = pyStep * (waVfDraw[nSample].mVal - dScaleBottom);
+						if (nSample > 0)
 						{
-							if (!array2[num9 - 1].bDt && array2[num9].bDt)
+							if (!waVfDraw[nSample - 1].bDt && waVfDraw[nSample].bDt)
 							{
-								num31 = num30 + new decimal(110, 0, 0, false, 1);
-								ArrowDc(num22, num31, ref row, ref cnt);
+								yArrow = yMax + 11.0M;
+								ArrowDc(xPos, yArrow, ref row, ref cnt);
 								writeToWork("1.0 w\r", ref row, ref cnt);
-								writeToWork(makeMoveto(num22, d), ref row, ref cnt);
+								writeToWork(makeMoveto(xPos, yPos), ref row, ref cnt);
 							}
 							else
 							{
-								num31 = num30 + new decimal(50, 0, 0, false, 1);
+								yArrow = yMax + 5.0M;
 							}
 						}
-						else if (array2[num9].bDt)
+						else if (waVfDraw[nSample].bDt)
 						{
-							num31 = num30 + new decimal(110, 0, 0, false, 1);
-							ArrowDc(num22, num31, ref row, ref cnt);
+							yArrow = yMax + 11.0M;
+							ArrowDc(xPos, yArrow, ref row, ref cnt);
 							writeToWork("1.0 w\r", ref row, ref cnt);
-							writeToWork(makeMoveto(num22, d), ref row, ref cnt);
+							writeToWork(makeMoveto(xPos, yPos), ref row, ref cnt);
 						}
 						else
 						{
-							num31 = num30 + new decimal(50, 0, 0, false, 1);
+							yArrow = yMax + 5.0M;
 						}
-						if (array2[num9].bDt && num9 > 0)
+						if (waVfDraw[nSample].bDt && nSample > 0)
 						{
-							num33 = new decimal(10, 0, 0, false, 1);
-							if (array2[num9].bDc || array2[num9].bDmax)
+							dNewWidth = 1.0M;
+							if (waVfDraw[nSample].bDc || waVfDraw[nSample].bDmax)
 							{
-								num33 = new decimal(0.5f);
+								dNewWidth = 0.5M;
 							}
-							num32 = num33;
-							string s5 = string.Format("{0:0.0} w\r", num32);
-							writeToWork(s5, ref row, ref cnt);
-							num27 = num16 * (num9 - 1);
-							num28 = pyStep * (array2[num9 - 1].mVal - num20);
-							writeToWork(makeMoveto(num27, num28), ref row, ref cnt);
-							writeToWork(makeLineto(num22, d), ref row, ref cnt);
+							dLineWidth = dNewWidth;
+							string sWidth = string.Format("{0:0.0} w\r", dLineWidth);
+							writeToWork(sWidth, ref row, ref cnt);
+							xFrom = xStep * (nSample - 1);
+							yFrom = pyStep * (waVfDraw[nSample - 1].mVal - dScaleBottom);
+							writeToWork(makeMoveto(xFrom, yFrom), ref row, ref cnt);
+							writeToWork(makeLineto(xPos, yPos), ref row, ref cnt);
 						}
 					}
-					writeToWork(makeMoveto(num22, d), ref row, ref cnt);
+					writeToWork(makeMoveto(xPos, yPos), ref row, ref cnt);
 					writeToWork("s\r", ref row, ref cnt);
 					writeToWork("0.0 0.0 0.0 RG\r", ref row, ref cnt);
 					writeToWork("1.0 w\r", ref row, ref cnt);
-					writeToWork(makeMovetoLineto(num22, new decimal(30, 0, 0, false, 1), num22, new decimal(30, 0, 0, true, 1)), ref row, ref cnt);
-					array4[0].mPos = new decimal(0);
-					array4[0].mVal = new decimal(0);
-					array4[1].mPos = new decimal(0);
-					array4[1].mVal = new decimal(0);
+					writeToWork(makeMovetoLineto(xPos, 3.0M, xPos, -3.0M), ref row, ref cnt);
+					xTicks[0].mPos = 0M;
+					xTicks[0].mVal = 0M;
+					xTicks[1].mPos = 0M;
+					xTicks[1].mVal = 0M;
 					// With no segment markers, a run whose whole seconds are a multiple of 30 gets
 					// ticks at one third and two thirds. For example 90 s gives ticks at 30 and
 					// 60.
 					if (segMarks < 1)
 					{
-						int num36 = unchecked((int)(array2[num29 - 1].mElapse + new decimal(0.01)));
-						if (num36 % 30 == 0)
+						int nElapseSec = (int)(waVfDraw[nLen - 1].mElapse + 0.01M);
+						if (nElapseSec % 30 == 0)
 						{
-							decimal num37 = num22 * new decimal(10, 0, 0, false, 1) / new decimal(30, 0, 0, false, 1);
-							writeToWork(makeMovetoLineto(num37, new decimal(30, 0, 0, false, 1), num37, new decimal(30, 0, 0, true, 1)), ref row, ref cnt);
-							array4[0].mPos = num37;
-							array4[0].mVal = (decimal)(num36 / 3);
-							num37 = num22 * new decimal(2, 0, 0, false, 1) / new decimal(3, 0, 0, false, 1);
-							writeToWork(makeMovetoLineto(num37, new decimal(30, 0, 0, false, 1), num37, new decimal(30, 0, 0, true, 1)), ref row, ref cnt);
-							array4[1].mPos = num37;
-							array4[1].mVal = (decimal)(num36 * 2 / 3);
+							decimal xTick = xPos * 1.0M / 3.0M;
+							writeToWork(makeMovetoLineto(xTick, 3.0M, xTick, -3.0M), ref row, ref cnt);
+							xTicks[0].mPos = xTick;
+							xTicks[0].mVal = (decimal)(nElapseSec / 3);
+							xTick = xPos * 0.2M / 0.3M;
+							writeToWork(makeMovetoLineto(xTick, 3.0M, xTick, -3.0M), ref row, ref cnt);
+							xTicks[1].mPos = xTick;
+							xTicks[1].mVal = (decimal)(nElapseSec * 2 / 3);
 						}
 					}
 					writeToWork("s\r", ref row, ref cnt);
 					writeToWork("BT\r", ref row, ref cnt);
 					writeToWork("/F2 10 Tf\r", ref row, ref cnt);
 					writeToWork("0.0 0.0 0.0 rg\r", ref row, ref cnt);
-					d = num5 - new decimal(3.8);
-					decimal num38;
-					decimal num39;
+					yPos = dyGraph - 3.8M;
+					decimal yVal;
+					decimal xTickLabel;
 					// Labels the y scale. A zero value after the first entry marks the end of the
 					// filled gridline slots.
-					for (num25 = 0; num25 < 32; num25++)
+					for (nIdx = 0; nIdx < 32; nIdx++)
 					{
-						d = array3[num25].mPos - new decimal(30, 0, 0, false, 1);
-						num38 = array3[num25].mVal;
-						if (num25 > 0 && num38 < new decimal(0.1))
+						yPos = yScales[nIdx].mPos - 3.0M;
+						yVal = yScales[nIdx].mVal;
+						if (nIdx > 0 && yVal < 0.1M)
 						{
 							break;
 						}
-						num11 = new decimal(0, 0, 0, false, 1);
+						xLabelShift = 0.0M;
 						// Shorter numbers are shifted right so that the labels line up on their
 						// right side.
-						if (num38 < new decimal(1000, 0, 0, false, 1))
+						if (yVal < 100.0M)
 						{
-							num11 = new decimal(50, 0, 0, false, 1);
+							xLabelShift = 5.0M;
 						}
-						if (num38 < new decimal(100, 0, 0, false, 1))
+						if (yVal < 10.0M)
 						{
-							num11 = new decimal(100, 0, 0, false, 1);
+							xLabelShift = 10.0M;
 						}
-						text = makeTmTj(new decimal(290, 0, 0, true, 1) + num11, d, num38, "0.0", "");
-						writeToWork(text, ref row, ref cnt);
+						sText = makeTmTj(-29.0M + xLabelShift, yPos, yVal, "0.0", "");
+						writeToWork(sText, ref row, ref cnt);
 					}
-					// Keeps the index at least 1 so that the unit label reads array3[0] when no
+					// Keeps the index at least 1 so that the unit label reads yScales[0] when no
 					// scale entry was written.
-					if (num25 < 1)
+					if (nIdx < 1)
 					{
-						num25 = 1;
+						nIdx = 1;
 					}
-					d = array3[num25 - 1].mPos + new decimal(120, 0, 0, false, 1);
-					writeToWork(makeTmTjStr(new decimal(180, 0, 0, true, 1), d, "[%]"), ref row, ref cnt);
-					text5 = "0.0";
-					string text3 = "f1";
-					if (array2[num29 - 1].mElapse >= new decimal(1000, 0, 0, false, 1))
+					yPos = yScales[nIdx - 1].mPos + 12.0M;
+					writeToWork(makeTmTjStr(-18.0M, yPos, "[%]"), ref row, ref cnt);
+					sFmt = "0.0";
+					string sLenFmt = "f1";
+					if (waVfDraw[nLen - 1].mElapse >= 100.0M)
 					{
-						text5 = "0";
-						text3 = "f0";
+						sFmt = "0";
+						sLenFmt = "f0";
 					}
-					// num9 here equals the number of samples walked in the last overlay pass, so a
+					// nSample here equals the number of samples walked in the last overlay pass, so a
 					// positive value means there is an end point to label.
-					if (num9 > 0)
+					if (nSample > 0)
 					{
-						if (array4[0].mVal > new decimal(0))
+						if (xTicks[0].mVal > 0M)
 						{
-							num39 = array4[0].mPos;
-							num10 = unchecked((decimal)array4[0].mVal.ToString(text3).Length) * new decimal(54, 0, 0, false, 1) / new decimal(20, 0, 0, false, 1);
-							text = makeTmTj(num39 - num10, d2, array4[0].mVal, text5, "");
-							writeToWork(text, ref row, ref cnt);
+							xTickLabel = xTicks[0].mPos;
+							xShift = (decimal)xTicks[0].mVal.ToString(sLenFmt).Length * 5.4M / 2.0M;
+							sText = makeTmTj(xTickLabel - xShift, yTimeLabel, xTicks[0].mVal, sFmt, "");
+							writeToWork(sText, ref row, ref cnt);
 						}
-						if (array4[1].mVal > new decimal(0))
+						if (xTicks[1].mVal > 0M)
 						{
-							num39 = array4[1].mPos;
-							num10 = unchecked((decimal)array4[1].mVal.ToString(text3).Length) * new decimal(54, 0, 0, false, 1) / new decimal(20, 0, 0, false, 1);
-							text = makeTmTj(num39 - num10, d2, array4[1].mVal, text5, "");
-							writeToWork(text, ref row, ref cnt);
+							xTickLabel = xTicks[1].mPos;
+							xShift = (decimal)xTicks[1].mVal.ToString(sLenFmt).Length * 5.4M / 2.0M;
+							sText = makeTmTj(xTickLabel - xShift, yTimeLabel, xTicks[1].mVal, sFmt, "");
+							writeToWork(sText, ref row, ref cnt);
 						}
-						text = makeTmTj(num22, new decimal(120, 0, 0, true, 1), array2[num9 - 1].mElapse, text5, "");
-						array = text.Split(new char[2]
+						sText = makeTmTj(xPos, -12.0M, waVfDraw[nSample - 1].mElapse, sFmt, "");
+						sTjParts = sText.Split(new char[2]
 						{
 							'(',
 							')'
 						});
-						num10 = array[1].Length * new decimal(54, 0, 0, false, 1) / new decimal(20, 0, 0, false, 1);
+						xShift = sTjParts[1].Length * 5.4M / 2.0M;
 						if ((float)g_nSegMax > 12f)
 						{
 							// Puts the end label on the height opposite the last segment label
 							// when the alternating heights are in use.
-							d2 = ((!(d2 < new decimal(121, 0, 0, true, 1))) ? new decimal(220, 0, 0, true, 1) : new decimal(120, 0, 0, true, 1));
+							yTimeLabel = ((!(yTimeLabel < -12.1M)) ? -22.0M : -12.0M);
 						}
-						text = makeTmTj(num22 - num10, d2, array2[num9 - 1].mElapse, text5, "");
-						writeToWork(text, ref row, ref cnt);
+						sText = makeTmTj(xPos - xShift, yTimeLabel, waVfDraw[nSample - 1].mElapse, sFmt, "");
+						writeToWork(sText, ref row, ref cnt);
 					}
-					num22 += new decimal(180, 0, 0, false, 1);
-					writeToWork(makeTmTjStr(num22, new decimal(120, 0, 0, true, 1), "[s]"), ref row, ref cnt);
-					d = num5 + new decimal(120, 0, 0, false, 1);
-					d -= new decimal(40, 0, 0, false, 1);
-					writeToWork(makeTmTjStr(new decimal(2860, 0, 0, false, 1), d, "dc"), ref row, ref cnt);
-					writeToWork(makeTmTjStr(new decimal(3200, 0, 0, false, 1), d, "dmax"), ref row, ref cnt);
+					xPos += 18.0M;
+					writeToWork(makeTmTjStr(xPos, -12.0M, "[s]"), ref row, ref cnt);
+					yPos = dyGraph + 12.0M;
+					yPos -= 4.0M;
+					writeToWork(makeTmTjStr(286.0M, yPos, "dc"), ref row, ref cnt);
+					writeToWork(makeTmTjStr(320.0M, yPos, "dmax"), ref row, ref cnt);
 					string strTmax = getStrTmax(hdPdf, "", "");
-					writeToWork(makeTmTjStr(new decimal(3690, 0, 0, false, 1), d, strTmax), ref row, ref cnt);
+					writeToWork(makeTmTjStr(369.0M, yPos, strTmax), ref row, ref cnt);
 					writeToWork("ET\r", ref row, ref cnt);
 					// The legend swatches use the same colours as the three overlay passes, placed
 					// just left of their captions.
-					d = num5 + new decimal(110, 0, 0, false, 1);
+					yPos = dyGraph + 11.0M;
 					writeToWork("3.0 w\r", ref row, ref cnt);
 					writeToWork("0.0 0.75 1.0 RG\r", ref row, ref cnt);
-					writeToWork(makeMovetoLineto(new decimal(2750, 0, 0, false, 1), d, new decimal(2830, 0, 0, false, 1), d), ref row, ref cnt);
+					writeToWork(makeMovetoLineto(275.0M, yPos, 283.0M, yPos), ref row, ref cnt);
 					writeToWork("s\r", ref row, ref cnt);
 					writeToWork("0.0 0.50 0.0 RG\r", ref row, ref cnt);
-					writeToWork(makeMovetoLineto(new decimal(3090, 0, 0, false, 1), d, new decimal(3170, 0, 0, false, 1), d), ref row, ref cnt);
+					writeToWork(makeMovetoLineto(309.0M, yPos, 317.0M, yPos), ref row, ref cnt);
 					writeToWork("s\r", ref row, ref cnt);
 					writeToWork("0.85 0.65 0.13 RG\r", ref row, ref cnt);
-					writeToWork(makeMovetoLineto(new decimal(3580, 0, 0, false, 1), d, new decimal(3660, 0, 0, false, 1), d), ref row, ref cnt);
+					writeToWork(makeMovetoLineto(358.0M, yPos, 366.0M, yPos), ref row, ref cnt);
 					// A bottom above zero means the y axis does not start at 0, so karaMark draws
 					// a marker on the axis.
-					if (num20 > new decimal(0, 0, 0, false, 1))
+					if (dScaleBottom > 0.0M)
 					{
-						karaMark(new decimal(0, 0, 0, false, 1), new decimal(80, 0, 0, false, 1), ref row, ref cnt);
+						karaMark(0.0M, 8.0M, ref row, ref cnt);
 					}
 					writeToWork("s\r", ref row, ref cnt);
 				}
 				writeToWork("BT\r", ref row, ref cnt);
 				writeToWork("/F2 14 Tf\r", ref row, ref cnt);
-				decimal num40 = new decimal(160, 0, 0, false, 1);
-				decimal num41 = num5 + new decimal(120, 0, 0, false, 1);
-				text = $"L{Ch + 1} Voltage Fluctuation";
-				writeToWork(makeTmTjStr(num40, num41, text), ref row, ref cnt);
+				decimal xTitle = 16.0M;
+				decimal yTitle = dyGraph + 12.0M;
+				sText = $"L{Ch + 1} Voltage Fluctuation";
+				writeToWork(makeTmTjStr(xTitle, yTitle, sText), ref row, ref cnt);
 				writeToWork("/F2 10 Tf\r", ref row, ref cnt);
 				// The segment range is omitted when it is invalid, but it is still shown for the
 				// other suppression cases.
-				if (!flag && !flag2)
+				if (!bSegOut && !bVoltOut)
 				{
-					text = ((num != num2) ? $"( Segments : {num + 1} to {num2 + 1} )" : $"( Segment : {num + 1} )");
-					num40 = new decimal(1600, 0, 0, false, 1);
-					num41 = num5 + new decimal(120, 0, 0, false, 1);
-					writeToWork(makeTmTjStr(num40, num41, text), ref row, ref cnt);
+					sText = ((nStartSeg != nEndSeg) ? $"( Segments : {nStartSeg + 1} to {nEndSeg + 1} )" : $"( Segment : {nStartSeg + 1} )");
+					xTitle = 160.0M;
+					yTitle = dyGraph + 12.0M;
+					writeToWork(makeTmTjStr(xTitle, yTitle, sText), ref row, ref cnt);
 				}
-				num40 = new decimal(500, 0, 0, false, 1);
-				num41 = num5 - new decimal(700, 0, 0, false, 1);
-				string text4 = "";
+				xTitle = 50.0M;
+				yTitle = dyGraph - 70.0M;
+				string sMes = "";
 				// Only the last matching notice is shown, so a wiring notice overrides the others.
-				if (flag)
+				if (bSegOut)
 				{
-					text4 = "Specified segment is out of range.";
+					sMes = "Specified segment is out of range.";
 				}
-				if (flag2)
+				if (bVoltOut)
 				{
-					text4 = "Voltage value is out of range.";
+					sMes = "Voltage value is out of range.";
 				}
-				if (flag3)
+				if (bSmallVoltage)
 				{
-					text4 = "Graph is not drawn when maximum data is less than 20%.";
+					sMes = "Graph is not drawn when maximum data is less than 20%.";
 				}
-				if (flag4)
+				if (bNoCh1P2W)
 				{
-					text4 = "(1P2W)";
+					sMes = "(1P2W)";
 				}
-				if (flag5)
+				if (bNoCh1P3W)
 				{
-					text4 = "(1P3W)";
+					sMes = "(1P3W)";
 				}
 				// Short notices such as the wiring tags are shifted further right.
-				if (text4.Length < 10)
+				if (sMes.Length < 10)
 				{
-					num40 += new decimal(500, 0, 0, false, 1);
+					xTitle += 50.0M;
 				}
-				if (text4.Length > 0)
+				if (sMes.Length > 0)
 				{
-					writeToWork(makeTmTjStr(num40, num41, text4), ref row, ref cnt);
+					writeToWork(makeTmTjStr(xTitle, yTitle, sMes), ref row, ref cnt);
 				}
 				writeToWork("ET\r", ref row, ref cnt);
 			}
