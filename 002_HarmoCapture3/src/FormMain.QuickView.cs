@@ -18,31 +18,31 @@ namespace HarmoCapture3
         public int getQuickResultView()
         {
             KhaClassFactory khaClassFactory = new KhaClassFactoryClass();
-            KHADATACONV_COMMON_HEAD khadataconv_COMMON_HEAD = default(KHADATACONV_COMMON_HEAD);
-            KHADATACONV_COMMENT khadataconv_COMMENT = default(KHADATACONV_COMMENT);
-            KHADATACONV_HR_TESTCOND_IEC32 khadataconv_HR_TESTCOND_IEC = default(KHADATACONV_HR_TESTCOND_IEC32);
-            KHADATACONV_HR_TESTCOND_IEC312 khadataconv_HR_TESTCOND_IEC2 = default(KHADATACONV_HR_TESTCOND_IEC312);
-            KHADATACONV_MEASCOND khadataconv_MEASCOND = default(KHADATACONV_MEASCOND);
+            KHADATACONV_COMMON_HEAD stHead = default(KHADATACONV_COMMON_HEAD);
+            KHADATACONV_COMMENT stComment = default(KHADATACONV_COMMENT);
+            KHADATACONV_HR_TESTCOND_IEC32 stTestCond32 = default(KHADATACONV_HR_TESTCOND_IEC32);
+            KHADATACONV_HR_TESTCOND_IEC312 stTestCond312 = default(KHADATACONV_HR_TESTCOND_IEC312);
+            KHADATACONV_MEASCOND stMeasCond = default(KHADATACONV_MEASCOND);
             // Per-channel arrays hold three entries, for channels 0 to 2. Index 3 of the
             // quickResultView max arrays is used for the total.
-            KHADATACONV_MEASCOND_CH[] array = new KHADATACONV_MEASCOND_CH[3];
-            KHADATACONV_HR_TESTRESULT_IEC32 khadataconv_HR_TESTRESULT_IEC = default(KHADATACONV_HR_TESTRESULT_IEC32);
-            KHADATACONV_HR_TESTRESULT_IEC312 khadataconv_HR_TESTRESULT_IEC2 = default(KHADATACONV_HR_TESTRESULT_IEC312);
-            KHADATACONV_HR_TESTRESULT_IEC32_CH[] array2 = new KHADATACONV_HR_TESTRESULT_IEC32_CH[3];
-            KHADATACONV_HR_TESTRESULT_IEC312_CH[] array3 = new KHADATACONV_HR_TESTRESULT_IEC312_CH[3];
-            int[] array4 = new int[3];
-            int[] array5 = new int[3];
-            int[] array6 = new int[3];
-            int[] array7 = new int[3];
-            int[] array8 = new int[3];
-            string[] array9 = new string[3];
-            string[] array10 = new string[3];
-            string[] array11 = new string[3];
-            string[] array12 = new string[3];
-            string[] array13 = new string[3];
+            KHADATACONV_MEASCOND_CH[] aMeasCondCh = new KHADATACONV_MEASCOND_CH[3];
+            KHADATACONV_HR_TESTRESULT_IEC32 stTestResult32 = default(KHADATACONV_HR_TESTRESULT_IEC32);
+            KHADATACONV_HR_TESTRESULT_IEC312 stTestResult312 = default(KHADATACONV_HR_TESTRESULT_IEC312);
+            KHADATACONV_HR_TESTRESULT_IEC32_CH[] aTestResult32Ch = new KHADATACONV_HR_TESTRESULT_IEC32_CH[3];
+            KHADATACONV_HR_TESTRESULT_IEC312_CH[] aTestResult312Ch = new KHADATACONV_HR_TESTRESULT_IEC312_CH[3];
+            int[] nVoltRmsPoint = new int[3];
+            int[] nVoltPeakPoint = new int[3];
+            int[] nCurrRmsPoint = new int[3];
+            int[] nCurrPeakPoint = new int[3];
+            int[] nPowPoint = new int[3];
+            string[] sVoltUnit = new string[3];
+            string[] sCurrUnit = new string[3];
+            string[] sRealPowUnit = new string[3];
+            string[] sAprntPowUnit = new string[3];
+            string[] sReactPowUnit = new string[3];
             // Indexed directly by eWiringMethod, so the enum values must run 0 to 3 in this order.
             // A value of 4 or more throws IndexOutOfRangeException.
-            string[] array14 = new string[]
+            string[] sWiringLabel = new string[]
             {
                 "(1P2W)",
                 "(1P3W)",
@@ -54,27 +54,27 @@ namespace HarmoCapture3
             // type. If the object does not implement the one chosen, the cast throws
             // InvalidCastException.
             IKha ikha = khaClassFactory.OpenByFile(g_sPathFinalHaResultFile);
-            ikha.GetComment(ref khadataconv_COMMENT);
-            ikha.GetHead(ref khadataconv_COMMON_HEAD);
-            ikha.GetMeasCond(ref khadataconv_MEASCOND);
-            array[0] = khadataconv_MEASCOND.ch[0];
-            array[1] = khadataconv_MEASCOND.ch[1];
-            array[2] = khadataconv_MEASCOND.ch[2];
+            ikha.GetComment(ref stComment);
+            ikha.GetHead(ref stHead);
+            ikha.GetMeasCond(ref stMeasCond);
+            aMeasCondCh[0] = stMeasCond.ch[0];
+            aMeasCondCh[1] = stMeasCond.ch[1];
+            aMeasCondCh[2] = stMeasCond.ch[2];
             // File versions above 259 carry their own unit strings. Older files get fixed SI units
             // instead.
-            int num2 = (int)khadataconv_COMMON_HEAD.uiFileVersion;
-            this.ptTotalV = khadataconv_MEASCOND.head.aVoltInfo.iTotalPoint;
-            this.ptTotalI = khadataconv_MEASCOND.head.aCurrInfo.iTotalPoint;
-            this.ptTotalW = khadataconv_MEASCOND.head.aPowInfo.iTotalPoint;
+            int nFileVersion = (int)stHead.uiFileVersion;
+            this.ptTotalV = stMeasCond.head.aVoltInfo.iTotalPoint;
+            this.ptTotalI = stMeasCond.head.aCurrInfo.iTotalPoint;
+            this.ptTotalW = stMeasCond.head.aPowInfo.iTotalPoint;
             // Each unit string is stored with a leading space so it can be appended straight after
             // a number, for example "12.34" + " W" gives "12.34 W".
-            if (num2 > 259)
+            if (nFileVersion > 259)
             {
-                this.unitTotalV = " " + khadataconv_MEASCOND.head.sTotalVoltUnit;
-                this.unitTotalA = " " + khadataconv_MEASCOND.head.sTotalCurrUnit;
-                this.unitTotalW = " " + khadataconv_MEASCOND.head.sTotalRealPowUnit;
-                this.unitTotalVA = " " + khadataconv_MEASCOND.head.sTotalAprntPowUnit;
-                this.unitTotalVar = " " + khadataconv_MEASCOND.head.sTotalReactPowUnit;
+                this.unitTotalV = " " + stMeasCond.head.sTotalVoltUnit;
+                this.unitTotalA = " " + stMeasCond.head.sTotalCurrUnit;
+                this.unitTotalW = " " + stMeasCond.head.sTotalRealPowUnit;
+                this.unitTotalVA = " " + stMeasCond.head.sTotalAprntPowUnit;
+                this.unitTotalVar = " " + stMeasCond.head.sTotalReactPowUnit;
             }
             else
             {
@@ -88,125 +88,125 @@ namespace HarmoCapture3
             {
                 // The point counts read here are passed to convFormat as its second argument when
                 // the maxima are formatted.
-                array4[ch] = array[ch].aVoltInfo.iRmsPoint;
-                array5[ch] = array[ch].aVoltInfo.iPeakPoint;
-                array6[ch] = array[ch].aCurrInfo.iRmsPoint;
-                array7[ch] = array[ch].aCurrInfo.iPeakPoint;
-                array8[ch] = array[ch].aPowInfo.iPoint;
-                if (num2 > 259)
+                nVoltRmsPoint[ch] = aMeasCondCh[ch].aVoltInfo.iRmsPoint;
+                nVoltPeakPoint[ch] = aMeasCondCh[ch].aVoltInfo.iPeakPoint;
+                nCurrRmsPoint[ch] = aMeasCondCh[ch].aCurrInfo.iRmsPoint;
+                nCurrPeakPoint[ch] = aMeasCondCh[ch].aCurrInfo.iPeakPoint;
+                nPowPoint[ch] = aMeasCondCh[ch].aPowInfo.iPoint;
+                if (nFileVersion > 259)
                 {
-                    array9[ch] = " " + array[ch].sVoltUnit;
-                    array10[ch] = " " + array[ch].sCurrUnit;
-                    array11[ch] = " " + array[ch].sRealPowUnit;
-                    array12[ch] = " " + array[ch].sAprntPowUnit;
-                    array13[ch] = " " + array[ch].sReactPowUnit;
+                    sVoltUnit[ch] = " " + aMeasCondCh[ch].sVoltUnit;
+                    sCurrUnit[ch] = " " + aMeasCondCh[ch].sCurrUnit;
+                    sRealPowUnit[ch] = " " + aMeasCondCh[ch].sRealPowUnit;
+                    sAprntPowUnit[ch] = " " + aMeasCondCh[ch].sAprntPowUnit;
+                    sReactPowUnit[ch] = " " + aMeasCondCh[ch].sReactPowUnit;
                 }
                 else
                 {
-                    array9[ch] = " V";
-                    array10[ch] = " A";
-                    array11[ch] = " W";
-                    array12[ch] = " VA";
-                    array13[ch] = " var";
+                    sVoltUnit[ch] = " V";
+                    sCurrUnit[ch] = " A";
+                    sRealPowUnit[ch] = " W";
+                    sAprntPowUnit[ch] = " VA";
+                    sReactPowUnit[ch] = " var";
                 }
             }
             // Standard types 3 and 6 take the 61000-3-12 result layout. These are the same numbers
             // getStdHa returns for the 61000-3-12 2004 and 2011 selections.
-            this.quickResultView.nStandard = (int)khadataconv_COMMON_HEAD.iLmtStdType;
-            this.quickResultView.wireMethod = array14[(int)khadataconv_COMMON_HEAD.eWiringMethod];
+            this.quickResultView.nStandard = (int)stHead.iLmtStdType;
+            this.quickResultView.wireMethod = sWiringLabel[(int)stHead.eWiringMethod];
             this.quickResultView.bSpecPow = false;
             this.quickResultView.bSpecPf = false;
             this.quickResultView.bSpecFundCurr = false;
             this.quickResultView.bJudgeRsce = false;
-            if ((int)khadataconv_COMMON_HEAD.iLmtStdType == 3 || (int)khadataconv_COMMON_HEAD.iLmtStdType == 6)
+            if ((int)stHead.iLmtStdType == 3 || (int)stHead.iLmtStdType == 6)
             {
-                IKhaHarm312 ikhaHarm = (IKhaHarm312)ikha;
-                ikhaHarm.GetTestCond(ref khadataconv_HR_TESTCOND_IEC2);
-                ikhaHarm.GetTestResult(ref khadataconv_HR_TESTRESULT_IEC2);
-                array3 = khadataconv_HR_TESTRESULT_IEC2.ch;
+                IKhaHarm312 ikhaHarm312 = (IKhaHarm312)ikha;
+                ikhaHarm312.GetTestCond(ref stTestCond312);
+                ikhaHarm312.GetTestResult(ref stTestResult312);
+                aTestResult312Ch = stTestResult312.ch;
                 // Only the 61000-3-12 branch sets bJudgeRsce, so the Rsce row and the power, PF
                 // and fundamental-current rows never appear together.
                 this.quickResultView.bJudgeRsce = true;
-                this.quickResultView.sJudgeRsce = khadataconv_HR_TESTCOND_IEC2.dRsceJudgeValue.ToString();
+                this.quickResultView.sJudgeRsce = stTestCond312.dRsceJudgeValue.ToString();
                 for (var ch = 0; ch <= 2; ch++)
                 {
                     // A nonzero iRsceOver adds a ">" prefix, so a minimum of 120 is shown as
                     // ">120" rather than "120".
-                    if ((int)array3[ch].iRsceOver > 0)
+                    if ((int)aTestResult312Ch[ch].iRsceOver > 0)
                     {
-                        this.quickResultView.MinRsce[ch] = ">" + array3[ch].dRsceMin.ToString();
+                        this.quickResultView.MinRsce[ch] = ">" + aTestResult312Ch[ch].dRsceMin.ToString();
                     }
                     else
                     {
-                        this.quickResultView.MinRsce[ch] = array3[ch].dRsceMin.ToString();
+                        this.quickResultView.MinRsce[ch] = aTestResult312Ch[ch].dRsceMin.ToString();
                     }
                 }
             }
             else
             {
-                IKhaHarm32 ikhaHarm2 = (IKhaHarm32)ikha;
-                ikhaHarm2.GetTestCond(ref khadataconv_HR_TESTCOND_IEC);
-                ikhaHarm2.GetTestResult(ref khadataconv_HR_TESTRESULT_IEC);
-                array2 = khadataconv_HR_TESTRESULT_IEC.ch;
-                this.quickResultView.bSpecPow = (khadataconv_HR_TESTCOND_IEC.eDefOfPower == KhaDataConv_HarmonicDefinitionEnum.KhaDataConv_HarmonicDefinitionEnum_Spec);
-                if (khadataconv_HR_TESTCOND_IEC.eClass == KhaDataConv_HarmonicClassEnum.KhaDataConv_HarmonicDefinitionEnum_Fund)
+                IKhaHarm32 ikhaHarm32 = (IKhaHarm32)ikha;
+                ikhaHarm32.GetTestCond(ref stTestCond32);
+                ikhaHarm32.GetTestResult(ref stTestResult32);
+                aTestResult32Ch = stTestResult32.ch;
+                this.quickResultView.bSpecPow = (stTestCond32.eDefOfPower == KhaDataConv_HarmonicDefinitionEnum.KhaDataConv_HarmonicDefinitionEnum_Spec);
+                if (stTestCond32.eClass == KhaDataConv_HarmonicClassEnum.KhaDataConv_HarmonicDefinitionEnum_Fund)
                 {
-                    this.quickResultView.bSpecPf = (khadataconv_HR_TESTCOND_IEC.eDefOfPfFund == KhaDataConv_HarmonicDefinitionEnum.KhaDataConv_HarmonicDefinitionEnum_Spec);
-                    this.quickResultView.bSpecFundCurr = (khadataconv_HR_TESTCOND_IEC.eDefOfPfFund == KhaDataConv_HarmonicDefinitionEnum.KhaDataConv_HarmonicDefinitionEnum_Spec);
+                    this.quickResultView.bSpecPf = (stTestCond32.eDefOfPfFund == KhaDataConv_HarmonicDefinitionEnum.KhaDataConv_HarmonicDefinitionEnum_Spec);
+                    this.quickResultView.bSpecFundCurr = (stTestCond32.eDefOfPfFund == KhaDataConv_HarmonicDefinitionEnum.KhaDataConv_HarmonicDefinitionEnum_Spec);
                 }
                 // The power is rounded to a whole number and ".00" is appended as text. For
                 // example, 1234.6 becomes "1235.00 W", so the decimals never reflect the measured
                 // fraction.
-                this.quickResultView.PowerSet = khadataconv_HR_TESTCOND_IEC.dPowerLevel.ToString("f0") + ".00 W";
+                this.quickResultView.PowerSet = stTestCond32.dPowerLevel.ToString("f0") + ".00 W";
                 // Power factor is shown with two decimals, for example 0.987 becomes "0.99".
                 // Fundamental current is shown with one decimal and " A".
-                this.quickResultView.PfSet = khadataconv_HR_TESTCOND_IEC.dPowerFactor.ToString("f2");
-                this.quickResultView.FundCurrSet = khadataconv_HR_TESTCOND_IEC.dFundamentalCurrent.ToString("f1") + " A";
+                this.quickResultView.PfSet = stTestCond32.dPowerFactor.ToString("f2");
+                this.quickResultView.FundCurrSet = stTestCond32.dFundamentalCurrent.ToString("f1") + " A";
                 for (var ch = 0; ch <= 2; ch++)
                 {
                     // The power maximum uses the power point count and 2 as convFormat's third
                     // argument. The fundamental current below uses the current RMS point count and
                     // 4.
-                    this.quickResultView.PowerMax[ch] = FormMain.convFormat(array2[ch].dPowerMax, array8[ch], 2, num2) + array11[ch];
+                    this.quickResultView.PowerMax[ch] = FormMain.convFormat(aTestResult32Ch[ch].dPowerMax, nPowPoint[ch], 2, nFileVersion) + sRealPowUnit[ch];
                     // Per-channel PF is not shown for 3P3W wiring. Those cells get "---".
-                    if (khadataconv_COMMON_HEAD.eWiringMethod == KhaDataConv_WiringMethodEnum.KhaDataConv_WiringMethod_3P3W)
+                    if (stHead.eWiringMethod == KhaDataConv_WiringMethodEnum.KhaDataConv_WiringMethod_3P3W)
                     {
                         this.quickResultView.PfMax[ch] = "---";
                     }
                     else
                     {
-                        this.quickResultView.PfMax[ch] = array2[ch].sPFMax;
+                        this.quickResultView.PfMax[ch] = aTestResult32Ch[ch].sPFMax;
                     }
-                    this.quickResultView.FundCurrMax[ch] = FormMain.convFormat(array2[ch].dFundCurrMax, array6[ch], 4, num2) + array10[ch];
+                    this.quickResultView.FundCurrMax[ch] = FormMain.convFormat(aTestResult32Ch[ch].dFundCurrMax, nCurrRmsPoint[ch], 4, nFileVersion) + sCurrUnit[ch];
                 }
                 // Index 3 is the total row. It uses the head-level maxima, the total power point
                 // count and the total power unit.
-                this.quickResultView.PowerMax[3] = FormMain.convFormat(khadataconv_HR_TESTRESULT_IEC.head.dTotalPowMax, this.ptTotalW, 2, num2) + this.unitTotalW;
+                this.quickResultView.PowerMax[3] = FormMain.convFormat(stTestResult32.head.dTotalPowMax, this.ptTotalW, 2, nFileVersion) + this.unitTotalW;
                 // The total PF is always shown with four decimals, for example 0.98765 becomes
                 // "0.9877". This applies even for 3P3W, where the per-channel cells show "---".
-                this.quickResultView.PfMax[3] = string.Format("{0:0.0000}", khadataconv_HR_TESTRESULT_IEC.head.dTotalPFMax);
+                this.quickResultView.PfMax[3] = string.Format("{0:0.0000}", stTestResult32.head.dTotalPFMax);
                 // There is no total for fundamental current.
                 this.quickResultView.FundCurrMax[3] = "---";
             }
             // Each flag that is set adds one to the count returned to the caller.
-            int num3 = 0;
+            int nRowCount = 0;
             if (this.quickResultView.bSpecPow)
             {
-                num3++;
+                nRowCount++;
             }
             if (this.quickResultView.bSpecPf)
             {
-                num3++;
+                nRowCount++;
             }
             if (this.quickResultView.bSpecFundCurr)
             {
-                num3++;
+                nRowCount++;
             }
             if (this.quickResultView.bJudgeRsce)
             {
-                num3++;
+                nRowCount++;
             }
-            return num3;
+            return nRowCount;
         }
 
         /// <summary>
@@ -243,15 +243,15 @@ namespace HarmoCapture3
                 this.quickStartView.InstantPF[ch] = string.Format("{0:0.0000}", bTotal ? this.stMeas.dTotalPowPF : this.stMeas.dPowPF[ch]);
                 this.quickStartView.InstantCurrent[ch] = string.Format("{0:0.0000} A", bTotal ? this.stMeas.dTotalCurrAC : this.stMeas.dCurrAC[ch]);
             }
-            int num = 0;
+            int nSpecCount = 0;
             foreach (bool bSpec in new bool[] { this.quickStartView.bSpecPow, this.quickStartView.bSpecPf, this.quickStartView.bSpecFundCurr, this.quickStartView.bSpecIequ, this.quickStartView.bSpecI1, this.quickStartView.bSpecIref })
             {
                 if (bSpec)
                 {
-                    num++;
+                    nSpecCount++;
                 }
             }
-            return num;
+            return nSpecCount;
         }
 
         /// <summary>
@@ -263,8 +263,8 @@ namespace HarmoCapture3
             ComboBox comboFocused = this.getComboFocused();
             // Passing false as SelectNextControl's forward argument moves backward in tab order.
             // Passing true moves forward.
-            bool lead = false;
-            bool lead2 = true;
+            bool bBackward = false;
+            bool bForward = true;
             if (comboFocused != null)
             {
                 if (this.tabSettingMain.SelectedIndex == 0)
@@ -273,65 +273,65 @@ namespace HarmoCapture3
                     {
                         // The margin, specification and device-name combos step backward instead
                         // of forward.
-                        this.SelectNextControl(comboFocused, lead, true, true, true);
+                        this.SelectNextControl(comboFocused, bBackward, true, true, true);
                     }
                     else if (comboFocused == this.cmbHa3_2_MeasTimeMin)
                     {
                         // Two forward steps from a minutes combo skip one control in tab order.
-                        this.SelectNextControl(comboFocused, lead2, true, true, true);
-                        this.SelectNextControl(comboFocused, lead2, true, true, true);
+                        this.SelectNextControl(comboFocused, bForward, true, true, true);
+                        this.SelectNextControl(comboFocused, bForward, true, true, true);
                     }
                     else
                     {
-                        this.SelectNextControl(comboFocused, lead2, true, true, true);
+                        this.SelectNextControl(comboFocused, bForward, true, true, true);
                     }
                 }
                 if (this.tabSettingMain.SelectedIndex == 1)
                 {
                     if (comboFocused == this.cmbHa3_12_Margin || comboFocused == this.cmbHa3_12_Iequ || comboFocused == this.cmbHa3_12_I1)
                     {
-                        this.SelectNextControl(comboFocused, lead, true, true, true);
+                        this.SelectNextControl(comboFocused, bBackward, true, true, true);
                     }
                     else if (comboFocused == this.cmbHa3_12_MeasTimeMin)
                     {
-                        this.SelectNextControl(comboFocused, lead2, true, true, true);
-                        this.SelectNextControl(comboFocused, lead2, true, true, true);
+                        this.SelectNextControl(comboFocused, bForward, true, true, true);
+                        this.SelectNextControl(comboFocused, bForward, true, true, true);
                     }
                     else
                     {
-                        this.SelectNextControl(comboFocused, lead2, true, true, true);
+                        this.SelectNextControl(comboFocused, bForward, true, true, true);
                     }
                 }
                 if (this.tabSettingMain.SelectedIndex == 2)
                 {
                     if (comboFocused == this.cmbVf3_3_dMargin || comboFocused == this.comboVf33_RefImpeDioDevName)
                     {
-                        this.SelectNextControl(comboFocused, lead, true, true, true);
+                        this.SelectNextControl(comboFocused, bBackward, true, true, true);
                     }
                     else if (comboFocused == this.cmbVf3_3_PstMeasTimeMin || comboFocused == this.cmbVf3_3_dMeasTimeMin)
                     {
-                        this.SelectNextControl(comboFocused, lead2, true, true, true);
-                        this.SelectNextControl(comboFocused, lead2, true, true, true);
+                        this.SelectNextControl(comboFocused, bForward, true, true, true);
+                        this.SelectNextControl(comboFocused, bForward, true, true, true);
                     }
                     else
                     {
-                        this.SelectNextControl(comboFocused, lead2, true, true, true);
+                        this.SelectNextControl(comboFocused, bForward, true, true, true);
                     }
                 }
                 if (this.tabSettingMain.SelectedIndex == 3)
                 {
                     if (comboFocused == this.cmbVf3_11_dMargin || comboFocused == this.cmbVf3_11_ImpSpecXn || comboFocused == this.comboVf311RefImpeDioDevName)
                     {
-                        this.SelectNextControl(comboFocused, lead, true, true, true);
+                        this.SelectNextControl(comboFocused, bBackward, true, true, true);
                     }
                     else if (comboFocused == this.cmbVf3_11_MeasTimeMin)
                     {
-                        this.SelectNextControl(comboFocused, lead2, true, true, true);
-                        this.SelectNextControl(comboFocused, lead2, true, true, true);
+                        this.SelectNextControl(comboFocused, bForward, true, true, true);
+                        this.SelectNextControl(comboFocused, bForward, true, true, true);
                     }
                     else
                     {
-                        this.SelectNextControl(comboFocused, lead2, true, true, true);
+                        this.SelectNextControl(comboFocused, bForward, true, true, true);
                     }
                 }
                 // After the steps above, the originally focused combo is selected again.
@@ -543,233 +543,233 @@ namespace HarmoCapture3
         public int getStdHa(string sStd)
         {
             // The value 7 means nothing has been found yet. It triggers the full check at the end.
-            int num = 7;
+            int nStd = 7;
             // Each branch ignores the radio button for the standard named in sStd. If that button
-            // is the checked one, num stays 7 and the final full check picks it up anyway, so the
+            // is the checked one, nStd stays 7 and the final full check picks it up anyway, so the
             // result matches the unfiltered lookup.
             if (sStd.Contains("IEC 61000-3-2 Ed4.0"))
             {
                 if (this.radioHaStd_Iec61000_3_2_Ed30.Checked)
                 {
-                    num = 0;
+                    nStd = 0;
                 }
                 if (this.radioHaStd_Iec61000_3_2_Ed22.Checked)
                 {
-                    num = 1;
+                    nStd = 1;
                 }
                 if (this.radioHaStd_Jis61000_3_2_2005.Checked)
                 {
-                    num = 2;
+                    nStd = 2;
                 }
                 if (this.radioHaStd_Iec61000_3_12_2004.Checked)
                 {
-                    num = 3;
+                    nStd = 3;
                 }
                 if (this.radioHaStd_Jis61000_3_2_2011.Checked)
                 {
-                    num = 5;
+                    nStd = 5;
                 }
                 if (this.radioHaStd_Iec61000_3_12_2011.Checked)
                 {
-                    num = 6;
+                    nStd = 6;
                 }
             }
             if (sStd.Contains("IEC 61000-3-2 Ed3.0"))
             {
                 if (this.radioHaStd_Iec61000_3_2_Ed22.Checked)
                 {
-                    num = 1;
+                    nStd = 1;
                 }
                 if (this.radioHaStd_Jis61000_3_2_2005.Checked)
                 {
-                    num = 2;
+                    nStd = 2;
                 }
                 if (this.radioHaStd_Iec61000_3_12_2004.Checked)
                 {
-                    num = 3;
+                    nStd = 3;
                 }
                 if (this.radioHaStd_Iec61000_3_2_Ed30A2.Checked)
                 {
-                    num = 4;
+                    nStd = 4;
                 }
                 if (this.radioHaStd_Jis61000_3_2_2011.Checked)
                 {
-                    num = 5;
+                    nStd = 5;
                 }
                 if (this.radioHaStd_Iec61000_3_12_2011.Checked)
                 {
-                    num = 6;
+                    nStd = 6;
                 }
             }
             if (sStd.Contains("IEC 61000-3-2 Ed2.2"))
             {
                 if (this.radioHaStd_Iec61000_3_2_Ed30.Checked)
                 {
-                    num = 0;
+                    nStd = 0;
                 }
                 if (this.radioHaStd_Jis61000_3_2_2005.Checked)
                 {
-                    num = 2;
+                    nStd = 2;
                 }
                 if (this.radioHaStd_Iec61000_3_12_2004.Checked)
                 {
-                    num = 3;
+                    nStd = 3;
                 }
                 if (this.radioHaStd_Iec61000_3_2_Ed30A2.Checked)
                 {
-                    num = 4;
+                    nStd = 4;
                 }
                 if (this.radioHaStd_Jis61000_3_2_2011.Checked)
                 {
-                    num = 5;
+                    nStd = 5;
                 }
                 if (this.radioHaStd_Iec61000_3_12_2011.Checked)
                 {
-                    num = 6;
+                    nStd = 6;
                 }
             }
             if (sStd.Contains("IEC 61000-3-12 2011"))
             {
                 if (this.radioHaStd_Iec61000_3_2_Ed30.Checked)
                 {
-                    num = 0;
+                    nStd = 0;
                 }
                 if (this.radioHaStd_Iec61000_3_2_Ed22.Checked)
                 {
-                    num = 1;
+                    nStd = 1;
                 }
                 if (this.radioHaStd_Jis61000_3_2_2005.Checked)
                 {
-                    num = 2;
+                    nStd = 2;
                 }
                 if (this.radioHaStd_Iec61000_3_12_2004.Checked)
                 {
-                    num = 3;
+                    nStd = 3;
                 }
                 if (this.radioHaStd_Iec61000_3_2_Ed30A2.Checked)
                 {
-                    num = 4;
+                    nStd = 4;
                 }
                 if (this.radioHaStd_Jis61000_3_2_2011.Checked)
                 {
-                    num = 5;
+                    nStd = 5;
                 }
             }
             if (sStd.Contains("IEC 61000-3-12 2004"))
             {
                 if (this.radioHaStd_Iec61000_3_2_Ed30.Checked)
                 {
-                    num = 0;
+                    nStd = 0;
                 }
                 if (this.radioHaStd_Iec61000_3_2_Ed22.Checked)
                 {
-                    num = 1;
+                    nStd = 1;
                 }
                 if (this.radioHaStd_Jis61000_3_2_2005.Checked)
                 {
-                    num = 2;
+                    nStd = 2;
                 }
                 if (this.radioHaStd_Iec61000_3_2_Ed30A2.Checked)
                 {
-                    num = 4;
+                    nStd = 4;
                 }
                 if (this.radioHaStd_Jis61000_3_2_2011.Checked)
                 {
-                    num = 5;
+                    nStd = 5;
                 }
                 if (this.radioHaStd_Iec61000_3_12_2011.Checked)
                 {
-                    num = 6;
+                    nStd = 6;
                 }
             }
             if (sStd.Contains("JIS C 61000-3-2 2011"))
             {
                 if (this.radioHaStd_Iec61000_3_2_Ed30.Checked)
                 {
-                    num = 0;
+                    nStd = 0;
                 }
                 if (this.radioHaStd_Iec61000_3_2_Ed22.Checked)
                 {
-                    num = 1;
+                    nStd = 1;
                 }
                 if (this.radioHaStd_Jis61000_3_2_2005.Checked)
                 {
-                    num = 2;
+                    nStd = 2;
                 }
                 if (this.radioHaStd_Iec61000_3_12_2004.Checked)
                 {
-                    num = 3;
+                    nStd = 3;
                 }
                 if (this.radioHaStd_Iec61000_3_2_Ed30A2.Checked)
                 {
-                    num = 4;
+                    nStd = 4;
                 }
                 if (this.radioHaStd_Iec61000_3_12_2011.Checked)
                 {
-                    num = 6;
+                    nStd = 6;
                 }
             }
             if (sStd.Contains("JIS C 61000-3-2 2005"))
             {
                 if (this.radioHaStd_Iec61000_3_2_Ed30.Checked)
                 {
-                    num = 0;
+                    nStd = 0;
                 }
                 if (this.radioHaStd_Iec61000_3_2_Ed22.Checked)
                 {
-                    num = 1;
+                    nStd = 1;
                 }
                 if (this.radioHaStd_Iec61000_3_12_2004.Checked)
                 {
-                    num = 3;
+                    nStd = 3;
                 }
                 if (this.radioHaStd_Iec61000_3_2_Ed30A2.Checked)
                 {
-                    num = 4;
+                    nStd = 4;
                 }
                 if (this.radioHaStd_Jis61000_3_2_2011.Checked)
                 {
-                    num = 5;
+                    nStd = 5;
                 }
                 if (this.radioHaStd_Iec61000_3_12_2011.Checked)
                 {
-                    num = 6;
+                    nStd = 6;
                 }
             }
             // The full check covers every button. Later assignments override earlier ones, so if
             // several buttons were checked, the highest code among them is returned.
-            if (num >= 7)
+            if (nStd >= 7)
             {
                 if (this.radioHaStd_Iec61000_3_2_Ed30.Checked)
                 {
-                    num = 0;
+                    nStd = 0;
                 }
                 if (this.radioHaStd_Iec61000_3_2_Ed22.Checked)
                 {
-                    num = 1;
+                    nStd = 1;
                 }
                 if (this.radioHaStd_Jis61000_3_2_2005.Checked)
                 {
-                    num = 2;
+                    nStd = 2;
                 }
                 if (this.radioHaStd_Iec61000_3_12_2004.Checked)
                 {
-                    num = 3;
+                    nStd = 3;
                 }
                 if (this.radioHaStd_Iec61000_3_2_Ed30A2.Checked)
                 {
-                    num = 4;
+                    nStd = 4;
                 }
                 if (this.radioHaStd_Jis61000_3_2_2011.Checked)
                 {
-                    num = 5;
+                    nStd = 5;
                 }
                 if (this.radioHaStd_Iec61000_3_12_2011.Checked)
                 {
-                    num = 6;
+                    nStd = 6;
                 }
             }
-            return num;
+            return nStd;
         }
 
         /// <summary>
