@@ -306,7 +306,7 @@ namespace Tests
         [Fact]
         public void ConditionFilesRoundTrip()
         {
-            string hs = Tmp("cond.hs3"), vs = Tmp("cond.vs3");
+            string hs = Tmp("cond.hs3"), vs = Tmp("cond.vs3"), shortFile = Tmp("short.cond");
             using (FormMain f = Start())
             {
                 Click(f, "largeBtnHa_Click");
@@ -327,6 +327,12 @@ namespace Tests
                 Assert.True(Dialogs.Field<RadioButton>(f, "radioHa3_2_ClassD").Checked);
                 Assert.Equal("IEC 61000-3-2 Ed3.0A2", FormMain.kha.Harm32.LimitationStandard);
                 Assert.Equal(KikusuiKha3_ClassEnum.KikusuiKha3_ClassEnum_D, FormMain.kha.Harm32.Class);
+                // A shorter file opened next applies only its own lines.
+                Click(f, "menuTest_PllSource_VoltageL1_Click");
+                File.WriteAllLines(shortFile, File.ReadLines(hs).Take(2));
+                Answer(f, "openFileDialogCond", shortFile, m => DialogResult.OK);
+                Click(f, "menuFile_Open_Click");
+                Assert.True(Dialogs.Field<ToolStripMenuItem>(f, "menuTest_PllSource_VoltageL1").Checked);
 
                 Click(f, "largeBtnVf_Click");
                 Choose(f, "radioVfStd_Iec61000_3_11");
@@ -336,6 +342,12 @@ namespace Tests
                 Answer(f, "openFileDialogCond", vs, m => DialogResult.OK);
                 Click(f, "menuFile_Open_Click");
                 Assert.Equal("IEC 61000-3-11 Ed1.0", FormMain.kha.Vfl311.LimitationStandard);
+                Assert.True(Dialogs.Field<RadioButton>(f, "radioVf311RefImpeManual").Checked);    // saved as it already was
+                Click(f, "menuTest_PllSource_Ext_Click");
+                File.WriteAllLines(shortFile, File.ReadLines(vs).Take(2));
+                Answer(f, "openFileDialogCond", shortFile, m => DialogResult.OK);
+                Click(f, "menuFile_Open_Click");
+                Assert.True(Dialogs.Field<ToolStripMenuItem>(f, "menuTest_PllSource_Ext").Checked);
             }
         }
     }

@@ -176,8 +176,9 @@ namespace HarmoCapture3
 				{
 					int lineIndex = 0;
 					// Each line is "item<TAB>value". A line with no tab gives IndexOf -1,
-					// Substring throws, and the catch returns true. Rows not overwritten keep
-					// values from an earlier file.
+					// Substring throws, and the catch returns true. The rows are cleared first,
+					// so no row of an earlier file is applied again.
+					Array.Clear(this.haCond, 0, this.haCond.Length);
 					while ((line = streamReader.ReadLine()) != null)
 					{
 						this.haCond[lineIndex].sLine = line;

@@ -37,7 +37,9 @@ namespace HarmoCapture3
                 // Each line is split at its first tab into item name and value. The value is also
                 // kept as int and double. A line with no tab makes IndexOf return -1, so Substring
                 // throws. More than 120 lines overrun vfCond. In both cases the catch reports
-                // failure and no control has been touched yet.
+                // failure and no control has been touched yet. The slots are cleared first, so no
+                // item of an earlier file is applied again.
+                Array.Clear(vfCond, 0, vfCond.Length);
                 for (deCnt = 0; (cLine = cStrmReader.ReadLine()) != null; deCnt++)
                 {
                     vfCond[deCnt].sLine = cLine;
@@ -508,8 +510,8 @@ namespace HarmoCapture3
                     {
                         // A radio button is chosen only when the saved setting differs from the
                         // current g_bDioRemote state. Saved 0 while remote gives manual, and saved
-                        // 1 while not remote gives remote. When they already agree, both radios
-                        // stay cleared.
+                        // 1 while not remote gives remote. When they already agree, the radios
+                        // are left as they are.
                         if (this.g_bDioRemote && vfCond[deCnt].nData == 0)
                         {
                             bOldSetting = true;
@@ -525,8 +527,11 @@ namespace HarmoCapture3
                         {
                             case 0:
                             case 1:
-                                this.radioVf33RefImpeRemote.Checked = false;
-                                this.radioVf33RefImpeManual.Checked = false;
+                                if (bNewSetting || bOldSetting)
+                                {
+                                    this.radioVf33RefImpeRemote.Checked = false;
+                                    this.radioVf33RefImpeManual.Checked = false;
+                                }
                                 if (bNewSetting == true)
                                 {
                                     this.radioVf33RefImpeRemote.Checked = true;
@@ -539,8 +544,11 @@ namespace HarmoCapture3
                                 }
                                 break;
                             case 2:
-                                this.radioVf311RefImpeRemote.Checked = false;
-                                this.radioVf311RefImpeManual.Checked = false;
+                                if (bNewSetting || bOldSetting)
+                                {
+                                    this.radioVf311RefImpeRemote.Checked = false;
+                                    this.radioVf311RefImpeManual.Checked = false;
+                                }
                                 if (bNewSetting == true)
                                 {
                                     this.radioVf311RefImpeRemote.Checked = true;
