@@ -44,8 +44,19 @@ namespace Tests
             {
                 // The first-opened file closed, then the dialog as a user answers it: the last file as the measured one, then OK.
                 f.FormMain_vCloseFile(0);
-                Dialogs.Answer = d => { ((FormSelectRepeatability)d).radioFile[3].Checked = true; Dialogs.Field<Button>(d, "btnOK").PerformClick(); };
+                // Before that, the reference moved down and back up: with nothing checked, OK stays off.
+                bool[] ok = new bool[2];
+                Dialogs.Answer = d =>
+                {
+                    Dialogs.Field<Button>(d, "btnRefDown").PerformClick();
+                    ok[0] = Dialogs.Field<Button>(d, "btnOK").Enabled;
+                    Dialogs.Field<Button>(d, "btnRefUp").PerformClick();
+                    ok[1] = Dialogs.Field<Button>(d, "btnOK").Enabled;
+                    ((FormSelectRepeatability)d).radioFile[3].Checked = true;
+                    Dialogs.Field<Button>(d, "btnOK").PerformClick();
+                };
                 Dialogs.Call(f, "menuRepeatability_Click", null, EventArgs.Empty);
+                Assert.Equal(new[] { false, false }, ok);
                 TabPage page = Dialogs.Field<TabControl>(Dialogs.Field<TextTab>(f, "textTab"), "tabMain").SelectedTab;
                 DataGridView up = (DataGridView)page.Controls[0], down = Dialogs.Field<RepeatableDetail>(f, "repeatableDetail").GridRepeatableDetail;
                 Assert.Equal(new[] { "Repeatability", "Repeatability" }, new[] { page.Text, Dialogs.Seen.Single() });

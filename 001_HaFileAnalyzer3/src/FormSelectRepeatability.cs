@@ -386,14 +386,15 @@ namespace HaFileAnalyzer3
                     lblRef.Location = new Point(12, radioFile[i].Location.Y);
                     radioFile[i].Enabled = false;
                     // OK is disabled when the new reference row is the checked one, so the same
-                    // file cannot be confirmed as both reference and measurement.
+                    // file cannot be confirmed as both reference and measurement, and while no
+                    // measurement is checked.
                     if (radioFile[i].Checked)
                     {
                         btnOK.Enabled = false;
                     }
                     else
                     {
-                        btnOK.Enabled = true;
+                        btnOK.Enabled = nRepeatabilityMeas >= 0;
                     }
                 }
                 else
@@ -422,7 +423,7 @@ namespace HaFileAnalyzer3
                     }
                     else
                     {
-                        btnOK.Enabled = true;
+                        btnOK.Enabled = nRepeatabilityMeas >= 0;
                     }
                 }
                 else
