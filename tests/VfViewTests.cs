@@ -34,7 +34,7 @@ namespace Tests
         static FormMain Start(string a = null, string b = null)
         {
             using (RegistryKey k = Registry.CurrentUser.CreateSubKey(FormMain.REGNAME_APPSUBKEY))
-                foreach (string n in new[] { "chkMainL1", "chkMainL2", "chkMainL3", "VoltScaleMain", "MagMain", "ScrollChecked", "FocusChecked", "tabResultListSelectText" })
+                foreach (string n in new[] { "chkMainL1", "chkMainL2", "chkMainL3", "VoltScaleMain", "MagMain", "ScrollChecked", "FocusChecked", "tabResultListSelectText", "VoltScaleSub" })
                     k.DeleteValue(n, false);
             FormMain.strAFilePathName = FormMain.strBFilePathName = null;
             Dialogs.AnswerAll();
@@ -307,6 +307,7 @@ namespace Tests
                 int seg1 = CpfArea(f);
                 F<ComboBox>(f, "cmbCpfSegment").SelectedIndex = 1;
                 Assert.InRange(CpfArea(f), 1, seg1 - 1);
+                Assert.Equal(5f, f.GetVoltageGridtScale(FormMain.GraphType.Sub));    // saved on exit: not the segment's number
                 F<RadioButton>(f, "radioCpfB").Checked = true;
                 Assert.Equal(4, F<ComboBox>(f, "cmbCpfSegment").Items.Count);
                 Assert.Equal(0, CpfArea(f));    // a manual test carries no waveform data

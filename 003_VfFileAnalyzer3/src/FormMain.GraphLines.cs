@@ -264,7 +264,7 @@ namespace VfFileAnalyzer3
 			}
 			else if (type == GraphType.Sub)
 			{
-				index = this.cmbCpfSegment.SelectedIndex;
+				index = Array.IndexOf(this.tblVertScale, this.stSubGraphDraw.stVoltageGridInfo.fltScale);
 			}
 
 			if (index >= 0 && index < this.tblVertScale.Length)
@@ -273,8 +273,8 @@ namespace VfFileAnalyzer3
 			}
 			else
 			{
-				// The sub graph's voltage scale is read from the segment combo's index, with
-				// fallback entry 5.
+				// An index outside the table, such as that of a sub graph scale that is not in
+				// it, falls back to entry 5.
 				return this.tblVertScale[5]; //デフォルト値
 			}
 		}
