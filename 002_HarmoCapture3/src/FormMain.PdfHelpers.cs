@@ -624,9 +624,9 @@ namespace HarmoCapture3
             d = 10;
 
 
-            // Values below 1 give i = 0, and the division below then throws DivideByZeroException.
-            // Callers must pass at least 1.
+            // Values below 1 give i = 0 and a scale of 0. Callers must pass at least 1.
             i = (int)dVal;
+            ii = 1;
             while (true)
             {
                 if (i < 100)
@@ -634,8 +634,8 @@ namespace HarmoCapture3
                     break;
                 }
                 i = i / 10;
+                ii = ii * 10;
             }
-            ii = (int)dVal / i;
 
             if (i > 80)
             {
