@@ -85,6 +85,12 @@ namespace Tests
                 Assert.Equal(1 + 3 + 2, Pages(pdf));
                 foreach (string s in new[] { "(HX-100) Tj", "(Test Co.) Tj", "(Page 1/6) Tj", "(230 V) Tj", "(Class A) Tj" })
                     Assert.Contains(s, Page1(pdf));
+                // The report settings looked at for the first time and cancelled: the same report (linear graphs).
+                Dialogs.Answer = d => { if (d is FormDialog) d.Close(); else Dialogs.Field<Button>(d, "btnCancel").PerformClick(); };
+                Dialogs.Call(f, "menuFile_ReportSetting_Click", null, EventArgs.Empty);
+                Answer(f, path);
+                Dialogs.Call(f, "menuFile_SelectFilePrintReport_Click", null, EventArgs.Empty);
+                Assert.Equal(pdf, Pdf(path));
             }
         }
 

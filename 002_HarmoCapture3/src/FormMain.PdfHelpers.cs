@@ -471,8 +471,9 @@ namespace HarmoCapture3
                 if (rsKey == null)
                     return;
 
-                // Values are compared exactly with "True", so a missing value counts as enabled,
-                // and any other text disables the option.
+                // Values are compared exactly with "True", so a missing value counts as enabled
+                // (except the log ordinate, linear by default as in the settings dialog), and any
+                // other text disables the option.
                 str = (string)rsKey.GetValue(menu.haPage[0], "True");
                 if (str == "True")
                     bL1HaList = true;
@@ -523,7 +524,7 @@ namespace HarmoCapture3
                 else
                     bL3VfList = false;
 
-                str = (string)rsKey.GetValue(menu.haType[1], "True");
+                str = (string)rsKey.GetValue(menu.haType[1], "False");
                 if (str == "True")
                     b2dLog = true;
                 else
