@@ -6,7 +6,7 @@ namespace Tests
     // Flicker result files made with the data-conversion stand-in's writer.
     static class VfFiles
     {
-        public static void Write(string path, double nominal, double dipPercent, int segments, int points, int stdType = 0, double levelPercent = 100)
+        public static void Write(string path, double nominal, double dipPercent, int segments, int points, int stdType = 0, double levelPercent = 100, int dmaxStep = 0)
         {
             KhaFileWriter w = new KhaFileWriter();
             w.SetHead(new KHADATACONV_COMMON_HEAD { sFileType = "VR3", uiFileVersion = 0x0103, uiKhaVersion = 0x030A, dtTestDate = new DateTime(2026, 12, 1, 10, 0, 0), iLmtStdType = stdType, eWiringMethod = KhaDataConv_WiringMethodEnum.KhaDataConv_Wiring_1P2W });
@@ -35,8 +35,8 @@ namespace Tests
                 {
                     vr.ch[c].aResultSeg[s].dPst = 0.25 + 0.01 * s + c;
                     vr.ch[c].aResultSeg[s].dDmax = dipPercent;
-                    vr.ch[c].aResultSeg[s].lDmaxStartNdx = points / 2;
-                    vr.ch[c].aResultSeg[s].lDmaxEndNdx = points / 2 + 10;
+                    vr.ch[c].aResultSeg[s].lDmaxStartNdx = points / 2 + dmaxStep * s;
+                    vr.ch[c].aResultSeg[s].lDmaxEndNdx = points / 2 + 10 + dmaxStep * s;
                 }
             }
             KHADATACONV_VR_FLICKER_STORAGE_CH cpf = new KHADATACONV_VR_FLICKER_STORAGE_CH { alProb = new KHADATACONV_VR_FLICKER_PROB[24] };

@@ -275,6 +275,17 @@ namespace Tests
                 grid.CurrentCell = grid.Rows[2].Cells[0];
                 Dialogs.Call(f, "gridAutoSeg_CellClick", grid, new DataGridViewCellEventArgs(0, 2));
                 Assert.Equal("Seg. 2", F<ComboBox>(f, "comboFocusedSeg").Text);
+
+                // Segments whose dmax lies 3 s later each: a focused segment is drawn with its own span, as under All Seg.
+                string steps = Path.Combine(Dir, "steps.vr3");
+                VfFiles.Write(steps, 230, 3.5, 3, 2000, 0, 100, 300);
+                Assert.True(f.OpenVrFile(steps, FA, true));
+                FormMain.GraphFocusSegmentInfo all = new FormMain.GraphFocusSegmentInfo(), one = new FormMain.GraphFocusSegmentInfo();
+                F<ComboBox>(f, "comboFocusedSeg").SelectedIndex = 0;
+                f.getMainGraphFocusSegment(ref all, FA, 2, 0);
+                F<ComboBox>(f, "comboFocusedSeg").SelectedIndex = 3;
+                f.getMainGraphFocusSegment(ref one, FA, 0, 0);    // as the graph asks for a focused segment
+                Assert.Equal(all.intDmaxStartPoint, one.intDmaxStartPoint);
             }
         }
 

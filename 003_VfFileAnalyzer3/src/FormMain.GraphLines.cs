@@ -50,6 +50,10 @@ namespace VfFileAnalyzer3
 				info.intIndexSegment = -1;
 				return;
 			}
+			// A focused segment reads its own results. With "All Seg." (0) the caller names each
+			// segment in turn.
+			if (info.intIndexSegment > 0)
+				seg = info.intIndexSegment - 1;
 
 			try
 			{
